@@ -1,0 +1,72 @@
+using System.Windows.Forms;
+
+namespace AnnualReport.utils{
+    /// <summary>
+    /// 选择确认消息框
+    /// </summary>
+    public class ConfirmMessageBox : RichMessageBoxBase
+    {
+        /// <summary>
+        /// Both buttons carry a DialogResult, so clicking either also closes the modal dialog.
+        /// </summary>
+        public ConfirmMessageBox(
+            string title, 
+            string message, 
+            string okButtonText = "确认", 
+            string cancelButtonText = "取消"
+            )
+            : base(title, message)
+        {
+            // 添加取消按钮
+            var cancelButton = new Button
+            {
+                Text = cancelButtonText,
+                Width = 80,
+                Height = 30,
+                DialogResult = DialogResult.Cancel,
+            };
+
+            cancelButton.Click += (s, e) => 
+            {
+                UserChoice = DialogResult.Cancel;
+            };
+
+
+            // 创建确认按钮
+            var okButton = new Button
+            {
+                Text = okButtonText,
+                Width = 80,
+                Height = 30,
+                DialogResult = DialogResult.OK,
+            };
+
+            okButton.Click += (s, e) =>
+            {
+                UserChoice = DialogResult.OK;
+            };
+
+            // Cancel goes in first so, with right-to-left flow, it sits at the far right and OK to
+            // its left.
+            AddButtonPanel(cancelButton, okButton);
+        }
+
+        /// <summary>
+        /// 显示确认消息框
+        /// </summary>
+        /// <param name="title"></param>
+        /// <param name="message"></param>
+        /// <param name="okButtonText">OK按钮显示文本</param>
+        /// <param name="cancelButtonText">Cancel按钮显示文本</param>
+        /// <param name="highlightTexts">高亮显示文本</param>
+        public static DialogResult Show(
+            string title, string message, 
+            string okButtonText = "确认", string cancelButtonText = "取消", 
+            string[] highlightTexts = null)
+        {
+            return ShowInternal(title, message, highlightTexts, () => 
+                new ConfirmMessageBox(title, message, okButtonText, cancelButtonText)
+            );
+        }
+    }
+}

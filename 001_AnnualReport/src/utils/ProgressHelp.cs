@@ -1,0 +1,9 @@
+namespace AnnualReport.utils
+{
+    /// <summary>
+    /// An empty class with no members.
+    /// </summary>
+    class ProgressHelp
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using System.Data;
+using System.Windows.Forms;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Management;
+using System.Net.Mail;
+using GenCode128;
+
+using MiLibreria;
+using MiLibreria.SMS;
+
+namespace MiLibreria
+{
+    public class Utilidades
+    {
+        private static string Conx = System.Configuration.ConfigurationManager.ConnectionStrings["RenraliaDB"].ConnectionString;
+        private static SqlConnection ConLOC = new SqlConnection(Conx);
+       
+        public static DataSet Ejecutar(string cmx)
+        {
+            ConLOC.Open();
+            DataSet dssentencia = new DataSet();
+
+            SqlDataAdapter adapter = new SqlDataAdapter(cmx, ConLOC);
+            adapter.Fill(dssentencia);
+
+            ConLOC.Close();
+            return dssentencia;
+        }
+    }
+}
