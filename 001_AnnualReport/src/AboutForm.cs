@@ -17,7 +17,7 @@ namespace AnnualReport
 
         private void VersionLabel_Click(object sender, EventArgs e)
         {
-            utils.EnvManager.GetInstance().ClickOpen();
+            EnvManager.GetInstance().ClickOpen();
         }
 
         private void AboutForm_Load(object sender, EventArgs e)

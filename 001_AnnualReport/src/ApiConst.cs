@@ -15,7 +15,7 @@ namespace AnnualReport
 
         public static string BASE_HOST()
         {
-            return IsTestEnv ? "https://test.report-host.example/" : "https://api.report-service.example/";
+            return System.Configuration.ConfigurationManager.AppSettings[IsTestEnv ? "ApiTestBaseUrl" : "ApiBaseUrl"];
         }
 
         public static string API_UPGRADE()

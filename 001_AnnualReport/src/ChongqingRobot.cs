@@ -68,7 +68,7 @@ namespace AnnualReport
             {
                 await WaitElementByXpath("//button[text()=\"提交并公示\"]", 5);
                 await Task.Delay(1000);
-                await UploadPreviewSnapshot(tabType:1, quality: 70);
+                await UploadPreviewSnapshot(1, 70);
                 // Watches the message box that shows "提交成功"; that text is taken as the success
                 // signal.
                 InjectElementWatcher("//*[@class=\"jMsgbox-wrap\"]");

@@ -3,6 +3,7 @@ using Qiniu.Http;
 using Qiniu.Storage;
 using AnnualReport.bean;
 using System;
+using AnnualReport.utils;
 
 namespace AnnualReport
 {

@@ -1,4 +1,5 @@
 using AnnualReport.bean;
+using AnnualReport.extensions;
 using AnnualReport.utils;
 using CefSharp;
 using Newtonsoft.Json.Linq;

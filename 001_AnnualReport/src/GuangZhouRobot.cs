@@ -1,5 +1,6 @@
 using AnnualReport.bean;
 using AnnualReport.extensions;
+using AnnualReport.utils;
 using CefSharp;
 using System;
 using System.Collections.Generic;

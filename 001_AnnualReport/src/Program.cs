@@ -1,5 +1,4 @@
 using AnnualReport.bean;
-using AnnualReport.exception;
 using AnnualReport.extensions;
 using AnnualReport.utils;
 using CefSharp;

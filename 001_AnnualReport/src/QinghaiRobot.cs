@@ -2,7 +2,6 @@ using AnnualReport.bean;
 using AnnualReport.extensions;
 using AnnualReport.utils;
 using CefSharp;
-using MellaZo.MessageClient.HttpUtils;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

@@ -95,7 +95,7 @@ namespace AnnualReport
         public override async void OnClickEventArrived(string eventName, object eventData)
         {
             base.OnClickEventArrived(eventName, eventData);
-            string eleText = SimpleEventHelper.extractValue<string>(eventData, "elementText");
+            string eleText = SimpleEventHelper.extractValue(eventData, "elementText");
             if (string.IsNullOrEmpty(eleText) || eleText.Contains("公示") || eleText.Contains("预览"))
             {
                 return;

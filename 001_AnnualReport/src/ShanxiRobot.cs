@@ -139,7 +139,7 @@ namespace AnnualReport
                 if (!url.Contains("?") || url.Contains("loadPage=yl"))
                 {
                     await WaitElementByXpath("//*[@id=\"save\" and contains(text(),\"提交并公示\")]", 5);
-                    await UploadPreviewSnapshot(tabType:1,quality: 70);
+                    await UploadPreviewSnapshot(1, 70);
                 }
             }
         }

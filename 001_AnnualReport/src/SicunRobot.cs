@@ -1,12 +1,10 @@
 using AnnualReport.extensions;
-using AnnualReport.forms;
 using AnnualReport.utils;
 using CefSharp;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using static AnnualReport.utils.DataUploadService;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 
 

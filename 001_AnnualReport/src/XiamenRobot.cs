@@ -1,5 +1,4 @@
 using CefSharp;
-using MellaZo.MessageClient.HttpUtils;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -113,7 +113,7 @@ namespace AnnualReport
                 await WaitElementByXpath("//button[text()=\"提交并公示\"]", 5);
                 //延迟下，防止底部的文字还在加载
                 await Task.Delay(3000);
-                await UploadPreviewSnapshot(tabType:1,quality:70);
+                await UploadPreviewSnapshot(1, 70);
             }
         }
 

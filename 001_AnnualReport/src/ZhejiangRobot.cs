@@ -206,7 +206,7 @@ namespace AnnualReport
                 || url.Contains("yr/pb/baseInfo"))              // 市场主体年报
             {
                 await WaitElementByXpath("//button/span[contains(text(),\"提交并公示\")]", 5);
-                await UploadPreviewSnapshot(2, qualitySize: 50);
+                await UploadPreviewSnapshot(2, 50);
             }
 
         }

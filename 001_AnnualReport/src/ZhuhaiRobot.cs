@@ -131,7 +131,7 @@ namespace AnnualReport
             {
                 //提交前的预览页面
                 await WaitElementByXpath("//span[text()=\"提交并公示\"]",5);
-                await UploadPreviewSnapshot(tabType:1,quality: 70);
+                await UploadPreviewSnapshot(1, 70);
             }
         }
 

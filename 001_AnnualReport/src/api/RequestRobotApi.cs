@@ -5,7 +5,7 @@ namespace AnnualReport.api
         public static bean.ConfigData RequestConfigInfo()
         {
             // An absolute path, so this load works only where that exact file exists.
-            string str = utils.FileHelper.ReadAllText("C:\\Users\\Zenvino\\Desktop\\shoot_works\\annual_report\\data\\common_info_config_zhejiang.json");
+            string str = FileHelper.ReadAllText("C:\\Users\\Zenvino\\Desktop\\shoot_works\\annual_report\\data\\common_info_config_zhejiang.json");
             return str.ToEntity<bean.ConfigData>();
         }
 
@@ -13,20 +13,20 @@ namespace AnnualReport.api
         {
             // The relative path resolves from the process working directory, not the executable
             // folder, so launching from elsewhere changes which file is read.
-            string str = utils.FileHelper.ReadAllText("../../../../data/login_config.json");
+            string str = FileHelper.ReadAllText("../../../../data/login_config.json");
             return str.ToEntity<bean.LoginJavaScriptBean>();
         }
 
 
         public static bean.FillInfoConfigBean RequestFillRobotInfo()
         {
-            string str = utils.FileHelper.ReadAllText("../../../../data/fill_info_config.json");
+            string str = FileHelper.ReadAllText("../../../../data/fill_info_config.json");
             return str.ToEntity<bean.FillInfoConfigBean>();
         }
 
         public static bean.FillInfoValueBean RequestFillValue()
         {
-            string str = utils.FileHelper.ReadAllText("../../../../data/fill_info_value.json");
+            string str = FileHelper.ReadAllText("../../../../data/fill_info_value.json");
             return str.ToEntity<bean.FillInfoValueBean>();
         }
     }

@@ -1,6 +1,5 @@
 using AnnualReport.bean;
 using AnnualReport.extensions;
-using AnnualReport.ui.web;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -22,7 +21,7 @@ namespace AnnualReport.utils
         /// <returns></returns>
         public static async Task<UploadResponseBean> UploadReportRecord(ReportRecordUploadBean reportUploadData)
         {
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
             try
             {                
                 log.Debug(string.Format("UploadReportRecord Data: {0}", reportUploadData.ToString()));
@@ -56,7 +55,7 @@ namespace AnnualReport.utils
         /// <returns></returns>
         public static async Task<AccountBean> GetLoginAccount(string uid)
         {
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
             try
             {
                 var paramsDict = new ParamsHelper()
@@ -87,7 +86,7 @@ namespace AnnualReport.utils
         /// <returns></returns>
         public static async Task<Boolean> SetLoginAccount(string uid, string password)
         {
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
             try
             {
                 var paramsDict = new ParamsHelper()
@@ -117,7 +116,7 @@ namespace AnnualReport.utils
         /// <returns></returns>
         public static async Task<int> UploadPreviewSnapshot(PreviewSnapshotBean previewSnapshot)
         {            
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
             int executeIndex = 0;
             while (executeIndex < 3)
             {
@@ -160,7 +159,7 @@ namespace AnnualReport.utils
         /// </summary>
         public static async Task<List<String>> GetPatchList()
         {
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
             try
             {
                 var paramsDict = new ParamsHelper().GetParams();
@@ -195,7 +194,7 @@ namespace AnnualReport.utils
         public static async Task<string> GetPatchDownloadUrl(string patchName)
         {
             log.Debug("GetPatchDownloadUrl Data: " + patchName);
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
             try
             {
                 var paramsDict = new ParamsHelper()
@@ -233,7 +232,7 @@ namespace AnnualReport.utils
         public static async Task<bool> CheckCompanyName(string uid, string companyName)
         {
             log.Debug(string.Format("CheckCompanyName Data: [uid={0}, companyName={1}]", uid, companyName));
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
             try
             {
                 var paramsDict = new ParamsHelper()
@@ -276,7 +275,7 @@ namespace AnnualReport.utils
             UserInfo userInfo = UserInfoManager.GetInstance().GetUserInfo();
             string social_credit_code = userInfo != null ? userInfo.social_credit_code : "";
             log.Debug(string.Format("UploadLogFile Data: [flagName={0}, errType={1}, companyCode={2}, logfileUrl={3}], autoUpload={4}]", logfileName, errType, social_credit_code, logFileUrl, autoUpload));
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
 
             try
             {
@@ -314,7 +313,7 @@ namespace AnnualReport.utils
             UserInfo userInfo = UserInfoManager.GetInstance().GetUserInfo();
             string companyId = userInfo != null ? userInfo.company_id : "";
             log.Debug(string.Format("UploadHtmlFile Data: [companyId={0}, errType={1}, htmlfileUrl={2}]", companyId, errType, htmlfileUrl));
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
 
             try
             {
@@ -351,7 +350,7 @@ namespace AnnualReport.utils
             UserInfo userInfo = UserInfoManager.GetInstance().GetUserInfo();
             string social_credit_code = userInfo != null ? userInfo.social_credit_code : "";
             log.Debug(string.Format("SZUploadCompanyInfo Data: [uid={0}, companyType={1}, attribute={2}]", uid, companyType, reportType));
-            TinyRestClient tinyClient = RestClientHelper.createClient(useHttp: true);
+            TinyRestClient tinyClient = RestClientHelper.createClient(needHeaderToken: true);
             try
             {
                 var paramsDict = new ParamsHelper()

@@ -1,4 +1,3 @@
-using AnnualReport.ui.web;
 using System;
 using System.Configuration;
 using System.IO;

@@ -158,7 +158,7 @@ namespace AnnualReport.utils
                 }
                 FileHelper.WriteAllText(infoPath, plainTxt);
                 
-                var expiredTime = CommonHelper.GetTimeStamp() + userInfo.expire * 1000;
+                var expiredTime = CommonHelper.GetTimeStamp() + userInfo.expire * 1000L;
                 SettingManager.GetInstance().SetLoginTokenExpiredTime(expiredTime);
             }
             catch (Exception e)
