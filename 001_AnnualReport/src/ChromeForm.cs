@@ -951,11 +951,11 @@ namespace AnnualReport
 
             var dialog = new ShareholderForm(shareholder_items);
 
-            StartPosition = FormStartPosition.Manual;
+            dialog.StartPosition = FormStartPosition.Manual;
 
             var left = 0;
             var top = 0;
-            Location = new Point(left, top);
+            dialog.Location = new Point(left, top);
 
             dialog.FormClosed += (object s, FormClosedEventArgs e) =>
             {
@@ -1180,7 +1180,7 @@ namespace AnnualReport
                 string path = System.IO.Path.Combine(Path.GetFullPath(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + "\\Downloads\\"), downloadItem.SuggestedFileName);
                 Console.WriteLine("OnBeforeDownload -- filePath: " + path);
                 downloadItem.FullPath = path;
-                callback.Continue(downloadItem.SuggestedFileName, true);
+                callback.Continue(path, true);
             }
 
             void IDownloadHandler.OnDownloadUpdated(IWebBrowser chromiumWebBrowser, IBrowser browser, DownloadItem downloadItem, IDownloadItemCallback callback)

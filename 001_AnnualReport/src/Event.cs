@@ -95,6 +95,7 @@ public class Event
         {IncorrectCompanyName, "公司名错误"},
         {NoReportYear, "未查询到申报年份"},
         {NoDeclared, "本年未公示"},
+        {NEW_REPORT_API_SUCCESS, "上传新申报接口成功"},
         {CLOSE_REAL_REPORT, "关闭正式申报窗口"},
         {CUSTOM_EVENT, ""},
     };
