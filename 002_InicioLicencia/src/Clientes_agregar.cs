@@ -1,4 +1,3 @@
-using GMap.NET.MapProviders;
 using Inicio_Licencia.Properties;
 using System;
 using System.Drawing;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using RestSharp;
 using System.Windows.Forms;
-using GMap.NET;
-using GMap.NET.MapProviders;
 using MetroFramework;
 using System.Data.SQLite;
 using DYMO.Label.Framework;

@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using static Inicio_Licencia.POS_detalles;
 
 namespace Inicio_Licencia

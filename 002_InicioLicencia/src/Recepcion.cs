@@ -19,12 +19,6 @@ using SocketIOClient;
 using System.Security.Cryptography;
 using AForge.Video;
 using RestSharp;
-using Google.Apis.Drive.v3;
-using Google.Apis.Auth.OAuth2;
-using Google.Apis.Services;
-using Google.Apis.Upload;
-using Google.Apis.Requests;
-using Google.Apis.Util.Store;
 using System.Drawing.Printing;
 
 namespace Inicio_Licencia

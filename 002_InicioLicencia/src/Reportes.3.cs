@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using Microsoft.Reporting.WinForms;
 using HtmlAgilityPack;
 using MetroFramework.Controls;
-using Microsoft.ReportingServices.ReportProcessing.ReportObjectModel;
 using System.Security.Cryptography;
 using MetroFramework;
 

@@ -41,7 +41,7 @@ namespace Microsoft.Reporting.WinForms
         public byte[] Render(string format, string deviceInfo) => Encoding.UTF8.GetBytes(ToText());
 
         // The report name, then each data source: its name and its rows, one line each.
-        public string ToText()
+        internal string ToText()
         {
             var sb = new StringBuilder();
             sb.AppendLine(ReportEmbeddedResource);

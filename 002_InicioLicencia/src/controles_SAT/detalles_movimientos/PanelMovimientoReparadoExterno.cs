@@ -3,7 +3,6 @@ using Inicio_Licencia.API;
 using Inicio_Licencia.API.OBT_Classes.ResponsesResults;
 using Inicio_Licencia.API.OBT_Classes.ResponsesResults.Clases;
 using Inicio_Licencia.Properties;
-using ObaLib.SDK;
 using RestSharp;
 using System;
 using System.Collections.Generic;
