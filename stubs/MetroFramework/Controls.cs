@@ -59,9 +59,15 @@ namespace MetroFramework.Controls
         }
     }
 
+    // A pick-only list: the prompt shows while nothing is chosen.
     public class MetroComboBox : ComboBox
     {
         private string promptText = "";
+
+        public MetroComboBox()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+        }
 
         public bool UseSelectable { get; set; } = true;
 
