@@ -20,7 +20,10 @@ namespace AForge.Video.DirectShow
 {
     public class VideoCaptureDevice
     {
+        // Raised for each frame a camera sends; there is none here.
+#pragma warning disable CS0067
         public event AForge.Video.NewFrameEventHandler NewFrame;
+#pragma warning restore CS0067
         public bool IsRunning { get; private set; }
         public void Start() { IsRunning = true; }
         public void SignalToStop() { IsRunning = false; }

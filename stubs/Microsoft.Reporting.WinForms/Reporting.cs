@@ -88,14 +88,14 @@ namespace Microsoft.Reporting.WinForms
         public bool ShowRefreshButton { get; set; } = true;
         public bool ShowStopButton { get; set; } = true;
 
+        // Raised by a refresh button, which this viewer has not.
+#pragma warning disable CS0067
         public event CancelEventHandler ReportRefresh;
+#pragma warning restore CS0067
         public event EventHandler<EventArgs> StatusChanged;
 
         public void RefreshReport()
         {
-            var e = new CancelEventArgs();
-            ReportRefresh?.Invoke(this, e);
-            if (e.Cancel) return;
             page.Text = LocalReport.ToText();
             StatusChanged?.Invoke(this, EventArgs.Empty);
         }
