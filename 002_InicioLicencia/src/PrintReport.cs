@@ -14,16 +14,21 @@ namespace Inicio_Licencia
     {
         public static void PrintToPrinter(LocalReport report, string printer, bool silencioso)
         {
+            bool instalada = false;
+            foreach (string nombre in PrinterSettings.InstalledPrinters)
+            {
+                if (nombre == printer) { instalada = true; }
+            }
+            if (!instalada)
+            {
+                MessageBox.Show("La impresora " + printer + " no esta disponible...", "SAT - Imprimir", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             string[] lineas = Encoding.UTF8.GetString(report.Render("TEXT", null)).Split('\n');
             using (PrintDocument doc = new PrintDocument())
             using (Font fuente = new Font(FontFamily.GenericMonospace, 8F))
             {
                 doc.PrinterSettings.PrinterName = printer;
-                if (!doc.PrinterSettings.IsValid)
-                {
-                    MessageBox.Show("La impresora " + printer + " no esta disponible...", "SAT - Imprimir", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
                 // Silent printing shows no "printing page" window.
                 if (silencioso) doc.PrintController = new StandardPrintController();
                 doc.DocumentName = report.ReportEmbeddedResource;
