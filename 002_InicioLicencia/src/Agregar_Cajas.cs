@@ -1,8 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static ZENLANIA.Herramientas;
-using static ZENLANIA_Cloud.FormPrincipal;
+using static Inicio_Licencia.Herramientas;
 
 namespace Inicio_Licencia
 {

@@ -1,4 +1,3 @@
-using Inicio_Licencia.apiSatPlus;
 using Newtonsoft.Json;
 using RestSharp;
 using System;

@@ -1,4 +1,3 @@
-using Inicio_Licencia.Preferencias;
 using System;
 using System.Collections.Generic;
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data.SQLite;
 using System.Data;
-using Inicio_Licencia.Clases;
 
 namespace Inicio_Licencia
 {

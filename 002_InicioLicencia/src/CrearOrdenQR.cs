@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Policy;
-using Inicio_Licencia.Clases.Fel;
 using System.Web;
 
 namespace Inicio_Licencia

@@ -9,62 +9,6 @@ namespace Inicio_Licencia {
 
 
     public partial class Ordenes_recepcion_nueva : Form {
-        bool isCollapsed1;
-        bool isCollapsed2;
-        bool isCollapsed3;
-        private GroupBox gb_cliente;
-        private TextBox txt_cliente_buscador;
-        private TextBox txt_cliente_telefono;
-        private TextBox txt_cliente_documento;
-        private TextBox txt_cliente_nombre;
-        private PictureBox pbpais;
-        private ComboBox cmb_cliente_telefono_pais;
-        private RadioButton chk_whatsapp;
-        private RadioButton chk_no_notificar;
-        private TextBox txt_cliente_email;
-        private TextBox txt_cliente_direccion;
-        private GroupBox gb_equipos;
-        private TextBox txt_equipo_color;
-        private TextBox txt_equipo_serial;
-        private TextBox txt_equipo_buscador;
-        private GroupBox gb_equipo_seguridad;
-        private ComboBox cmb_cliente_condicion_iva;
-        public Button btn_datos_sensibles_toggle;
-        private DataGridView dgv_facturacion;
-        private TextBox txt_facturacion_total;
-        private TextBox txt_facturacion_buscador;
-        private ComboBox cmb_cliente_tipo_documento;
-        private System.Windows.Forms.Timer tmr_cliente;
-        private System.Windows.Forms.Timer tmr_equipo;
-        private System.Windows.Forms.Timer tmr_datos_seguridad;
-        private ListBox lb_buscador_cliente;
-        private TextBox txt_cliente_estatus;
-        private ListBox lb_buscador_equipo;
-        public Button btn_cliente_detalles;
-        private ListBox lb_buscador_productos;
-        private ListBox lb_modelos_autocomplete;
-        private ListBox lb_fabricante_autocomplete;
-        private DataGridViewTextBoxColumn Codigo;
-        private DataGridViewTextBoxColumn Descripcion;
-        private DataGridViewTextBoxColumn Color;
-        private DataGridViewTextBoxColumn Cant;
-        private DataGridViewTextBoxColumn Precio;
-        private DataGridViewTextBoxColumn id_producto;
-        private DataGridViewTextBoxColumn tipo;
-        private DataGridViewTextBoxColumn costo;
-
-        Clientes_Typo data_cliente;
-        List<Clientes_Typo> lista_clientes = new List<Clientes_Typo>();
-        List<Producto_typo> lista_productos = new List<Producto_typo>();
-
-        SP_Preventa sp_preventa = new SP_Preventa();
-        SP_Clientes sp_clientes = new SP_Clientes();
-        SP_Equipos sp_equipos = new SP_Equipos();
-
-        List<Equipo_Typo> lista_equipos = new List<Equipo_Typo>();
-        Herramientas herra = new Herramientas();
-        Equipo_Typo data_equipo;
-        Producto_typo data_producto;
         #region productos
 
         /// <summary>

@@ -72,6 +72,7 @@ namespace Inicio_Licencia
         public static long MP_UserID;
         public static string MP_CajaExternalID;
         public static string MP_SucursalExternalID;
+        public static Sucursal_typo data_sucursal_actual;
 
         // Printing and miscellaneous
         public static string ImpTicket;

@@ -1,4 +1,3 @@
-using GenCode128;
 using System;
 using System.Configuration;
 using System.IO;
@@ -10,13 +9,10 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Inicio_Licencia;
 using MiLibreria;
-using MiLibreria.SMS;
-using MetroFramework;
-using MetroFramework.Forms;
 
-namespace MiLibreria
+namespace Inicio_Licencia
 {
-    public class IListToDataTable
+    public partial class Herramientas
     {
         private static string Conlocal = System.Configuration.ConfigurationManager.ConnectionStrings["RenraliaDB"].ToString();
 
@@ -72,7 +68,7 @@ namespace MiLibreria
         {
             try
             {
-                System.Net.IPHostEntry i = System.Net.Dns.GetHostEntry("www.google.com");
+                System.Net.IPHostEntry i = System.Net.Dns.GetHostEntry(new Uri(Program.APIURL).Host);
                 return true;
             }
             catch
@@ -115,7 +111,7 @@ namespace MiLibreria
             }
 
     }
-        public static bool ValidarEmail(string txtemail)
+        public bool ValidarEmail(string txtemail)
         {
             string RegexEmail = @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*";
             if (Regex.IsMatch(txtemail, RegexEmail))

@@ -4,10 +4,8 @@ using System.Configuration;
 using System.Data.SqlClient;
 using System.Management;
 using System.Net.Mail;
-using GenCode128;
 
 using MiLibreria;
-using MiLibreria.SMS;
 
 namespace MiLibreria
 {

@@ -540,39 +540,6 @@ namespace SAT_Plus {
     }
 
     /// <remarks/>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "2.9.1.0")]
-    [global::System.SerializableAttribute()]
-    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public class BodyAUTHLogin : object {
-        private global::SAT_Plus.Data_login dataField;
-        private string messageField;
-        
-
-        /// <remarks/>
-        public global::SAT_Plus.Data_login data {
-            get {
-                return this.dataField;
-            }
-            set {
-                this.dataField = value;
-            }
-        }
-
-        /// <remarks/>
-        [global::System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string message {
-            get {
-                return this.messageField;
-            }
-            set {
-                this.messageField = value;
-            }
-        }
-    }
-
-    /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -79,7 +79,7 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
                 btn_checklist.FlatAppearance.BorderSize = 1;
                 btn_checklist.Text = "Ver checklist";
             }
-            Inicio_Licencia.controles_SAT.utilidades.Herramientas.MostrarLoading("Cargando checklist", null);
+            Herramientas.MostrarLoading("Cargando checklist", null);
             return Task.Run(() =>
             {
 

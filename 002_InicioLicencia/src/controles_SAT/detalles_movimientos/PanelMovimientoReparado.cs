@@ -1,6 +1,5 @@
 using Inicio_Licencia.clases_json;
 using Inicio_Licencia.clases_sat;
-using Inicio_Licencia.Herramientas;
 using Inicio_Licencia.SP;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,7 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
 {
     public partial class PanelMovimientoReparado : UserControl
     {
-        Herramientas.Herramientas herra = new Herramientas.Herramientas();
+        Herramientas herra = new Herramientas();
         
         SP_Checklist sp_checklist = new SP_Checklist();
 
@@ -68,7 +67,7 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
                 btn_checklist.Text = "Ver checklist";
             }
 
-            Herramientas.Herramientas.MostrarLoading("Cargando checklist",null);
+            Herramientas.MostrarLoading("Cargando checklist",null);
 
             return Task.Run(() =>
             {
@@ -185,13 +184,13 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
         /// </summary>
         private async void CargarEventos(long id_movimiento)
         {
-           Herramientas.Herramientas.MsgEventos(flpnl_eventos, "Cargando eventos");
+           Herramientas.MsgEventos(flpnl_eventos, "Cargando eventos");
            var data = await ObtenerEventos_API(id_movimiento);
 
             if (!string.IsNullOrEmpty(data.error))
             {
                 MessageBox.Show(data.error, "SAT - Error en eventos", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Herramientas.Herramientas.MsgEventos(flpnl_eventos, "Error cargando eventos");
+                Herramientas.MsgEventos(flpnl_eventos, "Error cargando eventos");
                 return;
             }
 
@@ -237,7 +236,7 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             // text.
             if (data.body.Count == 0)
             {
-                Herramientas.Herramientas.MsgEventos(flpnl_eventos, "No hay eventos");
+                Herramientas.MsgEventos(flpnl_eventos, "No hay eventos");
             }
 
         }
@@ -300,7 +299,7 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             flpnl_receptor.Controls.Add(pnl);
 
             // The event description is shown only as a hover tooltip on the item.
-            Herramientas.Herramientas.AgregarToolTipEventos(pnl, data_evento.descripcion, toolTip1);
+            Herramientas.AgregarToolTipEventos(pnl, data_evento.descripcion, toolTip1);
         }
 
         /// <summary>
@@ -419,7 +418,7 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             {
                 // A dialog listing every link in the text opens on hover, and any failure while
                 // finding links is ignored so hovering cannot break the panel.
-                List<string> enlaces = Herramientas.Herramientas.EncontrarEnlaces(((TextBox)sender).Text);
+                List<string> enlaces = Herramientas.EncontrarEnlaces(((TextBox)sender).Text);
                 if (enlaces.Count > 0)
                 {
                     controles_SAT.utilidades.Ver_Links v = new utilidades.Ver_Links(enlaces);
@@ -434,7 +433,7 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
         {
             try
             {
-                List<string> enlaces = Herramientas.Herramientas.EncontrarEnlaces(((TextBox)sender).Text);
+                List<string> enlaces = Herramientas.EncontrarEnlaces(((TextBox)sender).Text);
                 if (enlaces.Count > 0)
                 {
                     controles_SAT.utilidades.Ver_Links v = new utilidades.Ver_Links(enlaces);

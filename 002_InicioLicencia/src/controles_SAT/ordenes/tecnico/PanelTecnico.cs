@@ -6,7 +6,6 @@ using Inicio_Licencia.Modals;
 using Inicio_Licencia.Modals.Edicion;
 using Inicio_Licencia.Modals.Pagos;
 using Inicio_Licencia.POS;
-using Inicio_Licencia.Resources.Datos;
 using MetroFramework;
 using MetroFramework.Controls;
 using Newtonsoft.Json;
