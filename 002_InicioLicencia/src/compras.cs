@@ -11,7 +11,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Diagnostics.Eventing.Reader;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ToolTip;
-using SAT.clases.Importador;
 using System.Data.SQLite;
 using MetroFramework.Forms;
 using static MetroFramework.Design.MetroPaintEventHandlers;
