@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -15,6 +17,11 @@ namespace Inicio_Licencia
     {
         [DllImport("user32.dll", EntryPoint = "PostMessage", CharSet = CharSet.Auto)]
         private static extern int PostMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
+
+        public static DataTable ToDataTable<T>(this IList<T> lista)
+        {
+            return Herramientas.ToDataTable(lista);
+        }
 
         public static void Open(this DateTimePicker obj)
         {

@@ -84,6 +84,15 @@ namespace Inicio_Licencia
         public bool eliminado { get; set; }
     }
 
+    /// <summary>A Mercado Pago QR charge asked for at the till: title, description, amount and transaction number.</summary>
+    public class Crear_Orden_MPQR_SOL
+    {
+        public string pago_titulo { get; set; }
+        public string pago_descripcion { get; set; }
+        public double pago_monto { get; set; }
+        public string pago_numero_transaccion { get; set; }
+    }
+
     /// <summary>Mercado Pago: opening hours of a store, a store found, and a payment of an order.</summary>
     public class BusinessHours
     {

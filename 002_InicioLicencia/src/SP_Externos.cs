@@ -177,7 +177,7 @@ namespace Inicio_Licencia
         /// With SATPlus on, this reads from the service. Otherwise it reads the local Talleres
         /// table. id_taller only reaches the service: neither local query filters on it.
         /// </summary>
-        public Taller_Externo_API CargarTaller(long id_taller, string numero_documento)
+        public Taller_Externo_API CargarTaller(long id_taller, string numero_documento = null)
         {
             Program.msgsplash = "Buscando Talleres";
             Taller_Externo_API response = new Taller_Externo_API();
