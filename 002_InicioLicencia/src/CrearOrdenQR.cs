@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using RestSharp;
 using System.Windows.Forms;
-using GMap.NET;
-using GMap.NET.MapProviders;
 using MetroFramework;
 using System.Data.SQLite;
 using DYMO.Label.Framework;
@@ -14,7 +12,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Policy;
-using Inicio_Licencia.Clases.Fel;
 using System.Web;
 
 namespace Inicio_Licencia

@@ -1,27 +1,25 @@
-using System.Linq;
 using Inicio_Licencia;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
-using SAT_Plus;
 using Xunit;
 
 namespace Tests.Inicio_Licencia
 {
     /// <summary>
     /// The start chain against the replacement server: sign-in, branch choice and the two licence
-    /// parts, which refuse. Calls are made as SP_Login makes them (same path, method, body and
-    /// reply class).
+    /// parts, which refuse. Where SP_Login is not in the build yet (it waits for the Login form), its
+    /// calls are made as it makes them (path, method, body) and its replies read as JSON.
     /// </summary>
     [Collection("Program")]
     public class InicioDeSesionTests
     {
-        static AUTHSessionResp IniciarSesion(string usuario, string clave)
+        /// <summary>SP_Login.IniciarSesionAPI's call.</summary>
+        static JObject IniciarSesion(string usuario, string clave)
         {
-            var body = new AuthSessionAPI { user = usuario, pass = clave, id_dispositivo = "PC-PRUEBA", version_SAT = 1000 };
             var request = new RestRequest(Method.POST);
-            request.AddJsonBody(body);
-            return JsonConvert.DeserializeObject<AUTHSessionResp>(new RestClient(Program.APIURL + "api/SATPLUS/login/auth").Execute(request).Content);
+            request.AddJsonBody(new { user = usuario, pass = clave, id_dispositivo = "PC-PRUEBA", version_SAT = 1000 });
+            return JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/login/auth").Execute(request).Content);
         }
 
         [Fact]
@@ -30,14 +28,14 @@ namespace Tests.Inicio_Licencia
             using (new ServidorSatPlus())
             {
                 var correcto = IniciarSesion("admin", "admin1234");
-                Assert.True(string.IsNullOrEmpty(correcto.error), correcto.error);
-                Assert.False(string.IsNullOrEmpty(correcto.body.data.id_session));
-                Assert.Equal("Propietario", correcto.body.data.cargo);
-                Assert.Equal("LIC-0001", correcto.body.data.id_licencia);
+                Assert.Equal(JTokenType.Null, correcto["error"].Type);
+                Assert.False(string.IsNullOrEmpty((string)correcto["body"]["data"]["id_session"]));
+                Assert.Equal("Propietario", (string)correcto["body"]["data"]["cargo"]);
+                Assert.Equal("LIC-0001", (string)correcto["body"]["data"]["id_licencia"]);
 
                 var incorrecto = IniciarSesion("admin", "otra");
-                Assert.Equal("Usuario o contraseña incorrectos", incorrecto.error);
-                Assert.Null(incorrecto.body);
+                Assert.Equal("Usuario o contraseña incorrectos", (string)incorrecto["error"]);
+                Assert.Equal(JTokenType.Null, incorrecto["body"].Type);
             }
         }
 
@@ -46,23 +44,26 @@ namespace Tests.Inicio_Licencia
         {
             using (var servidor = new ServidorSatPlus())
             {
-                string sesion = IniciarSesion("admin", "admin1234").body.data.id_session;
+                string sesion = (string)IniciarSesion("admin", "admin1234")["body"]["data"]["id_session"];
 
+                // SP_Login.ActualizarSucursalSessionID's call, as Sucursales_cambiar_sesion makes it.
                 var request = new RestRequest(Method.PUT);
-                request.AddJsonBody(new ActualizaridSucursalidsession { id_session = sesion, id_sucursal = "1-1" });
+                request.AddJsonBody(new { id_session = sesion, id_sucursal = "1-1" });
                 var resp = JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/login/actualizarsucursal?id_session=" + sesion).Execute(request).Content);
                 Assert.Equal(JTokenType.Null, resp["error"].Type);
-                var sucursal = resp["body"]["sucursal"];
-                string nueva = (string)sucursal["id_session"];
-                Assert.False(string.IsNullOrEmpty(nueva));
-                Assert.NotEqual(sesion, nueva);
-                Assert.Equal("Casa Central", (string)sucursal["nombre"]);
-                Assert.Equal("127.0.0.1", (string)sucursal["mail_host"]);
-                Assert.Equal(servidor.Servidor.PuertoSmtp.ToString(), (string)sucursal["mail_port"]);
+                var sucursal = resp["body"]["sucursal"].ToObject<Sucursal_typo>();
+                Assert.False(string.IsNullOrEmpty(sucursal.id_session));
+                Assert.NotEqual(sesion, sucursal.id_session);
+                Assert.Equal("Casa Central", sucursal.nombre);
+                Assert.Equal("127.0.0.1", sucursal.mail_host);
+                Assert.Equal(servidor.Servidor.PuertoSmtp.ToString(), sucursal.mail_port);
 
-                string Listar(string id) => (string)JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/sucursales/cambiar?id_session=" + id).Execute(new RestRequest(Method.GET)).Content)["error"];
-                Assert.Equal("Desautorizado", Listar(sesion));
-                Assert.Null(Listar(nueva));
+                Program.id_session = sesion;
+                Assert.Equal("Desautorizado", new SP_Sucursales().ObtenerSucursalesCambiar().error);
+                Program.id_session = sucursal.id_session;
+                var lista = new SP_Sucursales().ObtenerSucursalesCambiar();
+                Assert.Null(lista.error);
+                Assert.Equal("1-1", Assert.Single(lista.body).id_sucursal);
             }
         }
 
@@ -71,14 +72,18 @@ namespace Tests.Inicio_Licencia
         {
             using (new ServidorSatPlus())
             {
+                // SP_Login.VerificarPrealpha's call.
                 var request = new RestRequest(Method.POST);
                 request.AddJsonBody(new { serial_mother = "PC-PRUEBA" });
                 var acceso = JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/login/validar_pre_alpha").Execute(request).Content);
                 Assert.False(string.IsNullOrEmpty((string)acceso["error"]));
+                Assert.Equal(JTokenType.Null, acceso["body"].Type);
 
-                string sesion = IniciarSesion("admin", "admin1234").body.data.id_session;
-                var estado = JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/suscripciones/estado?id_session=" + sesion).Execute(new RestRequest(Method.GET)).Content);
-                Assert.Equal("Suscripcion vencida, debes volver a iniciar sesion", (string)estado["error"]);
+                // SP_Notificaciones.ObtenerNotificacionesPanel's call, with a signed-in session.
+                Program.id_session = (string)IniciarSesion("admin", "admin1234")["body"]["data"]["id_session"];
+                var content = new RestClient(Program.APIURL + "api/SATPLUS/suscripciones/estado?id_session=" + Program.id_session).Execute(new RestRequest(Method.GET)).Content;
+                var estado = JsonConvert.DeserializeObject<Obtener_Detalles_Suscripcion_API>(content);
+                Assert.Equal("Suscripcion vencida, debes volver a iniciar sesion", estado.error);
             }
         }
     }
