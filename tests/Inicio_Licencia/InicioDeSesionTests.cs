@@ -64,6 +64,42 @@ namespace Tests.Inicio_Licencia
                 var lista = new SP_Sucursales().ObtenerSucursalesCambiar();
                 Assert.Null(lista.error);
                 Assert.Equal("1-1", Assert.Single(lista.body).id_sucursal);
+
+                // The branch's mail settings, set as Sucursales_cambiar_sesion sets them, reach the SMTP sink.
+                Program.mail_host = sucursal.mail_host;
+                Program.mail_port = sucursal.mail_port;
+                Program.mail_ssl = sucursal.mail_ssl;
+                Program.mail_usuario = sucursal.mail_usuario;
+                Program.mail_clave = sucursal.mail_clave;
+                Assert.True(new Herramientas().EnviarEmailsAsync("Cliente", "cliente@correo.local", "Su orden", "Taller", "<b>Lista</b>", null).Result);
+                Assert.Equal("cliente@correo.local", (string)Assert.Single(servidor.Servidor.Almacen.Buscar("correos"))["para"][0]);
+            }
+        }
+
+        [Fact]
+        public void BranchesAreCreatedEditedAndDeletedThroughSP_Sucursales()
+        {
+            using (new ServidorSatPlus())
+            {
+                var data = IniciarSesion("admin", "admin1234")["body"]["data"];
+                Program.id_session = (string)data["id_session"];
+                Program.id_licencia = (string)data["id_licencia"];
+                var sp = new SP_Sucursales();
+
+                var creada = sp.GuardarNuevaSucursal(new Sucursales { nombre = "Sucursal Norte", direccion = "Ruta 9", IVA_Predeterminado = 10.5 });
+                Assert.Null(creada.error);
+                var nueva = Assert.Single(creada.body);
+                Assert.Equal(2, sp.ObtenerSucursales().body.Count);
+
+                nueva.nombre = "Sucursal Norte II";
+                Assert.Null(sp.EditarSucursal(nueva).error);
+                var leida = sp.ObtenerDatosSucursalID(nueva.id).body;
+                Assert.Equal("Sucursal Norte II", leida.nombre);
+                Assert.Equal(10.5, leida.IVA_Predeterminado);
+
+                Assert.Null(sp.EliminarSucursal(nueva.id).error);
+                Assert.Equal("1-1", Assert.Single(sp.ObtenerSucursales().body).id_sucursal);
+                Assert.Equal("La sucursal no existe o no pertenece a tu empresa", sp.ObtenerDatosSucursalID(nueva.id).error);
             }
         }
 
