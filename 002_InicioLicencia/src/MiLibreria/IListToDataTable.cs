@@ -80,37 +80,13 @@ namespace Inicio_Licencia
         }
         public string AcortarURL(string strURL)
         {
-            if(HayInternet())
-            { 
-            WebRequest objWebRequest = WebRequest.Create("http://tinyurl.com/api-create.php?url=" + strURL);
-            string TinyUrl = null;
-                if (Inicio_Licencia.Program.Aldera)
-                {
-                    try
-                    {
-                        HttpWebResponse openresponse = objWebRequest.GetResponse() as HttpWebResponse;
-                        StreamReader response = new StreamReader(openresponse.GetResponseStream());
-                        TinyUrl = response.ReadToEnd();
-                    }
-                    catch
-                    {
-
-                    }
-                }
-                else
-                {
-                    TinyUrl = "";
-                }
-
-                return "\r\n\r\nVer Orden: " + TinyUrl;
-
+            // The link is shortened by the cloud API (api/SATPLUS/acortar_url); the caller keeps
+            // the returned link as the order's URL, so a failure gives the long one back.
+            Acortar_API resp = new SP_Acortador().Acortar_URL(strURL);
+            if (resp == null || !string.IsNullOrEmpty(resp.error) || resp.body == null || string.IsNullOrEmpty(resp.body.url))
+                return strURL;
+            return resp.body.url;
         }
-            else
-            {
-                return "\r\n\r\nVer Orden: " + strURL;
-            }
-
-    }
         public bool ValidarEmail(string txtemail)
         {
             string RegexEmail = @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*";
