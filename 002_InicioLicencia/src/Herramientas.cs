@@ -30,7 +30,7 @@ namespace Inicio_Licencia
         /// Shows texto over owner (or in a small window of its own when owner is null) until
         /// Program.msgsplash reads "Listo...". The text follows Program.msgsplash while it shows.
         /// </summary>
-        public static void MostrarLoading(string texto, Control owner)
+        public static void MostrarLoading(string texto, Control owner = null)
         {
             Program.msgsplash = texto;
             if (owner != null && owner.InvokeRequired)
@@ -147,6 +147,20 @@ namespace Inicio_Licencia
             if (pais != null)
                 data.pb_pais = (Image)typeof(Properties.Resources).GetProperty(pais.ToLower(), BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
             return data;
+        }
+
+        /// <summary>
+        /// Shows the flag of the dial code and offers SMS only for Argentina; a chosen SMS falls
+        /// back to WhatsApp for any other code.
+        /// </summary>
+        public void CodigoPais(string codigo, PictureBox pb, RadioButton _chksms, RadioButton _chkwhat)
+        {
+            CodigoPaisNotificaciones data = CodigoPais(codigo);
+            if (data.pb_pais != null)
+                pb.Image = data.pb_pais;
+            _chksms.Enabled = data._chksmsvisible;
+            if (!_chksms.Enabled && _chksms.Checked)
+                _chkwhat.Checked = true;
         }
 
         public static Color ConvertirEstadoColor(string estado)

@@ -38,12 +38,15 @@ namespace Inicio_Licencia
         public List<Body_Preventa_orden> preventa { get; set; }
     }
 
-    /// <summary>One pre-sale line of an order (product, quantity, price and cost).</summary>
+    /// <summary>One pre-sale line of an order (product, colour, kind, VAT, quantity, price and cost).</summary>
     public class Body_Preventa_orden
     {
         public long id_producto { get; set; }
         public string codigo_producto { get; set; }
         public string descripcion { get; set; }
+        public string color { get; set; }
+        public string tipo { get; set; }
+        public double iva { get; set; }
         public int cantidad { get; set; }
         public double precio { get; set; }
         public double costo { get; set; }
