@@ -34,10 +34,9 @@ namespace Inicio_Licencia
         public List<Tipo_Reparaciones_Typo> body { get; set; }
     }
 
-    public class Tipo_Reparaciones_Typo
+    /// <summary>A repair type, as the repair-type endpoints send it.</summary>
+    public class Tipo_Reparaciones_Typo : SAT_Plus.Tipo_Reparacion_Typo
     {
-        public long id { get; set; }
-        public string nombre { get; set; }
     }
 
     public class Body_Equipos

@@ -46,6 +46,22 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
+        public void CodigoPaisGivesFlagChannelsAndDocumentType()
+        {
+            var uruguay = new Herramientas().CodigoPais("+598");
+            Assert.Equal("CI", uruguay.cmb_Tipo_Doc);
+            Assert.False(uruguay._chksmsvisible);
+            Assert.True(uruguay._chkwhat);
+            Assert.NotNull(uruguay.pb_pais);
+
+            Program.Pais = "AR";
+            var nuevo = new Herramientas().CodigoPais(null);
+            Assert.Equal("+54", nuevo.codigo);
+            Assert.Equal("DNI", nuevo.cmb_Tipo_Doc);
+            Assert.True(nuevo._chksms);
+        }
+
+        [Fact]
         public void ReportDataSourcesHaveOneColumnPerPropertyAndOneRowPerItem()
         {
             var pagos = new List<Detalle_Pagos>
