@@ -1,4 +1,4 @@
-using Inicio_Licencia.clases;
+using Inicio_Licencia;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Threading.Tasks;
