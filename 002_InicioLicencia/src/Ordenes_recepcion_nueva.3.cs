@@ -10,9 +10,7 @@ using Newtonsoft.Json;
 using System.Linq;
 using Microsoft.Reporting.WinForms;
 using static Microsoft.Reporting.WinForms.Warning;
-using SAT.Modelo;
 using System.Threading.Tasks;
-using SAT_CSharp._sat_clientes.Recepcion;
 
 namespace Inicio_Licencia
 {

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Label = System.Windows.Forms.Label;
-using static Inicio_Licencia.POS_detalles;
 
 namespace Inicio_Licencia
 {
