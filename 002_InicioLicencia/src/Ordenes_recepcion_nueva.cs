@@ -28,9 +28,9 @@ namespace Inicio_Licencia
             data_orden.movimientos.Add(mov);
         }
         #region Plegar paneles
-        bool isCollapsed1 = false;
-        bool isCollapsed2 = false;
-        bool isCollapsed3 = false;
+        bool isCollapsed1 = true;
+        bool isCollapsed2 = true;
+        bool isCollapsed3 = true;
         #endregion
 
         #region controles
@@ -183,7 +183,7 @@ namespace Inicio_Licencia
         private ListBox lb_fabricante_autocomplete;
         private DataGridViewTextBoxColumn Codigo;
         private DataGridViewTextBoxColumn Descripcion;
-        private DataGridViewTextBoxColumn Color;
+        private DataGridViewTextBoxColumn col_color;
         private DataGridViewTextBoxColumn Cant;
         private DataGridViewTextBoxColumn Precio;
         private DataGridViewTextBoxColumn Importe;
