@@ -28,6 +28,12 @@ namespace Inicio_Licencia
         private void Ordenes_buscar_Load(object sender, EventArgs e)
         {
             btnseleccionar.Visible = esgarantia;
+            // A warranty is looked up by the device's serial, which the caller leaves in txtbuscar.
+            if (esgarantia && !string.IsNullOrEmpty(txtbuscar.Text))
+            {
+                cmbbuscar.SelectedIndex = 3;
+                button4_Click(null, null);
+            }
         }
 
         public void button4_Click(object sender, EventArgs e)
