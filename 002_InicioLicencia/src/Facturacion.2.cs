@@ -474,7 +474,7 @@ namespace Inicio_Licencia
                 // continue and closes.
                 if (id_comprobante_devolucion > 0)
                 {
-                    await CargarNotaCreditoPresupuesto(id_comprobante_devolucion);
+                    await CargarNotaCreditoPresupuesto(id_comprobante_devolucion, 0, 0, 0);
                     if (cerrando)
                     {
                         Close();

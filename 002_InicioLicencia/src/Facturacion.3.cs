@@ -11,7 +11,7 @@ using System.Drawing;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Inicio_Licencia.clases_modelo;
+//using static Inicio_Licencia.clases_modelo;
 
 namespace Inicio_Licencia
 {

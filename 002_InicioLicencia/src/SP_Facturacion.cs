@@ -184,10 +184,99 @@ namespace Inicio_Licencia
             return resp;
         }
 
+        internal Numero_Remito_API NumeroRemito(int id_caja, int tipo_comprobante)
+        {
+            Numero_Remito_API resp = new Numero_Remito_API();
+            try
+            {
+                string URL = Program.APIURL + "api/SATPLUS/facturacion/numero?id_session=" + Program.id_session + "&id_punto_venta=" + id_caja + "&tipo_comprobante=" + tipo_comprobante;
+                var client = new RestClient(URL);
+                var request = new RestRequest(Method.GET);
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Numero_Remito_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Obteniendo Numero de Comprobante: " + ex.Message;
+            }
+            return resp;
+        }
+
+        /// <summary>A voucher by id, or by point of sale, number and voucher code.</summary>
+        internal Cargar_Comprobante_API CargarComprobante(long id_comprobante, int punto_venta, int numero, int afip_codigo)
+        {
+            Cargar_Comprobante_API resp = new Cargar_Comprobante_API();
+            try
+            {
+                string URL = Program.APIURL + "api/SATPLUS/facturacion/comprobante?id_session=" + Program.id_session + "&id_comprobante=" + id_comprobante + "&punto_venta=" + punto_venta + "&numero=" + numero + "&tipo_comprobante=" + afip_codigo;
+                var client = new RestClient(URL);
+                var request = new RestRequest(Method.GET);
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Cargar_Comprobante_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Obteniendo Comprobante: " + ex.Message;
+            }
+            Program.msgsplash = "Listo...";
+            return resp;
+        }
+
         /// <summary>One entry of the voucher type lists: the text shown and the voucher code.</summary>
         internal Items_combobox ItemCmB(string texto, string valor)
         {
             return new Items_combobox { Text = texto, Value = valor };
         }
+
+        internal Buscar_Comprobante_API BuscarComprobantes(int tipo_comprobante, string criterio, DateTime desde, DateTime hasta, long id_cliente)
+        {
+            Buscar_Comprobante_API resp = new Buscar_Comprobante_API();
+            try
+            {
+                string URL = Program.APIURL + "api/SATPLUS/facturacion/buscar?id_session=" + Program.id_session + "&tipo_comprobante=" + tipo_comprobante + "&criterio=" + Uri.EscapeDataString(criterio ?? "") + "&desde=" + desde.ToString("yyyy-MM-dd") + "&hasta=" + hasta.ToString("yyyy-MM-dd") + "&id_cliente=" + id_cliente;
+                var client = new RestClient(URL);
+                var request = new RestRequest(Method.GET);
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Buscar_Comprobante_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Buscando Comprobantes: " + ex.Message;
+            }
+            Program.msgsplash = "Listo...";
+            return resp;
+        }
+    }
+
+    class Cargar_Comprobante_API
+    {
+        public string error { get; set; }
+        public Cargar_Comprobante_body body { get; set; }
+    }
+
+    /// <summary>A stored voucher with its customer and lines, as a return or a quote to bill reads it.</summary>
+    class Cargar_Comprobante_body
+    {
+        public Comprobante_cargado_typo comprobante { get; set; }
+        public Clientes_Typo cliente { get; set; }
+        public List<Detalle_Factura> productos { get; set; }
+    }
+
+    class Comprobante_cargado_typo
+    {
+        public int id { get; set; }
+        public int tipo_comprobante { get; set; }
+        public DateTime fecha { get; set; }
+        public int presupuesto_dias_vencimiento { get; set; }
+        public int punto_venta { get; set; }
+        public int numero { get; set; }
+        public long id_orden_asociada { get; set; }
+        public string orden_asociada { get; set; }
     }
 }

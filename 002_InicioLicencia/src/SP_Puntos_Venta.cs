@@ -99,5 +99,148 @@ namespace Inicio_Licencia
             Program.msgsplash = "Listo...";
             return resp;
         }
+    
+        internal Asignar_Caja_API AsignarCaja(int id_caja)
+        {
+            Asignar_Caja_API resp = new Asignar_Caja_API();
+            try
+            {
+                string URL = Program.APIURL + "api/SATPLUS/puntos_venta/" + id_caja + "/asignar?id_session=" + Program.id_session;
+                var client = new RestClient(URL);
+                var request = new RestRequest(Method.POST);
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Asignar_Caja_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Asignando Caja: " + ex.Message;
+            }
+            Program.msgsplash = "Listo...";
+            return resp;
+        }
+
+        internal Iniciando_Punto_Venta_API IniciarPuntoVenta(int id_caja, double monto)
+        {
+            Iniciando_Punto_Venta_API resp = new Iniciando_Punto_Venta_API();
+            try
+            {
+                string URL = Program.APIURL + "api/SATPLUS/puntos_venta/" + id_caja + "/iniciar?id_session=" + Program.id_session;
+                var client = new RestClient(URL);
+                var request = new RestRequest(Method.POST);
+                request.AddJsonBody(new Iniciando_Punto_Venta_SOL { monto = monto });
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Iniciando_Punto_Venta_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Iniciando Punto de Venta: " + ex.Message;
+            }
+            Program.msgsplash = "Listo...";
+            return resp;
+        }
+
+        internal Reporte_Punto_Venta_API ReportePuntoVenta(int id_caja)
+        {
+            Reporte_Punto_Venta_API resp = new Reporte_Punto_Venta_API();
+            try
+            {
+                string URL = Program.APIURL + "api/SATPLUS/puntos_venta/" + id_caja + "/reporte?id_session=" + Program.id_session;
+                var client = new RestClient(URL);
+                var request = new RestRequest(Method.GET);
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Reporte_Punto_Venta_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Obteniendo Reporte de Caja: " + ex.Message;
+            }
+            Program.msgsplash = "Listo...";
+            return resp;
+        }
+
+        internal Cerrar_Punto_Venta_API CerrarPuntoVenta(int id_caja)
+        {
+            Cerrar_Punto_Venta_API resp = new Cerrar_Punto_Venta_API();
+            try
+            {
+                string URL = Program.APIURL + "api/SATPLUS/puntos_venta/" + id_caja + "/cerrar?id_session=" + Program.id_session;
+                var client = new RestClient(URL);
+                var request = new RestRequest(Method.POST);
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Cerrar_Punto_Venta_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Cerrando Punto de Venta: " + ex.Message;
+            }
+            Program.msgsplash = "Listo...";
+            return resp;
+        }
+
+        internal Gastos_API GuardarGasto(Guardar_Gasto_Caja_SOL gasto)
+        {
+            Gastos_API resp = new Gastos_API();
+            try
+            {
+                string URL = Program.APIURL + "api/SATPLUS/gastos?id_session=" + Program.id_session;
+                var client = new RestClient(URL);
+                var request = new RestRequest(Method.POST);
+                request.AddJsonBody(gasto);
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Gastos_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Guardando Gasto: " + ex.Message;
+            }
+            Program.msgsplash = "Listo...";
+            return resp;
+        }
+
+        internal Gastos_API CargarGastos(int id_caja)
+        {
+            Gastos_API resp = new Gastos_API();
+            try
+            {
+                string URL = Program.APIURL + "api/SATPLUS/gastos?id_session=" + Program.id_session + "&id_caja=" + id_caja;
+                var client = new RestClient(URL);
+                var request = new RestRequest(Method.GET);
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Gastos_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Obteniendo Gastos: " + ex.Message;
+            }
+            Program.msgsplash = "Listo...";
+            return resp;
+        }
+    }
+
+    class Guardar_Gasto_Caja_SOL
+    {
+        public string descripcion { get; set; }
+        public double monto { get; set; }
+        public int id_forma_pago { get; set; }
+        public int id_caja { get; set; }
+        public int id_empleado { get; set; }
+    }
+
+    class Gastos_API
+    {
+        public string error { get; set; }
+        public List<Obtener_Gastos_body> body { get; set; }
     }
 }
