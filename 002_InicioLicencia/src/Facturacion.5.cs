@@ -177,13 +177,13 @@ namespace Inicio_Licencia
             ClientSize = new Size(1000, 720);
             StartPosition = FormStartPosition.CenterScreen;
 
-            lblempresa = new Label { Location = new Point(10, 8), AutoSize = true, Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold) };
+            lblempresa = new Label { Name = "lblempresa", Location = new Point(10, 8), AutoSize = true, Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold) };
             Controls.Add(lblempresa);
 
             // Customer
             GroupBox gbcliente = new GroupBox { Text = "Cliente", Location = new Point(10, 30), Size = new Size(980, 110) };
             Controls.Add(gbcliente);
-            cmbID = new ComboBox { Location = new Point(10, 40), Width = 70 };
+            cmbID = new ComboBox { Name = "cmbID", Location = new Point(10, 40), Width = 70 };
             cmbID.Items.AddRange(new object[] { "DNI", "CUIT", "CUIL", "PASAPORTE" });
             gbcliente.Controls.Add(cmbID);
             Etiqueta(gbcliente, "Documento", 85, 20);
@@ -194,45 +194,45 @@ namespace Inicio_Licencia
             Etiqueta(gbcliente, "Email", 530, 20);
             txtemailcli = Caja(gbcliente, "txtemailcli", 530, 40, 200);
             Etiqueta(gbcliente, "Responsable IVA", 740, 20);
-            cmbrespiva = new ComboBox { Location = new Point(740, 40), Width = 220 };
+            cmbrespiva = new ComboBox { Name = "cmbrespiva", Location = new Point(740, 40), Width = 220 };
             gbcliente.Controls.Add(cmbrespiva);
-            cmbpais = new ComboBox { Location = new Point(10, 75), Width = 70 };
+            cmbpais = new ComboBox { Name = "cmbpais", Location = new Point(10, 75), Width = 70 };
             cmbpais.Items.AddRange(new object[] { "+54", "+598", "+595", "+591", "+56", "+55", "+51", "+57", "+58", "+52", "+34", "+1" });
             gbcliente.Controls.Add(cmbpais);
-            pbpais = new PictureBox { Location = new Point(85, 75), Size = new Size(24, 20), SizeMode = PictureBoxSizeMode.Zoom };
+            pbpais = new PictureBox { Name = "pbpais", Location = new Point(85, 75), Size = new Size(24, 20), SizeMode = PictureBoxSizeMode.Zoom };
             gbcliente.Controls.Add(pbpais);
-            txttelcel = new MetroFramework.Controls.MetroTextBox { Location = new Point(115, 75), Size = new Size(175, 23), PromptText = "Telefono" };
+            txttelcel = new MetroFramework.Controls.MetroTextBox { Name = "txttelcel", Location = new Point(115, 75), Size = new Size(175, 23), PromptText = "Telefono" };
             gbcliente.Controls.Add(txttelcel);
             Etiqueta(gbcliente, "Dirección", 300, 78);
             txtdireccioncli = Caja(gbcliente, "txtdireccioncli", 360, 75, 370);
 
             // Voucher type, its number and the associated voucher
             Etiqueta(this, "Comprobante", 10, 150);
-            cmbtipocomp = new ComboBox { Location = new Point(90, 147), Width = 200, DropDownStyle = ComboBoxStyle.DropDownList };
+            cmbtipocomp = new ComboBox { Name = "cmbtipocomp", Location = new Point(90, 147), Width = 200 };
             Controls.Add(cmbtipocomp);
             Etiqueta(this, "Número", 300, 150);
             txtultrec = Caja(this, "txtultrec", 350, 147, 110);
             txtultrec.ReadOnly = true;
-            label27 = new Label { Text = "Orden", Location = new Point(470, 150), AutoSize = true, Visible = false };
+            label27 = new Label { Name = "label27", Text = "Orden", Location = new Point(470, 150), AutoSize = true, Visible = false };
             Controls.Add(label27);
             txtordenesasoc = Caja(this, "txtordenesasoc", 515, 147, 80);
             txtordenesasoc.ReadOnly = true;
             txtordenesasoc.Visible = false;
-            pnlasoc = new Panel { Location = new Point(600, 143), Size = new Size(390, 30), Visible = false };
+            pnlasoc = new Panel { Name = "pnlasoc", Location = new Point(600, 143), Size = new Size(390, 30), Visible = false };
             Controls.Add(pnlasoc);
-            cmbTipoComprobante_asociado = new ComboBox { Location = new Point(0, 4), Width = 180, DropDownStyle = ComboBoxStyle.DropDownList };
+            cmbTipoComprobante_asociado = new ComboBox { Name = "cmbTipoComprobante_asociado", Location = new Point(0, 4), Width = 180, DropDownStyle = ComboBoxStyle.DropDownList };
             pnlasoc.Controls.Add(cmbTipoComprobante_asociado);
             txtptoventasoc = Caja(pnlasoc, "txtptoventasoc", 185, 4, 60);
             txtnumfacasoc = Caja(pnlasoc, "txtnumfacasoc", 250, 4, 100);
-            lbldescripcioncomprobante = new Label { Location = new Point(10, 175), Size = new Size(980, 30) };
+            lbldescripcioncomprobante = new Label { Name = "lbldescripcioncomprobante", Location = new Point(10, 175), Size = new Size(980, 30) };
             Controls.Add(lbldescripcioncomprobante);
 
             // Products
-            pnlProductos = new Panel { Location = new Point(10, 205), Size = new Size(980, 270) };
+            pnlProductos = new Panel { Name = "pnlProductos", Location = new Point(10, 205), Size = new Size(980, 270) };
             Controls.Add(pnlProductos);
             Etiqueta(pnlProductos, "Código", 0, 0);
             txtcodigosr = Caja(pnlProductos, "txtcodigosr", 0, 18, 120);
-            pictureBox4 = new PictureBox { Location = new Point(123, 18), Size = new Size(22, 22), SizeMode = PictureBoxSizeMode.Zoom, Image = Properties.Resources.icons8_next_page_26 };
+            pictureBox4 = new PictureBox { Name = "pictureBox4", Location = new Point(123, 18), Size = new Size(22, 22), SizeMode = PictureBoxSizeMode.Zoom, Image = Properties.Resources.icons8_next_page_26 };
             pnlProductos.Controls.Add(pictureBox4);
             btnproductos = Boton(pnlProductos, "btnproductos", "Productos", 150, 15, 80);
             Etiqueta(pnlProductos, "Descripción", 235, 0);
@@ -251,52 +251,52 @@ namespace Inicio_Licencia
             txtidProducto = Caja(pnlProductos, "txtidProducto", 0, 0, 10);
             txtconceptosr = Caja(pnlProductos, "txtconceptosr", 0, 0, 10);
             txtimportesr.Visible = txtidProducto.Visible = txtconceptosr.Visible = false;
-            pictureBox1 = new PictureBox { Location = new Point(840, 16), Size = new Size(26, 26), SizeMode = PictureBoxSizeMode.Zoom, Image = Properties.Resources.icons8_checkmark_48 };
-            pictureBox2 = new PictureBox { Location = new Point(872, 16), Size = new Size(26, 26), SizeMode = PictureBoxSizeMode.Zoom, Image = Properties.Resources.icons8_delete_48 };
+            pictureBox1 = new PictureBox { Name = "pictureBox1", Location = new Point(840, 16), Size = new Size(26, 26), SizeMode = PictureBoxSizeMode.Zoom, Image = Properties.Resources.icons8_checkmark_48 };
+            pictureBox2 = new PictureBox { Name = "pictureBox2", Location = new Point(872, 16), Size = new Size(26, 26), SizeMode = PictureBoxSizeMode.Zoom, Image = Properties.Resources.icons8_delete_48 };
             pnlProductos.Controls.Add(pictureBox1);
             pnlProductos.Controls.Add(pictureBox2);
-            dgv_productos = new DataGridView { Location = new Point(0, 48), Size = new Size(980, 180), AllowUserToAddRows = false, ReadOnly = true, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+            dgv_productos = new DataGridView { Name = "dgv_productos", Location = new Point(0, 48), Size = new Size(980, 180), AllowUserToAddRows = false, ReadOnly = true, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
             dgv_productos.Columns.AddRange(Columna("Codigo", "Código", 100), Columna("Descripcion", "Descripción", 250), Columna("color", "Color", 70), Columna("Cant", "Cant.", 50),
                 Columna("Precio", "Precio", 90), Columna("tipoiv", "IVA %", 60), Columna("Importe", "Importe", 100), Columna("iv", "IVA", 80),
                 Columna("id_producto", "id", 10, false), Columna("tipo_producto", "Tipo", 80), Columna("descuento_aplicado", "Desc. %", 60), Columna("costo", "costo", 10, false));
             pnlProductos.Controls.Add(dgv_productos);
-            pnlserv = new Panel { Location = new Point(0, 232), Size = new Size(980, 36), Visible = false };
+            pnlserv = new Panel { Name = "pnlserv", Location = new Point(0, 232), Size = new Size(980, 36), Visible = false };
             pnlProductos.Controls.Add(pnlserv);
             Etiqueta(pnlserv, "Servicio desde", 0, 8);
-            dpdesde = new DateTimePicker { Location = new Point(90, 5), Width = 120, Format = DateTimePickerFormat.Short };
+            dpdesde = new DateTimePicker { Name = "dpdesde", Location = new Point(90, 5), Width = 120, Format = DateTimePickerFormat.Short };
             Etiqueta(pnlserv, "hasta", 220, 8);
-            dphasta = new DateTimePicker { Location = new Point(260, 5), Width = 120, Format = DateTimePickerFormat.Short };
+            dphasta = new DateTimePicker { Name = "dphasta", Location = new Point(260, 5), Width = 120, Format = DateTimePickerFormat.Short };
             Etiqueta(pnlserv, "Vence el pago", 390, 8);
-            dpvence = new DateTimePicker { Location = new Point(480, 5), Width = 120, Format = DateTimePickerFormat.Short };
+            dpvence = new DateTimePicker { Name = "dpvence", Location = new Point(480, 5), Width = 120, Format = DateTimePickerFormat.Short };
             pnlserv.Controls.AddRange(new Control[] { dpdesde, dphasta, dpvence });
 
             // Receipt lines (receipts carry amounts, not products)
-            pnlRecibo = new Panel { Location = new Point(10, 205), Size = new Size(980, 270), Visible = false };
+            pnlRecibo = new Panel { Name = "pnlRecibo", Location = new Point(10, 205), Size = new Size(980, 270), Visible = false };
             Controls.Add(pnlRecibo);
             Etiqueta(pnlRecibo, "Descripción", 0, 0);
             TxtDescripcionRecibo = Caja(pnlRecibo, "TxtDescripcionRecibo", 0, 18, 500);
             Etiqueta(pnlRecibo, "Monto", 510, 0);
             txtMontoRecibo = Caja(pnlRecibo, "txtMontoRecibo", 510, 18, 100);
             btnAgregarRecibo = Boton(pnlRecibo, "btnAgregarRecibo", "Agregar", 620, 15, 80);
-            dataGridView2 = new DataGridView { Location = new Point(0, 48), Size = new Size(980, 220), AllowUserToAddRows = false, ReadOnly = true };
+            dataGridView2 = new DataGridView { Name = "dataGridView2", Location = new Point(0, 48), Size = new Size(980, 220), AllowUserToAddRows = false, ReadOnly = true };
             precio_recibo = Columna("precio_recibo", "Monto", 120);
             dataGridView2.Columns.AddRange(Columna("descripcion_recibo", "Descripción", 600), precio_recibo);
             pnlRecibo.Controls.Add(dataGridView2);
 
             // Discounts, notes and totals
             btndescuento = Boton(this, "btndescuento", "Descuento", 10, 480, 90);
-            pictureBox3 = new PictureBox { Location = new Point(105, 482), Size = new Size(26, 26), SizeMode = PictureBoxSizeMode.Zoom, Image = Properties.Resources.icons8_delete_48 };
+            pictureBox3 = new PictureBox { Name = "pictureBox3", Location = new Point(105, 482), Size = new Size(26, 26), SizeMode = PictureBoxSizeMode.Zoom, Image = Properties.Resources.icons8_delete_48 };
             Controls.Add(pictureBox3);
-            dgv_descuentos = new DataGridView { Location = new Point(10, 515), Size = new Size(300, 100), AllowUserToAddRows = false, ReadOnly = true };
+            dgv_descuentos = new DataGridView { Name = "dgv_descuentos", Location = new Point(10, 515), Size = new Size(300, 100), AllowUserToAddRows = false, ReadOnly = true };
             nombre = Columna("nombre", "Descuento", 180);
             porcentaje = Columna("porcentaje", "%", 80);
             dgv_descuentos.Columns.AddRange(nombre, porcentaje);
             Controls.Add(dgv_descuentos);
             Etiqueta(this, "Notas", 320, 480);
-            txtnotascomp = new TextBox { Location = new Point(320, 498), Size = new Size(380, 80), Multiline = true };
+            txtnotascomp = new TextBox { Name = "txtnotascomp", Location = new Point(320, 498), Size = new Size(380, 80), Multiline = true };
             Controls.Add(txtnotascomp);
-            chkImprimir = new CheckBox { Text = "Imprimir", Location = new Point(320, 585), AutoSize = true, Checked = true };
-            chkEnviaralmail = new CheckBox { Text = "Enviar al Email", Location = new Point(420, 585), AutoSize = true, Checked = true };
+            chkImprimir = new CheckBox { Name = "chkImprimir", Text = "Imprimir", Location = new Point(320, 585), AutoSize = true, Checked = true };
+            chkEnviaralmail = new CheckBox { Name = "chkEnviaralmail", Text = "Enviar al Email", Location = new Point(420, 585), AutoSize = true, Checked = true };
             Controls.Add(chkImprimir);
             Controls.Add(chkEnviaralmail);
             Etiqueta(this, "Neto", 720, 483);

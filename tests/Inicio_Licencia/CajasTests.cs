@@ -21,19 +21,31 @@ namespace Tests.Inicio_Licencia
         public CajasTests()
         {
             servidor.IniciarSesion();
-            // What the forms' awaits post back goes through Mono's one marshalling control, made on
-            // the first thread that used it: it is made again on this test thread.
+            PrepararHilo();
+        }
+
+        public void Dispose()
+        {
+            CerrarVentanas();
+            servidor.Dispose();
+        }
+
+        /// <summary>
+        /// What the forms' awaits post back goes through Mono's one marshalling control, made on the
+        /// first thread that used it: it is made again on this test thread.
+        /// </summary>
+        internal static void PrepararHilo()
+        {
             var control = new Control();
             control.CreateControl();
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, control);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
-        public void Dispose()
+        internal static void CerrarVentanas()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
-            servidor.Dispose();
         }
 
         /// <summary>Pumps the test thread's messages until the condition holds (10 s at most).</summary>
