@@ -732,8 +732,23 @@ namespace Inicio_Licencia.controles_SAT.productos.detalles.PanelPrecios
             form_sender.SwitchEditor();
         }
         //boton guardar cambios
-        private void btn_guardar_Click(object sender, EventArgs e)
+        private async void btn_guardar_Click(object sender, EventArgs e)
         {
+            data_producto.costo = Convert.ToDouble(txtcosto.Text);
+            data_producto.precio1 = Convert.ToDouble(txtprecio1.Text);
+            data_producto.precio2 = Convert.ToDouble(txtprecio2.Text);
+            data_producto.precio3 = Convert.ToDouble(txtprecio3.Text);
+            if (!string.IsNullOrEmpty(txtiva.Text)) data_producto.iva = Convert.ToDouble(txtiva.Text);
+            data_producto.multimoneda_server_cotizacion = chkmultimoneda.Checked ? CotSeleccionada.id_cotizacion : 0;
+            data_producto.multimoneda_precio_cotizacion = chkmultimoneda.Checked ? Convert.ToDouble(txtprecio_divisa.Text) : 0;
+            data_producto.multimoneda_ult_cotizacion = dtfecha_cotizacion.Value;
+            var resp = await Task.Run(() => sp_productos.GuardarProducto(data_producto));
+            if (!string.IsNullOrEmpty(resp.error))
+            {
+                MessageBox.Show(resp.error, "SAT - Error guardando precios", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            btn_volver_Click(sender, e);
         }
         #endregion
     }

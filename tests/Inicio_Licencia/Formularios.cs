@@ -1,0 +1,55 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.Inicio_Licencia
+{
+    /// <summary>
+    /// Base of the tests that drive forms: their awaited loads continue on the test thread, as they
+    /// do on the program's UI thread (xunit's own context would run them on the pool).
+    /// </summary>
+    public abstract class PruebaDeVentanas : IDisposable
+    {
+        readonly SynchronizationContext anterior = SynchronizationContext.Current;
+
+        protected PruebaDeVentanas() => SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
+        public void Dispose() => SynchronizationContext.SetSynchronizationContext(anterior);
+    }
+
+    /// <summary>Driving a form as a user does: its controls by name, waits for its loads, picks in combos.</summary>
+    static class Formularios
+    {
+        public static T C<T>(this Control form, string nombre) where T : Control => (T)form.Controls.Find(nombre, true)[0];
+
+        /// <summary>Lets the forms run (their awaited loads and message loop) until the condition holds.</summary>
+        public static void Esperar(Func<bool> condicion, string que = "condicion")
+        {
+            var reloj = Stopwatch.StartNew();
+            while (!condicion())
+            {
+                Assert.True(reloj.Elapsed.TotalSeconds < 20, "Tiempo agotado esperando: " + que);
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Picks the item as a user does, raising SelectionChangeCommitted.</summary>
+        public static void Elegir(this ComboBox combo, object item)
+        {
+            combo.SelectedItem = item;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the steps after the current timer tick, so message boxes and dialogs they open are
+        /// answered by Tests.Dialogos (its timer does not tick inside its own handler).
+        /// </summary>
+        public static void Luego(this Form form, Action pasos) => form.BeginInvoke(pasos);
+
+        public static void Clic(this Control form, string boton) => form.C<Button>(boton).PerformClick();
+    }
+}
