@@ -1,5 +1,5 @@
 // SAT Plus API stand-in, order intake (client: SP_RECEPCION.cs, SP_Clientes.cs, SP_Equipos(.2).cs,
-// SP_Preventa.BuscarProductoPreventaCodigo, SP_Productos.CargarProductos/GuardarProducto,
+// SP_Preventa.BuscarProductoPreventaCodigo (the products themselves are Productos.cs's),
 // SP_Ordenes.BuscarOrdenes, SP_Admin_Recepcion.cs, SP_Externos localizer and send, SP_Capturador.cs,
 // SP_Imprimir.ObtenerDatosdeImpresion and the image calls of Herramientas). Clients, devices,
 // products, repair types and checklists belong to the company; orders, stock and time bands to the
@@ -16,10 +16,6 @@ namespace SatPlusServer
     {
         static readonly string[] CamposCliente = { "tipo_doc", "documento", "nombre", "telefono", "responsable_iva", "direccion", "email", "codigo_pais", "plataforma_notificacion", "photo_url" };
         static readonly string[] CamposEquipo = { "serial", "marca", "modelo", "color", "clave", "email_acc", "clave_acc", "photo_url" };
-        static readonly string[] CamposProducto = { "codigo", "descripcion", "costo", "precio1", "precio2", "precio3", "id_iva", "iva", "stock_minimo", "tipo", "color", "id_categoria", "categoria", "vencimiento_dias", "codigo_barras" };
-
-        static string Empresa(Peticion p) => (string)p.Sesion["id_empresa"];
-        static string Sucursal(Peticion p) => (string)p.Sesion["id_sucursal"];
 
         /// <summary>The record as the client reads it: without the company it belongs to.</summary>
         static JObject Vista(JObject registro)
@@ -161,42 +157,7 @@ namespace SatPlusServer
             return Ok(new { id = usuario["id"], nombre = usuario["nombre"], documento = usuario["documento"], cargo = usuario["cargo"] });
         }
 
-        // ---- Products and pre-sale ----
-
-        static int StockSucursal(JObject producto, string id_sucursal) => (int?)producto["stock"]?[id_sucursal] ?? 0;
-
-        /// <summary>A product as the client's Producto_typo reads it, with the branch's stock as cantidad.</summary>
-        static JObject VistaProducto(JObject producto, string id_sucursal)
-        {
-            var vista = Vista(producto);
-            vista.Remove("stock");
-            vista["cantidad"] = StockSucursal(producto, id_sucursal);
-            return vista;
-        }
-
-        /// <summary>The company's products, or the one with the code or id sent.</summary>
-        [Ruta("POST", "api/SATPLUS/productos")]
-        object ListarProductos(Peticion p)
-        {
-            string codigo = Texto(p.Objeto["codigo"]);
-            long id = (long?)p.Objeto["id"] ?? 0;
-            return Ok(Almacen.Buscar("productos", "id_empresa", Empresa(p)).Where(x => (codigo == "" || Texto(x["codigo"]) == codigo) && (id == 0 || (long)x["id"] == id))
-                .Select(x => VistaProducto(x, Sucursal(p))).ToList());
-        }
-
-        [Ruta("POST", "api/SATPLUS/productos/guardar")]
-        object GuardarProducto(Peticion p)
-        {
-            string codigo = Texto(p.Objeto["codigo"]).Trim();
-            if (codigo == "" || Texto(p.Objeto["descripcion"]).Trim() == "")
-                return Error("El producto necesita codigo y descripcion");
-            if (Almacen.BuscarUno("productos", "id_empresa", Empresa(p), "codigo", codigo) != null)
-                return Error("Ya existe un producto con el codigo " + codigo);
-            var producto = new JObject { ["id_empresa"] = Empresa(p), ["stock"] = new JObject { [Sucursal(p)] = (int?)p.Objeto["cantidad"] ?? 0 } };
-            Copiar(p.Objeto, producto, CamposProducto);
-            producto["codigo"] = codigo;
-            return Ok(VistaProducto(Almacen.Insertar("productos", producto), Sucursal(p)));
-        }
+        // ---- Pre-sale ----
 
         /// <summary>
         /// The product with the code sent, with the branch's stock less what the branch's orders
@@ -214,7 +175,7 @@ namespace SatPlusServer
             {
                 id_producto = producto["id"], codigo_producto = producto["codigo"], descripcion = producto["descripcion"], color = producto["color"],
                 tipo = producto["tipo"], costo = producto["costo"], precio1 = producto["precio1"], precio2 = producto["precio2"], precio3 = producto["precio3"],
-                stock_preventa = StockSucursal(producto, Sucursal(p)) - reservado
+                stock_preventa = Stock(producto, Sucursal(p)) - reservado
             });
         }
 
