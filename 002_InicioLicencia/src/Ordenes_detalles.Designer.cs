@@ -117,7 +117,7 @@ namespace Inicio_Licencia
             this.gb_nuevo_movimiento.Size = new System.Drawing.Size(380, 150);
             this.gb_nuevo_movimiento.Text = "Nuevo movimiento (estado, días, descripción)";
             this.cmb_movimiento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmb_movimiento.Items.AddRange(new object[] { "Autorizar", "Reparado", "Sin Reparacion", "Externo", "Recibido Externo", "Entregado" });
+            this.cmb_movimiento.Items.AddRange(new object[] { "Autorizacion", "Reparado", "Sin Reparacion", "Externo", "Recibido Externo", "Entregado" });
             this.cmb_movimiento.Location = new System.Drawing.Point(8, 20);
             this.cmb_movimiento.Name = "cmb_movimiento";
             this.cmb_movimiento.Size = new System.Drawing.Size(200, 21);

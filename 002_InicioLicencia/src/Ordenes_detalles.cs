@@ -88,6 +88,32 @@ namespace Inicio_Licencia
             Control panel = null;
             switch (mov.estado)
             {
+                case "Recibido":
+                    panel = new PanelMovimientoRecibido(mov);
+                    break;
+                case "Espera Ingreso":
+                    panel = new PanelMovimientoEsperaIngreso(mov, data_orden, this);
+                    break;
+                case "Autorizacion":
+                    panel = new PanelMovimientoAutorizar(mov, data_orden, this);
+                    break;
+                case "Reparado":
+                case "Sin Reparacion":
+                    panel = new PanelMovimientoReparado(mov);
+                    break;
+                case "Externo":
+                    panel = new PanelMovimientoExterno(mov, data_orden);
+                    break;
+                case "Envio Externo Cancelado":
+                    panel = new PanelMovimientoEnvioExternoCancelado(mov, data_orden);
+                    break;
+                case "Recibido Externo":
+                    panel = new PanelMovimientoRecibidoExterno(mov, data_orden);
+                    break;
+                case "Reparado Externo":
+                case "Sin Reparacion Externo":
+                    panel = new PanelMovimientoReparadoExterno(mov, data_orden);
+                    break;
                 case "Aprobada":
                 case "Rechazada":
                     panel = new PanelMovimientoAprobadaRechazada(mov, data_orden, this);

@@ -1,5 +1,5 @@
 // SAT Plus API stand-in, service orders after intake (client: SP_Ordenes.cs, SP_Externos.CancelarEnvioExternos,
-// SP_Checklist.cs). An order is a record of "ordenes" (as the intake posts it, with id_sucursal);
+// SP_Checklist.cs, the pre-sale lines of SP_Preventa). An order is a record of "ordenes" (as the intake posts it, with id_sucursal);
 // its steps are records of "movimientos" (id_orden, estado, fecha, ...) and each step saved adds
 // an event ("eventos", by id_movimiento). Internal notes, reprocesses and filled checklists
 // have collections of their own.
@@ -54,7 +54,7 @@ namespace SatPlusServer
                     ["descripcion"] = m["descripcion"],
                     ["notas_internas"] = m["nota_interna"],
                     ["id_mov"] = Texto(m["id"]),
-                    ["id_checklist"] = m["id_checklist"] ?? 0
+                    ["id_checklist"] = (long?)m["id_checklist"] > 0 ? m["id_checklist"] : ChecklistDeOrden((long)orden["id"])
                 })),
                 ["facturacion_min"] = Facturacion(orden)
             });
@@ -71,6 +71,8 @@ namespace SatPlusServer
             if (m == null || (long)m["id_orden"] != (long)orden["id"])
                 throw new ErrorApi("No existe el movimiento " + p.Variables[1] + " en esta orden");
             var detalle = (JObject)m.DeepClone();
+            if (!((long?)m["id_checklist"] > 0))
+                detalle["id_checklist"] = ChecklistDeOrden((long)orden["id"]);
             detalle["ejecutor"] = new JObject { ["id"] = m["id_empleado"] ?? 0, ["nombre"] = m["ejecutor"] };
             detalle.Remove("id_empleado");
             return Ok(detalle);
@@ -86,7 +88,7 @@ namespace SatPlusServer
             var orden = OrdenDeSesion(p, long.Parse(p.Variables[0]));
             var c = p.Objeto;
             var anterior = Almacen.Obtener("movimientos", (long?)c["id_movimiento"] ?? 0);
-            if (anterior == null || (long)anterior["id_orden"] != (long)orden["id"] || (string)anterior["estado"] != "Autorizar")
+            if (anterior == null || (long)anterior["id_orden"] != (long)orden["id"] || (string)anterior["estado"] != "Autorizacion")
                 throw new ErrorApi("El movimiento a autorizar no pertenece a esta orden");
             if ((string)anterior["descripcion"] == "no")
                 throw new ErrorApi("Esta autorización ya fue respondida");
@@ -147,8 +149,10 @@ namespace SatPlusServer
         {
             long id = long.Parse(p.Q("id_movimiento") ?? "0");
             var m = Almacen.Obtener("movimientos", id) ?? throw new ErrorApi("No existe el movimiento " + id);
-            OrdenDeSesion(p, (long)m["id_orden"]);
+            var orden = OrdenDeSesion(p, (long)m["id_orden"]);
             Almacen.Eliminar("movimientos", id);
+            orden["estado"] = Movimientos((long)orden["id"]).LastOrDefault()?["estado"];
+            Almacen.Guardar("ordenes", orden);
             return Ok(new { id });
         }
 
@@ -162,38 +166,6 @@ namespace SatPlusServer
             if (c["notas_internas"] != null) m["nota_interna"] = c["notas_internas"];
             Almacen.Guardar("movimientos", m);
             return Ok(new { message = "Movimiento modificado" });
-        }
-
-        /// <summary>Search by tipo_busqueda 1 order number, 2 client name, 3 client document, 4 device serial.</summary>
-        [Ruta("POST", "api/SATPLUS/ordenes/buscar")]
-        object BuscarOrdenes(Peticion p)
-        {
-            string criterio = (Texto(p.Objeto["criterio"])).Trim().ToLowerInvariant();
-            string tipo = p.Q("tipo_busqueda");
-            Func<JObject, string> campo = tipo == "1" ? (Func<JObject, string>)(o => Texto(o["n_orden"]))
-                : tipo == "2" ? o => Texto(o["cliente"]?["nombre"])
-                : tipo == "3" ? o => Texto(o["cliente"]?["documento"])
-                : tipo == "4" ? o => Texto(o["equipo"]?["serial"])
-                : throw new ErrorApi("Tipo de busqueda desconocido: " + tipo);
-            var lista = OrdenesDeSucursal(p)
-                .Where(o => tipo == "1" || tipo == "3" ? campo(o).ToLowerInvariant() == criterio : campo(o).ToLowerInvariant().Contains(criterio))
-                .Select(o =>
-                {
-                    var ultimo = Movimientos((long)o["id"]).LastOrDefault();
-                    string estado = Texto(ultimo?["estado"]);
-                    return new JObject
-                    {
-                        ["id"] = o["id"],
-                        ["n_orden"] = Texto(o["n_orden"]),
-                        ["nombre_cliente"] = o["cliente"]?["nombre"],
-                        ["documento"] = o["cliente"]?["documento"],
-                        ["equipo"] = Texto(o["equipo"]?["marca"]) + " " + Texto(o["equipo"]?["modelo"]),
-                        ["fecha"] = o["fecha"],
-                        ["estado"] = estado,
-                        ["estado_finalizacion"] = estado == "Entregado" ? "Finalizada" : "En curso"
-                    };
-                });
-            return new { error = (string)null, criterio = p.Objeto["criterio"], body = lista.ToList() };
         }
 
         /// <summary>
@@ -210,7 +182,7 @@ namespace SatPlusServer
             {
                 var ultimo = Movimientos((long)o["id"]).LastOrDefault();
                 string estado = Texto(ultimo?["estado"]);
-                if (ultimo == null || cerrados.Contains(estado) || Fecha(o["fecha_pactada"]).Date > dia.Date)
+                if (ultimo == null || cerrados.Contains(estado) || FechaOrden(o["fecha_pactada"]).Date > dia.Date)
                     continue;
                 if (externos != ((long?)ultimo["id_externo"] > 0 || estado == "Externo"))
                     continue;
@@ -372,19 +344,6 @@ namespace SatPlusServer
             return Ok(new { message = "Cliente cambiado a " + Texto(cliente["nombre"]) });
         }
 
-        /// <summary>Edits the device of the orders that hold it (by its id).</summary>
-        [Ruta("POST", "api/SATPLUS/ordenes/equipo")]
-        object GuardarEquipoOrden(Peticion p)
-        {
-            var equipo = p.Objeto;
-            foreach (var o in OrdenesDeSucursal(p).Where(o => (long?)o["equipo"]?["id"] == (long?)equipo["id"]))
-            {
-                o["equipo"] = equipo;
-                Almacen.Guardar("ordenes", o);
-            }
-            return Ok(equipo);
-        }
-
         /// <summary>Filled checklists of the orders: stored as sent, read by id or by external shipment.</summary>
         [Ruta("POST", "api/SATPLUS/ordenes/checklist")]
         object GuardarChecklistOrden(Peticion p)
@@ -408,7 +367,7 @@ namespace SatPlusServer
 
         /// <summary>Questions of the checklist of a repair type ("checklist" records).</summary>
         [Ruta("GET", "api/SATPLUS/checklist")]
-        object ObtenerChecklist(Peticion p) => Ok(Almacen.Buscar("checklist", "id_empresa", (string)p.Sesion["id_empresa"], "id_tipo_reparacion", long.Parse(p.Q("id_tipo_reparacion") ?? "0")));
+        object ObtenerChecklist(Peticion p) => Ok(Almacen.Buscar("checklist", "id_empresa", (string)p.Sesion["id_empresa"], "id_tipo_reparacion", long.Parse(p.Q("id_tipo_reparacion") ?? "0")).Select(Vista).ToList());
 
         [Ruta("DELETE", "api/SATPLUS/checklist")]
         object EliminarPregunta(Peticion p)
@@ -425,9 +384,33 @@ namespace SatPlusServer
         {
             var chk = Almacen.Obtener("checklists_orden", id_checklist);
             var data = new JArray();
-            foreach (var pr in (chk?["data"] as JArray) ?? (chk?["checklist"] as JArray) ?? new JArray())
+            var preguntas = (chk?["data"] as JArray) ?? (Almacen.Obtener("movimientos", id_checklist)?["checklist_recepcion"] as JArray) ?? new JArray();
+            foreach (var pr in preguntas.Where(pr => Texto(pr["pregunta"]) != ""))
                 data.Add(new JObject { ["id"] = pr["id"], ["pregunta"] = pr["pregunta"], ["respuesta_seleccionada"] = pr["respuesta_seleccionada"] ?? pr["resp_seleccionada"] });
             return new JObject { ["id"] = id_checklist, ["data"] = data };
+        }
+
+        /// <summary>The parts and services reserved for an order (its pre-sale lines).</summary>
+        [Ruta("GET", "api/SATPLUS/preventa/buscar")]
+        object PreventaOrden(Peticion p) => Ok((OrdenDeSesion(p, long.Parse(p.Q("id_orden") ?? "0"))["preventa"] as JArray) ?? new JArray());
+
+        /// <summary>Replaces the order's pre-sale lines with those sent.</summary>
+        [Ruta("POST", "api/SATPLUS/preventa/guardar")]
+        object GuardarPreventaOrden(Peticion p)
+        {
+            var orden = OrdenDeSesion(p, long.Parse(p.Q("id_orden") ?? "0"));
+            orden["preventa"] = p.Cuerpo as JArray ?? new JArray();
+            Almacen.Guardar("ordenes", orden);
+            return Ok(orden["preventa"]);
+        }
+
+        [Ruta("DELETE", "api/SATPLUS/preventa")]
+        object EliminarPreventaOrden(Peticion p)
+        {
+            var orden = OrdenDeSesion(p, long.Parse(p.Q("id_orden") ?? "0"));
+            orden["preventa"] = new JArray();
+            Almacen.Guardar("ordenes", orden);
+            return Ok(new { message = "OK" });
         }
 
         /// <summary>Products and services of the order's pre-sale lines (tipo "Servicio" counts as a service).</summary>
@@ -462,7 +445,11 @@ namespace SatPlusServer
             };
             foreach (var c in campos.Properties())
                 if (c.Value.Type != JTokenType.Null) mov[c.Name] = c.Value;
+            if ((long)mov["id_checklist"] == 0)
+                mov["id_checklist"] = ChecklistDeOrden((long)orden["id"]);
             Almacen.Insertar("movimientos", mov);
+            orden["estado"] = estado;
+            Almacen.Guardar("ordenes", orden);
             Almacen.Insertar("eventos", new JObject
             {
                 ["id_movimiento"] = mov["id"],
@@ -473,6 +460,10 @@ namespace SatPlusServer
             });
             return mov;
         }
+
+        /// <summary>The step that holds the order's intake checklist (checklist_recepcion), or 0.</summary>
+        long ChecklistDeOrden(long id_orden) =>
+            (long?)Movimientos(id_orden).FirstOrDefault(m => (m["checklist_recepcion"] as JArray)?.Count > 0)?["id"] ?? 0;
 
         List<JObject> Movimientos(long id_orden) => Almacen.Buscar("movimientos", "id_orden", id_orden);
 
@@ -487,6 +478,6 @@ namespace SatPlusServer
             return orden;
         }
 
-        static DateTime Fecha(JToken valor) => DateTime.TryParse(Texto(valor), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out var f) ? f : DateTime.MinValue;
+        static DateTime FechaOrden(JToken valor) => DateTime.TryParse(Texto(valor), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out var f) ? f : DateTime.MinValue;
     }
 }

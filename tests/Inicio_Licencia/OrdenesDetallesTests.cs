@@ -17,7 +17,9 @@ namespace Tests.Inicio_Licencia
     public class OrdenesDetallesTests
     {
         /// <summary>An order of branch 1-1 with its steps (estado, id_externo) as test data.</summary>
-        internal static long CrearOrden(ServidorSatPlus s, string serial, params (string estado, long id_externo)[] pasos)
+        internal static long CrearOrden(ServidorSatPlus s, string serial, params (string estado, long id_externo)[] pasos) => CrearOrden(s, serial, null, pasos);
+
+        internal static long CrearOrden(ServidorSatPlus s, string serial, JObject ultimo, params (string estado, long id_externo)[] pasos)
         {
             var orden = s.Servidor.Almacen.Insertar("ordenes", new JObject
             {
@@ -29,11 +31,15 @@ namespace Tests.Inicio_Licencia
                 ["preventa"] = new JArray(new JObject { ["descripcion"] = "Modulo", ["tipo"] = "Producto", ["cantidad"] = 1, ["total"] = 150.5 })
             });
             foreach (var (estado, id_externo) in pasos)
-                s.Servidor.Almacen.Insertar("movimientos", new JObject
+            {
+                var mov = new JObject
                 {
                     ["id_orden"] = orden["id"], ["fecha"] = DateTime.UtcNow.ToString("o"), ["estado"] = estado, ["descripcion"] = "paso " + estado,
                     ["id_externo"] = id_externo, ["localizador"] = id_externo > 0 ? "LOC-" + id_externo : null, ["ejecutor"] = "Propietario del Taller", ["id_empleado"] = 1
-                });
+                };
+                if (estado == pasos.Last().estado && ultimo != null) mov.Merge(ultimo);
+                s.Servidor.Almacen.Insertar("movimientos", mov);
+            }
             return (long)orden["id"];
         }
 
@@ -75,7 +81,7 @@ namespace Tests.Inicio_Licencia
                     f.cmb_movimiento.Text = "Reparado";
                     f.txt_movimiento_descripcion.Text = "Cambio de modulo";
                     f.btn_guardar_movimiento.PerformClick();
-                    Esperar(() => f.dgv_movimientos.Rows.Count == 2 && f.pnl_movimiento.Controls[0].Text.Contains("Reparado"));
+                    Esperar(() => f.dgv_movimientos.Rows.Count == 2 && f.pnl_movimiento.Controls[0] is PanelMovimientoReparado);
                     Assert.Equal("Reparado", f.dgv_movimientos.Rows[1].Cells["col_estado"].Value);
                 }
                 Assert.Equal(new[] { "Recibido", "Reparado" }, Estados(s, id));
@@ -145,6 +151,105 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal("El taller no responde", (string)cancelado["descripcion"]);
                 Assert.Equal(7, (long)cancelado["id_externo"]);
                 Assert.Equal(3, Estados(s, id).Length);
+            }
+        }
+    
+        /// <summary>A date picked in SeleccioneTurno, as the user accepts it.</summary>
+        static void AceptarTurno(Form dialogo)
+        {
+            if (dialogo is SeleccioneTurno turno)
+                turno.BeginInvoke((Action)(() => ((Button)turno.Controls.Find("btnaceptar", true)[0]).PerformClick()));
+        }
+
+        [Fact]
+        public void ABudgetIsAuthorisedOnlyWithAnAgreedDateAndShowsItsAnswerOnReload()
+        {
+            using (var s = new ServidorSatPlus())
+            using (var d = new Dialogos { Respuesta = DialogResult.Yes, AlAbrir = AceptarTurno })
+            {
+                s.IniciarSesion();
+                long id = CrearOrden(s, "SER-5", new JObject { ["descripcion_2"] = "Cambio de pantalla", ["dias_autorizacion"] = 3 }, ("Recibido", 0), ("Autorizacion", 0));
+                using (var f = Abrir(id, 2))
+                {
+                    var panel = Assert.IsType<PanelMovimientoAutorizar>(f.pnl_movimiento.Controls[0]);
+                    panel.btn_confirmar_ingreso.PerformClick();
+                    Esperar(() => d.Mensajes.Count == 1);
+                    Assert.Equal("Debe seleccionar la fecha pactada para entrega del equipo", d.Mensajes[0]);
+                    Assert.Equal(2, Estados(s, id).Length);
+
+                    panel.btn_fecha_pactada.PerformClick();
+                    Esperar(() => panel.btn_fecha_pactada.Text.StartsWith("Fecha Sel"));
+                    panel.btn_confirmar_ingreso.PerformClick();
+                    Esperar(() => f.dgv_movimientos.Rows.Count == 3 && f.pnl_movimiento.Controls[0] is PanelMovimientoAprobadaRechazada);
+                    Assert.StartsWith("Confirmas la autorizacion", d.Mensajes[1]);
+                    Assert.StartsWith("Se asigno exitosamente la autorizacion", d.Mensajes[2]);
+                }
+                Assert.Equal(new[] { "Recibido", "Autorizacion", "Aprobada" }, Estados(s, id));
+                var aprobada = s.Servidor.Almacen.Buscar("movimientos", "estado", "Aprobada").Single();
+                Assert.Equal("Cambio de pantalla", (string)aprobada["descripcion"]);
+                Assert.Equal(3, (int)aprobada["dias_autorizacion"]);
+                Assert.Equal("Aprobada", (string)s.Servidor.Almacen.Obtener("ordenes", id)["estado"]);
+            }
+        }
+
+        [Fact]
+        public void TheIntakeOfAWaitingOrderTakesItsPartsAndDateAndEntersTheRepairCircuit()
+        {
+            using (var s = new ServidorSatPlus())
+            using (var d = new Dialogos { Respuesta = DialogResult.Yes })
+            {
+                s.IniciarSesion();
+                long id = CrearOrden(s, "SER-6", ("Espera Ingreso", 0));
+                d.AlAbrir = dialogo =>
+                {
+                    AceptarTurno(dialogo);
+                    if (dialogo is Preventa preventa)
+                        preventa.BeginInvoke((Action)(() =>
+                        {
+                            Assert.Equal("Modulo", preventa.dgv_preventa.Rows[0].Cells[1].Value);
+                            preventa.btn_quitar.PerformClick();
+                            preventa.btn_guardar.PerformClick();
+                        }));
+                };
+                using (var f = Abrir(id, 1))
+                {
+                    var panel = Assert.IsType<PanelMovimientoEsperaIngreso>(f.pnl_movimiento.Controls[0]);
+                    string antes = f.txt_facturacion_total.Text;
+                    panel.btn_preventa.PerformClick();
+                    Esperar(() => f.txt_facturacion_total.Text != antes);
+                    Assert.Equal(0, ((JArray)s.Servidor.Almacen.Obtener("ordenes", id)["preventa"]).Count);
+
+                    panel.btn_fecha_pactada.PerformClick();
+                    Esperar(() => panel.btn_fecha_pactada.Text.StartsWith("Fecha Sel"));
+                    panel.btn_confirmar_ingreso.PerformClick();
+                    Esperar(() => f.dgv_movimientos.Rows.Count == 2 && f.pnl_movimiento.Controls[0] is PanelMovimientoRepuestoAsignado);
+                    Assert.StartsWith("Confirmas la asignación del ingreso de: \n\r\n\r0 productos y 0 servicios", d.Mensajes[0]);
+                }
+                Assert.Equal(new[] { "Espera Ingreso", "Repuesto Asignado" }, Estados(s, id));
+            }
+        }
+
+        [Fact]
+        public void TheChecklistOfAMovementShowsTheIntakeAnswers()
+        {
+            using (var s = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                s.IniciarSesion();
+                var checklist = new JArray(new JObject { ["id"] = 1, ["pregunta"] = "Enciende?", ["resp_seleccionada"] = "No" });
+                long id = CrearOrden(s, "SER-7", new JObject { ["checklist_recepcion"] = checklist }, ("Recibido", 0));
+                CheckList visto = null;
+                d.AlAbrir = dialogo =>
+                {
+                    if (dialogo is CheckList chk) { visto = chk; chk.BeginInvoke((Action)chk.Close); }
+                };
+                using (var f = Abrir(id, 1))
+                {
+                    ((PanelMovimientoRecibido)f.pnl_movimiento.Controls[0]).btn_checklist.PerformClick();
+                    Esperar(() => visto != null);
+                    Assert.Equal("Enciende?", visto.dgvchk.Rows[0].Cells[1].Value);
+                    Assert.Equal("No", visto.dgvchk.Rows[0].Cells[2].Value);
+                }
             }
         }
     }

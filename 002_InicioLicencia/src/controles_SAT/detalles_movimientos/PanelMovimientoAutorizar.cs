@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Inicio_Licencia.controles_SAT.imagenes;
 using Inicio_Licencia.controles_SAT.utilidades;
 
 namespace Inicio_Licencia.controles_SAT.detalles_movimientos

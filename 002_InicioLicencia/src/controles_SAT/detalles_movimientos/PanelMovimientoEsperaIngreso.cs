@@ -17,8 +17,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
-using static Inicio_Licencia.AgregarImagenes;
-using static Inicio_Licencia.AgregarVideo;
 using Image = System.Drawing.Image;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Point = System.Drawing.Point;

@@ -1,6 +1,3 @@
-using Inicio_Licencia.clases_json;
-using Inicio_Licencia.clases_sat;
-using Inicio_Licencia.SP;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

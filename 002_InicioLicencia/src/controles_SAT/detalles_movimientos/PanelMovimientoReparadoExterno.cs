@@ -1,7 +1,4 @@
 using Humanizer;
-using Inicio_Licencia.API;
-using Inicio_Licencia.API.OBT_Classes.ResponsesResults;
-using Inicio_Licencia.API.OBT_Classes.ResponsesResults.Clases;
 using Inicio_Licencia.Properties;
 using RestSharp;
 using System;
