@@ -63,6 +63,7 @@ namespace Inicio_Licencia
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && esgarantia) btnseleccionar_Click(sender, e);
+            else if (e.RowIndex >= 0) new Ordenes_detalles(Convert.ToInt64(dataGridView1.Rows[e.RowIndex].Cells["id"].Value), 0).ShowDialog();
         }
     }
 }

@@ -23,12 +23,12 @@ namespace Tests.Inicio_Licencia
         {
             var orden = s.Servidor.Almacen.Insertar("ordenes", new JObject
             {
-                ["id_sucursal"] = "1-1", ["n_orden"] = 100 + s.Servidor.Almacen.Buscar("ordenes").Count, ["fecha"] = DateTime.UtcNow.ToString("o"),
+                ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["n_orden"] = 100 + s.Servidor.Almacen.Buscar("ordenes").Count, ["fecha"] = DateTime.UtcNow.ToString("o"),
                 ["fecha_pactada"] = DateTime.UtcNow.ToString("o"), ["id_tipo_reparacion"] = 1, ["nombre_tipo_reparacion"] = "Pantalla",
-                ["reparacion_solicitada"] = "No enciende",
+                ["reparacion_solicitada"] = "No enciende", ["adelanto"] = 0,
                 ["cliente"] = new JObject { ["id"] = 1, ["nombre"] = "Ana Gomez", ["documento"] = "30111222" },
                 ["equipo"] = new JObject { ["id"] = 1, ["marca"] = "Moto", ["modelo"] = "G8", ["serial"] = serial },
-                ["preventa"] = new JArray(new JObject { ["descripcion"] = "Modulo", ["tipo"] = "Producto", ["cantidad"] = 1, ["total"] = 150.5 })
+                ["preventa"] = new JArray(new JObject { ["codigo_producto"] = "MOD-1", ["descripcion"] = "Modulo", ["tipo"] = "Producto", ["cantidad"] = 1, ["precio"] = 150.5, ["total"] = 150.5 })
             });
             foreach (var (estado, id_externo) in pasos)
             {
@@ -39,6 +39,8 @@ namespace Tests.Inicio_Licencia
                 };
                 if (estado == pasos.Last().estado && ultimo != null) mov.Merge(ultimo);
                 s.Servidor.Almacen.Insertar("movimientos", mov);
+                // As the intake stores it, the order also holds its first step.
+                if (orden["movimientos"] == null) { orden["movimientos"] = new JArray(mov); s.Servidor.Almacen.Guardar("ordenes", orden); }
             }
             return (long)orden["id"];
         }

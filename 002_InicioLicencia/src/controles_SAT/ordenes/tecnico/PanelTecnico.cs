@@ -1,11 +1,5 @@
 using DYMO.Label.Framework;
-using Inicio_Licencia.controles_SAT.ordenes.docs_exportar;
 using Inicio_Licencia.controles_SAT.utilidades;
-using Inicio_Licencia.controles_SAT.utilidades.Temporizadores;
-using Inicio_Licencia.Modals;
-using Inicio_Licencia.Modals.Edicion;
-using Inicio_Licencia.Modals.Pagos;
-using Inicio_Licencia.POS;
 using MetroFramework;
 using MetroFramework.Controls;
 using Newtonsoft.Json;
