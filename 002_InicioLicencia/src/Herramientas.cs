@@ -206,7 +206,10 @@ namespace Inicio_Licencia
         public static void MsgEventos(FlowLayoutPanel panel, string mensaje)
         {
             panel.Controls.Clear();
-            panel.Controls.Add(new Label { Text = mensaje, AutoSize = true, Font = new Font("Microsoft Sans Serif", 10F), Margin = new Padding(10) });
+            // The panels hide this message (by its name pnl_msg_eventos) once their events are in.
+            Panel pnl = new Panel { Name = "pnl_msg_eventos", Size = new Size(Math.Max(panel.Width - 10, 100), 40) };
+            pnl.Controls.Add(new Label { Text = mensaje, Dock = DockStyle.Fill, Font = new Font("Microsoft Sans Serif", 10F) });
+            panel.Controls.Add(pnl);
         }
 
         /// <summary>Frames the control of that name and takes the frame off its siblings.</summary>

@@ -456,7 +456,9 @@ namespace SatPlusServer
                 ["fecha"] = mov["fecha"],
                 ["titulo"] = estado,
                 ["descripcion"] = Texto(mov["ejecutor"]) + ": " + Texto(mov["descripcion"]),
-                ["image_url"] = ""
+                // The client loads an icon for each event from this address; this server has no icons
+                // (it answers them as not found), so the timeline shows the text alone.
+                ["image_url"] = "http://127.0.0.1:" + Puerto + "/imagenes/eventos/" + Uri.EscapeDataString(estado)
             });
             return mov;
         }

@@ -85,6 +85,9 @@ namespace Tests.Inicio_Licencia
                     f.btn_guardar_movimiento.PerformClick();
                     Esperar(() => f.dgv_movimientos.Rows.Count == 2 && f.pnl_movimiento.Controls[0] is PanelMovimientoReparado);
                     Assert.Equal("Reparado", f.dgv_movimientos.Rows[1].Cells["col_estado"].Value);
+                    // The panel's timeline shows the movement's event.
+                    var eventos = (FlowLayoutPanel)f.pnl_movimiento.Controls.Find("flpnl_eventos", true)[0];
+                    Esperar(() => eventos.Controls.Cast<Control>().Any(c => c.Name.StartsWith("pnl_item_evento_") && c.Visible));
                 }
                 Assert.Equal(new[] { "Recibido", "Reparado" }, Estados(s, id));
                 var mov = s.Servidor.Almacen.Buscar("movimientos", "estado", "Reparado").Single();
