@@ -29,6 +29,7 @@ namespace Inicio_Licencia
             this.gb_nuevo_movimiento = new System.Windows.Forms.GroupBox();
             this.cmb_movimiento = new System.Windows.Forms.ComboBox();
             this.nud_dias = new System.Windows.Forms.NumericUpDown();
+            this.cmb_taller = new System.Windows.Forms.ComboBox();
             this.txt_movimiento_descripcion = new System.Windows.Forms.TextBox();
             this.btn_guardar_movimiento = new System.Windows.Forms.Button();
             this.gb_nota_interna = new System.Windows.Forms.GroupBox();
@@ -108,6 +109,7 @@ namespace Inicio_Licencia
             // 
             this.gb_nuevo_movimiento.Controls.Add(this.cmb_movimiento);
             this.gb_nuevo_movimiento.Controls.Add(this.nud_dias);
+            this.gb_nuevo_movimiento.Controls.Add(this.cmb_taller);
             this.gb_nuevo_movimiento.Controls.Add(this.txt_movimiento_descripcion);
             this.gb_nuevo_movimiento.Controls.Add(this.btn_guardar_movimiento);
             this.gb_nuevo_movimiento.Controls.Add(this.btn_reproceso);
@@ -115,7 +117,7 @@ namespace Inicio_Licencia
             this.gb_nuevo_movimiento.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.gb_nuevo_movimiento.Name = "gb_nuevo_movimiento";
             this.gb_nuevo_movimiento.Size = new System.Drawing.Size(380, 150);
-            this.gb_nuevo_movimiento.Text = "Nuevo movimiento (estado, días, descripción)";
+            this.gb_nuevo_movimiento.Text = "Nuevo movimiento (estado, días, taller externo, descripción)";
             this.cmb_movimiento.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmb_movimiento.Items.AddRange(new object[] { "Autorizacion", "Reparado", "Sin Reparacion", "Externo", "Recibido Externo", "Entregado" });
             this.cmb_movimiento.Location = new System.Drawing.Point(8, 20);
@@ -124,6 +126,10 @@ namespace Inicio_Licencia
             this.nud_dias.Location = new System.Drawing.Point(214, 20);
             this.nud_dias.Name = "nud_dias";
             this.nud_dias.Size = new System.Drawing.Size(50, 20);
+            this.cmb_taller.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_taller.Location = new System.Drawing.Point(270, 20);
+            this.cmb_taller.Name = "cmb_taller";
+            this.cmb_taller.Size = new System.Drawing.Size(102, 21);
             this.txt_movimiento_descripcion.Location = new System.Drawing.Point(8, 48);
             this.txt_movimiento_descripcion.Multiline = true;
             this.txt_movimiento_descripcion.Name = "txt_movimiento_descripcion";
@@ -202,6 +208,7 @@ namespace Inicio_Licencia
         private System.Windows.Forms.GroupBox gb_nuevo_movimiento;
         public System.Windows.Forms.ComboBox cmb_movimiento;
         public System.Windows.Forms.NumericUpDown nud_dias;
+        public System.Windows.Forms.ComboBox cmb_taller;
         public System.Windows.Forms.TextBox txt_movimiento_descripcion;
         public System.Windows.Forms.Button btn_guardar_movimiento;
         private System.Windows.Forms.GroupBox gb_nota_interna;

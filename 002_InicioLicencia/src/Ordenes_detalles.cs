@@ -15,6 +15,7 @@ namespace Inicio_Licencia
     public partial class Ordenes_detalles : Form
     {
         private SP_Ordenes sp_ordenes = new SP_Ordenes();
+        private SP_Externos sp_externos = new SP_Externos();
         private long id_orden;
         private long id_movimiento_inicial;
         public Ordenes_Detalles_BODY data_orden = new Ordenes_Detalles_BODY();
@@ -28,6 +29,12 @@ namespace Inicio_Licencia
 
         private async void Ordenes_detalles_Load(object sender, EventArgs e)
         {
+            Taller_Externo_API talleres = await Task.Run(() => sp_externos.CargarTallerAdmin());
+            if (string.IsNullOrEmpty(talleres.error) && talleres.body != null)
+            {
+                cmb_taller.DisplayMember = "nombre";
+                cmb_taller.DataSource = talleres.body;
+            }
             await CargarOrden(id_orden, id_movimiento_inicial == 0);
             if (id_movimiento_inicial > 0)
                 AbrirMovimiento(id_movimiento_inicial, 0);
@@ -163,6 +170,8 @@ namespace Inicio_Licencia
             mov.dias_autorizacion = (int)nud_dias.Value;
             mov.ejecutivo = Program.Nombre;
             mov.id_empleado = Convert.ToInt64(Program.id_empleado);
+            if (mov.estado == "Externo")
+                mov.taller_externo = cmb_taller.SelectedItem as Taller_Externo_Typo;
             orden.movimientos = new List<Movimientos_Orden> { mov };
             Guardar_Movimiento_API resp = await Task.Run(() => sp_ordenes.GuardarMovimiento(orden));
             if (!string.IsNullOrEmpty(resp.error))
@@ -170,8 +179,30 @@ namespace Inicio_Licencia
                 MessageBox.Show(resp.error, "SAT - Error guardando movimiento", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            // A workshop that also works with SAT receives the order, which is then in transit to it.
+            if (mov.estado == "Externo" && mov.taller_externo != null && mov.taller_externo.aldera)
+                await EnviarExterno(orden.id);
             txt_movimiento_descripcion.Text = "";
             await CargarOrden(data_orden.id, true);
+        }
+
+        private async Task EnviarExterno(long id_orden_)
+        {
+            Detalle_Movimientos_API detalle = await Task.Run(() => sp_ordenes.ObtenerMovimientosOrden(id_orden_));
+            Enviar_ZendaTia_API envio = detalle.error == null ? await Task.Run(() => sp_externos.SubirExternoZendaTia(detalle.body.orden, false)) : new Enviar_ZendaTia_API { error = detalle.error };
+            if (!string.IsNullOrEmpty(envio.error))
+            {
+                MessageBox.Show(envio.error, "SAT - Error enviando a externo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            Movimientos_Orden externo = detalle.body.orden.movimientos.Last();
+            Orden_typo orden = new Orden_typo { id = id_orden_ };
+            orden.movimientos = new List<Movimientos_Orden> { new Movimientos_Orden {
+                fecha = DateTime.Now, estado = "En Transito", descripcion = externo.descripcion, ejecutivo = Program.Nombre,
+                id_externo = envio.body.Last().id, localizador = envio.body.Last().localizador, taller_externo = externo.taller_externo } };
+            Guardar_Movimiento_API resp = await Task.Run(() => sp_ordenes.GuardarMovimiento(orden));
+            if (!string.IsNullOrEmpty(resp.error))
+                MessageBox.Show(resp.error, "SAT - Error guardando movimiento", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private async void btn_reproceso_Click(object sender, EventArgs e)

@@ -1,5 +1,5 @@
 // SAT Plus API stand-in, service orders after intake (client: SP_Ordenes.cs, SP_Externos.CancelarEnvioExternos,
-// SP_Checklist.cs, the pre-sale lines of SP_Preventa). An order is a record of "ordenes" (as the intake posts it, with id_sucursal);
+// SP_Externos.CargarTallerAdmin, SP_Checklist.cs, the pre-sale lines of SP_Preventa). An order is a record of "ordenes" (as the intake posts it, with id_sucursal);
 // its steps are records of "movimientos" (id_orden, estado, fecha, ...) and each step saved adds
 // an event ("eventos", by id_movimiento). Internal notes, reprocesses and filled checklists
 // have collections of their own.
@@ -129,6 +129,10 @@ namespace SatPlusServer
             var mov = (c["movimientos"] as JArray)?.LastOrDefault() as JObject;
             if (mov == null || string.IsNullOrEmpty((string)mov["estado"]))
                 throw new ErrorApi("Falta el estado del movimiento");
+            // A step of an external repair that names no shipment continues the order's last one.
+            var externo = Movimientos((long)orden["id"]).LastOrDefault(m => (long?)m["id_externo"] > 0);
+            if (!((long?)mov["id_externo"] > 0) && externo != null && ((string)mov["estado"]).EndsWith("Externo") && (string)mov["estado"] != "Externo")
+                Copiar(externo, mov, "id_externo", "localizador", "taller_externo");
             var nuevo = NuevoMovimiento(orden, p.Sesion, (string)mov["estado"], new JObject
             {
                 ["descripcion"] = mov["descripcion"],
@@ -223,6 +227,10 @@ namespace SatPlusServer
             }
             return Ok(lista);
         }
+
+        /// <summary>The company's external workshops (stored in "talleres").</summary>
+        [Ruta("GET", "api/SATPLUS/talleres/admin")]
+        object TalleresAdmin(Peticion p) => Ok(Almacen.Buscar("talleres", "id_empresa", (string)p.Sesion["id_empresa"]).Select(Vista).ToList());
 
         /// <summary>Cancels the shipment to an external workshop: the order gets the step "Envio Externo Cancelado".</summary>
         [Ruta("POST", "api/SATPLUS/externos/{x}/cancelar")]

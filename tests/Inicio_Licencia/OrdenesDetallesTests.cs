@@ -257,5 +257,40 @@ namespace Tests.Inicio_Licencia
                 }
             }
         }
+    
+        [Fact]
+        public void AnOrderSentToAnExternalWorkshopIsInTransitThereAndComesBackReceived()
+        {
+            using (var s = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                s.IniciarSesion();
+                s.Servidor.Almacen.Insertar("talleres", new JObject { ["id_empresa"] = "1", ["nombre"] = "Taller Norte", ["documento_numero"] = "2", ["aldera"] = true, ["habilitado"] = true });
+                long id = CrearOrden(s, "SER-14", ("Recibido", 0));
+                using (var f = Abrir(id, 1))
+                {
+                    Esperar(() => f.cmb_taller.Items.Count == 1);
+                    f.cmb_movimiento.Text = "Externo";
+                    f.txt_movimiento_descripcion.Text = "Cambiar placa";
+                    f.btn_guardar_movimiento.PerformClick();
+                    Esperar(() => f.dgv_movimientos.Rows.Count == 3 && f.pnl_movimiento.Controls[0] is PanelMovimientoEnTransito, () => string.Join("|", d.Mensajes));
+
+                    f.cmb_movimiento.Text = "Recibido Externo";
+                    f.btn_guardar_movimiento.PerformClick();
+                    Esperar(() => f.dgv_movimientos.Rows.Count == 4 && f.pnl_movimiento.Controls[0] is PanelMovimientoRecibidoExterno);
+                }
+                Assert.Equal(new[] { "Recibido", "Externo", "En Transito", "Recibido Externo" }, Estados(s, id));
+                var envio = s.Servidor.Almacen.Buscar("externos").Single();
+                Assert.Equal("En Transito", (string)envio["estado"]);
+                Assert.Equal("2", (string)envio["recibe"]);
+                var pasos = s.Servidor.Almacen.Buscar("movimientos", "id_orden", id);
+                foreach (var paso in pasos.Skip(2))
+                {
+                    Assert.Equal((long)envio["id"], (long)paso["id_externo"]);
+                    Assert.Equal((string)envio["localizador"], (string)paso["localizador"]);
+                    Assert.Equal("Taller Norte", (string)paso["taller_externo"]["nombre"]);
+                }
+            }
+        }
     }
 }
