@@ -45,7 +45,8 @@ namespace Tests.Inicio_Licencia
             var a = servidor.Servidor.Almacen;
             a.Insertar("tipo_reparaciones", new JObject { ["id_empresa"] = "1", ["nombre"] = "Pantalla", ["terminos_condiciones"] = "Garantia 90 dias" });
             a.Insertar("checklist", new JObject { ["id_empresa"] = "1", ["id_tipo_reparacion"] = 1, ["pregunta"] = "¿Enciende?", ["respuestas"] = new JObject { ["rep1"] = "Si", ["rep2"] = "No", ["rep3"] = "No se sabe" } });
-            a.Insertar("productos", new JObject { ["id_empresa"] = "1", ["codigo"] = "MOD1", ["descripcion"] = "Modulo pantalla", ["tipo"] = "Producto", ["costo"] = 40.0, ["precio1"] = 100.0, ["precio2"] = 90.0, ["precio3"] = 80.0, ["stock"] = new JObject { ["1-1"] = 5 } });
+            a.Insertar("productos", new JObject { ["id_empresa"] = "1", ["codigo"] = "MOD1", ["descripcion"] = "Modulo pantalla", ["tipo"] = "Producto", ["costo"] = 40.0, ["precio1"] = 100.0, ["precio2"] = 90.0, ["precio3"] = 80.0,
+                ["id_iva"] = 0, ["iva"] = 21.0, ["stock_minimo"] = 0, ["id_categoria"] = 0, ["vencimiento_dias"] = 0, ["multimoneda_precio_cotizacion"] = 0.0, ["multimoneda_server_cotizacion"] = 0, ["stock"] = new JObject { ["1-1"] = 5 } });
             var dia = new Dia_banda_horaria { limite_diario = 10, banda_horaria = new Detalle_dia_banda_horaria { desde = "09:00", hasta = "12:00", tiempo_reparacion = 60 } };
             Assert.Null(new SP_Admin_Recepcion().GuardarBandaHoraria(new DOW_Banda_Horaria { D1 = dia, D2 = dia, D3 = dia, D4 = dia, D5 = dia, D6 = dia, D7 = dia }, false).error);
         }
