@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Inicio_Licencia;
 using Inicio_Licencia.controles_SAT.detalles_movimientos;
+using Inicio_Licencia.controles_SAT.utilidades;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -290,6 +291,34 @@ namespace Tests.Inicio_Licencia
                     Assert.Equal((string)envio["localizador"], (string)paso["localizador"]);
                     Assert.Equal("Taller Norte", (string)paso["taller_externo"]["nombre"]);
                 }
+            }
+        }
+    
+        [Fact]
+        public void AnInternalNoteGoesOnTheCurrentMovementAndItsLinksAreListed()
+        {
+            using (var s = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                s.IniciarSesion();
+                long id = CrearOrden(s, "SER-15", ("Recibido", 0), ("Reparado", 0));
+                Form links = null;
+                d.AlAbrir = f => { if (f is Ver_Links) { links = f; f.BeginInvoke((Action)f.Close); } };
+                using (var f = Abrir(id, 2))
+                {
+                    f.txt_nota_interna.Text = "Repuesto en https://proveedor.local/pedido/7";
+                    f.btn_nota_interna.PerformClick();
+                    Esperar(() => f.pnl_movimiento.Controls[0] is PanelMovimientoReparado p && p.Controls.Find("txt_notas_internas", true)[0].Text != "");
+                    var notas = (TextBox)f.pnl_movimiento.Controls[0].Controls.Find("txt_notas_internas", true)[0];
+                    Assert.Equal("Repuesto en https://proveedor.local/pedido/7", notas.Text);
+
+                    // Hovering the note lists its links.
+                    typeof(PanelMovimientoReparado).GetMethod("txt_notas_internas_MouseHover", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(f.pnl_movimiento.Controls[0], new object[] { notas, EventArgs.Empty });
+                    Assert.NotNull(links);
+                    Assert.Equal("https://proveedor.local/pedido/7", ((Ver_Links)links).lst_links.Items[0]);
+                }
+                Assert.Equal("Reparado", (string)s.Servidor.Almacen.Buscar("notas_internas", "id_orden", id).Single()["estado"]);
             }
         }
     }
