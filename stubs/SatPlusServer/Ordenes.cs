@@ -23,7 +23,10 @@ namespace SatPlusServer
             switch (p.Variables[0])
             {
                 case "detalles": return DetallesLoad(p);
-                case "preentrega": return Ok(new JArray());
+                case "preentrega": return Ok(ComprobantesOrden(p, long.Parse(p.Q("id_orden") ?? "0")).Select(f => new
+                {
+                    id = f["id"], factura_tipo = f["tipo_titulo"], factura_punto_venta = f["punto_venta"], factura_numero = f["numero"], afip_codigo_comprobante = f["tipo_comprobante"]
+                }).ToList());
                 case "movimientos_detalles": return MovimientosDetalles(p);
                 case "reprocesos": return DetallesReprocesos(p);
                 case "notas_internas": return NotasInternas(p);
@@ -59,6 +62,42 @@ namespace SatPlusServer
                 ["facturacion_min"] = Facturacion(orden)
             });
         }
+
+        /// <summary>The vouchers issued for the order (advances and its invoice), with its state and pre-sale total.</summary>
+        [Ruta("GET", "api/SATPLUS/ordenes/{x}/adelantos")]
+        object AdelantosOrden(Peticion p)
+        {
+            var orden = OrdenDeSesion(p, long.Parse(p.Variables[0]));
+            return Ok(new
+            {
+                id_orden = orden["id"], id_cliente = orden["cliente"]?["id"], n_orden = Texto(orden["n_orden"]), estado_actual = orden["estado"], total_preventa = Facturacion(orden)["total"],
+                comprobantes = ComprobantesOrden(p, (long)orden["id"]).Select(f => new
+                {
+                    id = f["id"], fecha = f["fecha"], factura_tipo = f["tipo_titulo"], factura_punto_venta = f["punto_venta"], factura_numero = f["numero"], tipo_comprobante = f["tipo_comprobante"], total = f["total"]
+                }).ToList()
+            });
+        }
+
+        [Ruta("GET", "api/SATPLUS/ordenes/adelanto/detalle")]
+        object AdelantoDetalle(Peticion p)
+        {
+            var orden = OrdenDeSesion(p, long.Parse(p.Q("id_orden") ?? "0"));
+            var cliente = orden["cliente"] ?? new JObject();
+            return Ok(new
+            {
+                n_orden = orden["n_orden"], tipo_documento = cliente["tipo_doc"], documento = cliente["documento"], nombre = cliente["nombre"], email = cliente["email"],
+                telefono = cliente["telefono"], estado_actual = orden["estado"], total_preventa = Facturacion(orden)["total"],
+                historial = ComprobantesOrden(p, (long)orden["id"]).Select(f => new
+                {
+                    id = Texto(f["id"]), fecha = f["fecha"], nombre = Texto(f["tipo_titulo"]) + " " + Texto(f["punto_venta"]) + "-" + Texto(f["numero"]), comprobante = f["tipo_titulo"],
+                    tipo_comprobante = f["tipo_comprobante"], total = f["total"]
+                }).ToList()
+            });
+        }
+
+        /// <summary>The vouchers (collection "facturas") issued for the order.</summary>
+        List<JObject> ComprobantesOrden(Peticion p, long id_orden) =>
+            Almacen.Buscar("facturas", "id_orden", (long)OrdenDeSesion(p, id_orden)["id"]);
 
         [Ruta("GET", "api/SATPLUS/ordenes/{x}/facturacion")]
         object FacturacionOrden(Peticion p) => Ok(Facturacion(OrdenDeSesion(p, long.Parse(p.Variables[0]))));
