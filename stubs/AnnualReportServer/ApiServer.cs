@@ -10,7 +10,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -129,7 +128,7 @@ namespace AnnualReportServer
             string raw = http.RawUrl;
             int q = raw.IndexOf('?');
             // The client's routes come with a leading "/" or a trailing space ("auth_jump_check/vue ").
-            string path = string.Join("/", HttpUtility.UrlDecode(q < 0 ? raw : raw.Substring(0, q))
+            string path = string.Join("/", Uri.UnescapeDataString(q < 0 ? raw : raw.Substring(0, q))
                 .Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries)).Trim();
             var body = new MemoryStream();
             http.InputStream.CopyTo(body);
@@ -181,8 +180,13 @@ namespace AnnualReportServer
 
         static Dictionary<string, string> Parse(string s)
         {
-            var nv = HttpUtility.ParseQueryString(s, Encoding.UTF8);
-            return nv.AllKeys.Where(k => k != null).ToDictionary(k => k, k => nv[k]);
+            var d = new Dictionary<string, string>();
+            foreach (var pair in s.Split('&').Where(p => p != ""))
+            {
+                int i = pair.IndexOf('=');
+                d[WebUtility.UrlDecode(i < 0 ? pair : pair.Substring(0, i))] = i < 0 ? "" : WebUtility.UrlDecode(pair.Substring(i + 1));
+            }
+            return d;
         }
 
         bool SignatureOk(Request req, string headerToken)
