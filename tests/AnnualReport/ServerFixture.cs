@@ -141,10 +141,12 @@ namespace Tests.AnnualReport
                     {
                         foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != host && f.Visible).ToList())
                         {
-                            if (f.GetType().Name == "MessageBoxForm" || f is RichMessageBoxBase || (answer != null && answer(f)))
+                            string text = TextOf(f);
+                            if ((answer != null && answer(f)) || f.GetType().Name == "MessageBoxForm" || f is RichMessageBoxBase)
                             {
-                                dialogs.Add(TextOf(f));
-                                f.Close();
+                                dialogs.Add(text);
+                                // A dialog that answer() answered with one of its buttons closes by itself.
+                                if (f.DialogResult == DialogResult.None) f.Close();
                             }
                         }
                         if (finishing || done() || DateTime.Now > end)

@@ -1,4 +1,8 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using CefSharp;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -48,11 +52,18 @@ namespace Tests.AnnualReport
         {
             var user = fx.Login();
             ChromeForm form = null;
+            bool tutorial = false;
+            // Event 400: the robot saw the portal page of the user's city load.
+            int Opened() => fx.Records("events").Count(e => (string)e["state"] == "400");
+            int opened = Opened();
             Ui.Run(() => (form = new ChromeForm(true, "")).Show(),
-                () => FillCofigManager.GetInstance().GetConfigData() != null && Field<ChromiumWebBrowser>(form, "browser").Address == user.url,
-                f => f is HtmlDialog);
+                () => tutorial && Opened() > opened && FillCofigManager.GetInstance().GetConfigData() != null,
+                f => tutorial |= f is HtmlDialog);
 
             Assert.IsType<GuangDongRobot>(Field<ChromeRobot>(form, "curRobot"));
+            Assert.Equal(user.url, Field<ChromiumWebBrowser>(form, "browser").Address);
+            Assert.True(tutorial);
+            Assert.True(Opened() > opened);
             var config = FillCofigManager.GetInstance().GetConfigData();
             Assert.Equal("0756-3300001", config.base_info.GetFillConfigByName("联系电话").value);
             Assert.Equal(2, config.shareholder_info.user_shareholder_info.Count);
@@ -123,6 +134,96 @@ namespace Tests.AnnualReport
             });
 
             Assert.Equal(2, rows);
+        }
+    
+        [Fact]
+        public void ContactOpensTheServiceQrCode()
+        {
+            var user = fx.Login();
+            bool shown = false;
+            Ui.Run(() =>
+            {
+                var form = new ChromeForm(false, user.annual_report_url);
+                form.Show();
+                Call<object>(form, "contactButton_Click", form, EventArgs.Empty);
+            }, () => shown, f => shown |= f is CustomQRCodeForm);
+
+            Assert.True(shown);
+        }
+
+        [Fact]
+        public void BackAndZoomButtonsDriveTheBrowser()
+        {
+            var user = fx.Login();
+            string back = null;
+            double zoom = 0;
+            Ui.Run(() =>
+            {
+                var form = new ChromeForm(false, user.annual_report_url);
+                form.Show();
+                var browser = Field<ChromiumWebBrowser>(form, "browser");
+                browser.Load(fx.Server.BaseUrl + "annual-report/prefill?token=");
+                Call<object>(form, "backButton_Click", form, EventArgs.Empty);
+                back = browser.Address;
+                Call<object>(form, "zoomInButton_Click", form, EventArgs.Empty);
+                zoom = browser.ZoomLevel;
+            }, () => true);
+
+            Assert.Equal(user.annual_report_url, back);
+            Assert.True(zoom > 0);
+        }
+
+        [Fact]
+        public void HiddenSwitchOfTheAboutBoxOpensTheDebugSettings()
+        {
+            bool opened = false;
+            Ui.Run(() =>
+            {
+                var about = new AboutForm();
+                about.Show();
+                for (int i = 0; i < 7; i++) Call<object>(about, "VersionLabel_Click", about, EventArgs.Empty);
+            }, () => opened, f =>
+            {
+                if (f.GetType().Name == "MessageBoxForm") f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                opened |= f is DebugSettingForm;
+                return f is DebugSettingForm;
+            });
+
+            Assert.True(opened);
+        }
+
+        [Fact]
+        public void DebugMenuOpensTheScriptTool()
+        {
+            var user = fx.Login();
+            bool opened = false;
+            Ui.Run(() =>
+            {
+                var form = new ChromeForm(false, user.annual_report_url);
+                form.Show();
+                Call<object>(form, "scriptTestToolStripMenuItem_Click", form, EventArgs.Empty);
+            }, () => opened, f => opened |= f is ChromeScriptTest);
+
+            Assert.True(opened);
+        }
+
+        class DownloadCallback : IBeforeDownloadCallback
+        {
+            public string Path;
+            public void Continue(string downloadPath, bool showDialog) => Path = downloadPath;
+        }
+
+        [Fact]
+        public void DownloadsGoToTheUsersDownloadsFolder()
+        {
+            var handler = (IDownloadHandler)Activator.CreateInstance(typeof(ChromeForm).GetNestedType("InnerDownloadHandler", BindingFlags.NonPublic));
+            var item = new DownloadItem { SuggestedFileName = "年报回执.pdf" };
+            var callback = new DownloadCallback();
+            handler.OnBeforeDownload(null, null, item, callback);
+
+            Assert.Equal(item.FullPath, callback.Path);
+            Assert.StartsWith(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), callback.Path);
+            Assert.EndsWith("Downloads" + Path.DirectorySeparatorChar + "年报回执.pdf", callback.Path.Replace('\\', Path.DirectorySeparatorChar));
         }
     }
 }
