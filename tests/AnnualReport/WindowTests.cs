@@ -80,6 +80,27 @@ namespace Tests.AnnualReport
         }
 
         [Fact]
+        public void AutoFillAsksThenReadsThePagesTabThroughTheBrowser()
+        {
+            fx.Login();
+            var dialogs = Ui.Run(() =>
+            {
+                var form = new ChromeForm(true, "");
+                form.Show();
+                Call<object>(form, "autoFillButton_Click_1", form, EventArgs.Empty);
+            }, () => Ui.Seen.Any(d => d.Contains("当前页面无需填充")), f =>
+            {
+                if (f.GetType().Name == "MessageBoxForm" && f.Controls.OfType<Button>().Any(b => b.Text == "Cancel"))
+                    f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                return f is HtmlDialog;
+            });
+
+            // The browser stand-in runs no page script, so no tab is found and the code's own message follows.
+            Assert.Contains(dialogs, d => d.Contains("是否使用自记账填充当前页面表格"));
+            Assert.Contains(dialogs, d => d.Contains("当前页面无需填充或填充失败"));
+        }
+
+        [Fact]
         public void CompanySwitchThroughTheSelector()
         {
             var user = fx.Login();
