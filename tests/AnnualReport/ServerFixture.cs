@@ -95,6 +95,7 @@ namespace Tests.AnnualReport
         public void Dispose()
         {
             Server.Stop();
+            try { Directory.Delete(Root, true); } catch (IOException) { }
         }
     }
 
