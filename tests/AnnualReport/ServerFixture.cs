@@ -33,6 +33,7 @@ namespace Tests.AnnualReport
         public ServerFixture()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "appdata"));
+            // The UI thread of the tests starts first, so WinForms' synchronization context belongs to it.
             Ui.Run(() => { }, () => true);
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
