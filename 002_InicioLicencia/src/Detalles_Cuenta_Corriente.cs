@@ -18,8 +18,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Inicio_Licencia.Clases;
-using Inicio_Licencia.Main.Comprobantes;
 using System.Management;
 using System.Net.NetworkInformation;
 using System.Drawing.Drawing2D;
