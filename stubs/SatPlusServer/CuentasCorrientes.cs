@@ -1,15 +1,14 @@
 // SAT Plus API stand-in, current accounts (client: SP_Cuentas_Corrientes) and purchase payments
 // (SP_Compras.GuardarPagosCompra, CargarDetallesCompras). Nothing here holds a balance: each is
 // computed when asked, from what was sold or bought and what was paid.
-// - Sale side: one record in "cuentas_corrientes" per sale charged to a client's account
-//   (id_sucursal, id_cliente, id_factura, factura, tipo, factura_punto_venta, factura_numero,
-//   fecha, fecha_vencimiento, total, observaciones; written by the invoicing routes), and its
-//   payments in "pagos_cc" (id_cuenta_corriente, fecha, titulo_comprobante, forma_pago,
-//   comprobante, monto, id_factura).
+// - Sale side: each sale left partly unpaid opens a record in "cuentas_corrientes" (Facturacion.cs,
+//   known by its id_factura); it is paid by what the sale itself took and by the receipts and
+//   credit notes ("facturas") that name it in id_cuenta_corriente.
 // - Purchase side: each purchase in "compras" (id_sucursal, id_proveedor, fecha,
 //   fecha_vencimiento, tipo_comprobante, numero_comprobante, numero_ingreso, productos with
-//   cantidad and costo) is an account with its supplier; its payments are in "pagos_compras". A
-//   payment with no purchase (id_ingreso 0) records an expense: a "compras" record of type GASTO.
+//   cantidad and costo, or its total) is an account with its supplier; its payments are in
+//   "pagos_compras". A payment with no purchase (id_ingreso 0) records an expense: a "compras"
+//   record of type GASTO.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,7 +47,7 @@ namespace SatPlusServer
             long id_ingreso = 0;
             foreach (JObject pago in (p.Cuerpo as JArray ?? new JArray()))
             {
-                var forma = FormaPago(p, Texto(pago["id_forma_pago"]));
+                var forma = FormaPago(p, (long?)pago["id_forma_pago"] ?? 0);
                 if ((double?)pago["monto"] is double monto && monto > 0) { }
                 else throw new ErrorApi("El monto del pago debe ser mayor a 0");
                 id_ingreso = (long?)pago["id_ingreso"] ?? 0;
@@ -116,10 +115,19 @@ namespace SatPlusServer
         JObject CuentaVenta(JObject cuenta)
         {
             var cliente = long.TryParse(Texto(cuenta["id_cliente"]), out long id) ? Almacen.Obtener("clientes", id) : null;
-            var pagos = Almacen.Buscar("pagos_cc", "id_cuenta_corriente", (long)cuenta["id"]);
-            return Cuenta(cuenta, (double?)cuenta["total"] ?? 0, Texto(cuenta["factura"]), Texto(cliente?["nombre"]), cliente ?? new JObject { ["id"] = id },
-                pagos.Select(g => new JObject { ["id"] = g["id"], ["fecha"] = g["fecha"], ["titulo_comprobante"] = g["titulo_comprobante"], ["forma_pago"] = g["forma_pago"],
-                    ["comprobante"] = g["comprobante"], ["monto"] = g["monto"], ["id_factura"] = (long?)g["id_factura"] ?? 0 }).ToList());
+            long id_factura = (long)cuenta["id_factura"];
+            var venta = Almacen.Obtener("facturas", id_factura);
+            var pagos_venta = venta?["pagos"] as JArray ?? new JArray();
+            double cambio = pagos_venta.Select(g => (double?)g["cambio"] ?? 0).DefaultIfEmpty(0).Max();
+            double pagado = Math.Round(pagos_venta.Sum(g => (double?)g["monto"] ?? 0) - cambio, 2);
+            var pagos = new List<JObject>();
+            if (pagado > 0)
+                pagos.Add(new JObject { ["id"] = id_factura, ["fecha"] = venta["fecha"], ["titulo_comprobante"] = Texto(cuenta["factura"]), ["forma_pago"] = Texto(pagos_venta[0]["nombre"]),
+                    ["comprobante"] = Texto(pagos_venta[0]["comprobante"]), ["monto"] = pagado, ["id_factura"] = id_factura });
+            foreach (var r in Almacen.Buscar("facturas", "id_sucursal", Texto(cuenta["id_sucursal"]), "id_cuenta_corriente", id_factura))
+                pagos.Add(new JObject { ["id"] = r["id"], ["fecha"] = r["fecha"], ["titulo_comprobante"] = Texto(r["tipo_titulo"]) + " " + NumeroCompleto(r),
+                    ["forma_pago"] = Texto(r["pagos"]?.FirstOrDefault()?["nombre"]), ["comprobante"] = Texto(r["pagos"]?.FirstOrDefault()?["comprobante"]), ["monto"] = r["total"], ["id_factura"] = r["id"] });
+            return Cuenta(cuenta, (double)cuenta["total_factura"], Texto(cuenta["factura"]), Texto(cliente?["nombre"] ?? cuenta["razon_social"]), cliente ?? new JObject { ["id"] = id }, pagos);
         }
 
         /// <summary>
@@ -130,7 +138,7 @@ namespace SatPlusServer
         {
             double cobrado = pagos.Sum(g => (double)g["monto"]);
             double por_pagar = Math.Round(total - cobrado, 2);
-            DateTime? vence = DateTime.TryParse(Texto(registro["fecha_vencimiento"]), out DateTime v) ? v.Date : (DateTime?)null;
+            DateTime? vence = DateTime.TryParse(Texto(registro["fecha_vencimiento"]), out DateTime v) && v.Year > 1 ? v.Date : (DateTime?)null;
             int dias = vence.HasValue ? (DateTime.Today - vence.Value).Days : 0;
             long id_factura = (long?)registro["id_factura"] ?? (long)registro["id"];
             var comprobantes = new JArray(new JObject { ["id"] = id_factura, ["fecha"] = registro["fecha"], ["factura"] = factura, ["total"] = total, ["tipo"] = Texto(registro["tipo"]) });

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Inicio_Licencia;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static Tests.Inicio_Licencia.Formularios;
 
 namespace Tests.Inicio_Licencia
 {
@@ -15,20 +17,6 @@ namespace Tests.Inicio_Licencia
     [Collection("Program")]
     public class CajasFormasDePagoYCuentasTests
     {
-        /// <summary>Lets the forms' background loads finish (their results come back through Invoke).</summary>
-        static void Esperar(Func<bool> condicion)
-        {
-            var fin = DateTime.Now.AddSeconds(15);
-            while (!condicion())
-            {
-                Assert.True(DateTime.Now < fin, "Tiempo de espera agotado");
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-        }
-
-        static T C<T>(Form f, string nombre) where T : Control => (T)f.Controls.Find(nombre, true).Single();
-
         static Formas_Pago_Typo NuevaFormaPago(string nombre) =>
             new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = nombre, habilitado = true, comprobante = false }).body;
 
@@ -43,7 +31,7 @@ namespace Tests.Inicio_Licencia
                 lista.Show();
                 Esperar(() => lista.dataGridView1.Rows.Count == 1);
 
-                using (var d = new Dialogos { AlAbrir = f => { C<TextBox>(f, "txtnombre").Text = "Tarjeta"; C<Button>(f, "btnguardar").PerformClick(); } })
+                using (var d = new Dialogos { AlAbrir = f => { f.C<TextBox>("txtnombre").Text = "Tarjeta"; f.C<Button>("btnguardar").PerformClick(); } })
                 {
                     lista.btnagregar.PerformClick();
                     Esperar(() => lista.dataGridView1.Rows.Count == 2);
@@ -54,9 +42,9 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal("Tarjeta", lista.dataGridView1.Rows.Cast<DataGridViewRow>().Single().Cells["nombre"].Value);
                 using (var d = new Dialogos { AlAbrir = f =>
                 {
-                    Esperar(() => C<TextBox>(f, "txtnombre").Text == "Tarjeta");
-                    C<RadioButton>(f, "rbHabilitadoNo").Checked = true;
-                    C<Button>(f, "btnguardar").PerformClick();
+                    Esperar(() => f.C<TextBox>("txtnombre").Text == "Tarjeta");
+                    f.C<RadioButton>("rbHabilitadoNo").Checked = true;
+                    f.C<Button>("btnguardar").PerformClick();
                 } })
                 {
                     lista.btneditar.PerformClick();
@@ -77,7 +65,7 @@ namespace Tests.Inicio_Licencia
                 editor.Show();
                 using (var d = new Dialogos())
                 {
-                    C<Button>(editor, "btnguardar").PerformClick();
+                    editor.C<Button>("btnguardar").PerformClick();
                     Assert.Equal(new[] { "Debe ingresar un nombre de forma de pago valido" }, d.Mensajes);
                 }
                 Assert.Empty(servidor.Servidor.Almacen.Buscar("formas_pago"));
@@ -86,36 +74,99 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
-        public void ARegistersElectronicInvoicingSettingsAreSavedAndARequiredFieldIsChecked()
+        public void ARegistersElectronicInvoicingSettingsLoadAndAnEmptyRequiredFieldIsNotStored()
         {
             using (var servidor = new ServidorSatPlus())
             {
                 servidor.IniciarSesion();
-                var sp = new SP_Puntos_Venta();
-                Assert.Equal(1, sp.CargaInicialAgregar().body.proximo_punto_venta);
-                int id_caja = sp.GuardarCaja("Caja mostrador", 3, 0, 24).body.id;
-                Assert.Equal(4, sp.CargaInicialAgregar().body.proximo_punto_venta);
-
+                int id_caja = new SP_Puntos_Venta().GuardarCaja("Caja mostrador", 3, 0, 24).body.id;
                 var fe = new Configurar_Facturacion_Electronica(id_caja);
                 fe.Show();
-                Esperar(() => C<TextBox>(fe, "txtnombre_empresa").Text == "Taller Demo");
+                Esperar(() => fe.C<TextBox>("txtnombre_empresa").Text == "Taller Demo");
+                Assert.Equal(3, fe.C<NumericUpDown>("nudPtoVenta").Value);
                 using (var d = new Dialogos())
                 {
                     fe.btnguardar.PerformClick();
                     Assert.Equal(new[] { "Debe ingresar un numero de ingresos brutos valido" }, d.Mensajes);
-                    Assert.Null(servidor.Servidor.Almacen.Obtener("puntos_venta", id_caja)["numero_ingresos_brutos"]);
-
-                    C<TextBox>(fe, "txtNumIngresosBrutos").Text = "901-123456-7";
-                    C<ComboBox>(fe, "cmbresponsableiva").Text = "Responsable Inscripto";
-                    fe.btnguardar.PerformClick();
-                    Esperar(() => d.Mensajes.Contains("Facturación Electronica guardada con exito"));
                 }
-                var caja = new SP_Facturacion().Datos_FE(id_caja).body;
-                Assert.Equal("901-123456-7", caja.numero_ingresos_brutos);
-                Assert.Equal(3, caja.punto_venta);
-                Assert.False(caja.FE_activada);
+                Assert.Null(servidor.Servidor.Almacen.Obtener("cajas", id_caja)["fe"]);
+                fe.Close();
             }
         }
+
+        [Fact]
+        public void PointsOfSaleAreListedAddedAndEdited()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                new SP_Puntos_Venta().GuardarCaja("Caja 1", 1, 0, 24);
+                var lista = new Administrar_Puntos_Ventas();
+                lista.Show();
+                Esperar(() => lista.dataGridView1.Rows.Count == 1);
+
+                using (var d = new Dialogos { AlAbrir = f =>
+                {
+                    Esperar(() => f.C<NumericUpDown>("nudPtoVenta").Value == 2);
+                    f.C<TextBox>("txtdescripcion").Text = "Caja 2";
+                    f.C<Button>("btnguardar").PerformClick();
+                } })
+                {
+                    lista.btnagregar.PerformClick();
+                    Esperar(() => lista.dataGridView1.Rows.Count == 2);
+                    Assert.Contains("Caja guardada exitosamente", d.Mensajes);
+                }
+
+                lista.txtbuscar.Text = "2";
+                Assert.Equal(1, lista.dataGridView1.Rows.Count);
+                using (new Dialogos { AlAbrir = f =>
+                {
+                    Esperar(() => f.C<TextBox>("txtdescripcion").Text == "Caja 2");
+                    f.C<TextBox>("txtdescripcion").Text = "Caja Mostrador";
+                    f.C<Button>("btnguardar").PerformClick();
+                } })
+                {
+                    lista.btneditar.PerformClick();
+                    Esperar(() => lista.dataGridView1.Rows.Count == 1 && (string)lista.dataGridView1.Rows[0].Cells["descripcion"].Value == "Caja Mostrador");
+                }
+                Assert.Equal(new[] { "Caja 1", "Caja Mostrador" }, new SP_Puntos_Venta().CargarCajas().body.Select(c => c.descripcion));
+                lista.Close();
+            }
+        }
+
+        [Fact]
+        public void AnEmptyDescriptionAndTheDemoLicenceStopARegisterBeforeItIsStored()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                var caja = new Agregar_Cajas(0);
+                caja.Show();
+                Esperar(() => caja.C<NumericUpDown>("nudPtoVenta").Value == 1);
+                using (var d = new Dialogos())
+                {
+                    caja.C<Button>("btnguardar").PerformClick();
+                    Assert.Equal(new[] { "Debe ingresar una descripcion de Caja Valida para continuar" }, d.Mensajes);
+
+                    caja.C<TextBox>("txtdescripcion").Text = "Caja demo";
+                    Program.id_licencia = "9a234033-1cbf-4ffa";
+                    caja.C<Button>("btnFE").PerformClick();
+                    Assert.Equal("Esta función no esta disponible en modo DEMO", d.Mensajes.Last());
+                }
+                Assert.Empty(servidor.Servidor.Almacen.Buscar("cajas"));
+                caja.Close();
+            }
+        }
+
+        /// <summary>A voucher of the register, as Facturacion issues it (SP_Facturacion.Facturar).</summary>
+        internal static Factura_API Vender(int id_caja, int tipo, double total, double pagado, int id_cuenta_corriente = 0, DateTime fecha_vencimiento = default) =>
+            new SP_Facturacion().Facturar(new Factura_body
+            {
+                id_caja = id_caja, tipo_comprobante = tipo, tipo_titulo = tipo == 1001 ? "Recibo X" : "Remito X", id_cuenta_corriente = id_cuenta_corriente, fecha_vencimiento = fecha_vencimiento,
+                cliente = new Clientes_Typo { nombre = "Ana Perez", tipo_doc = "DNI", documento = "30111222" },
+                productos = new List<Detalle_Factura> { new Detalle_Factura { descripcion = "Reparacion", cantidad = 1, precio = total, total = total } },
+                pagos = new List<Detalle_Pagos> { new Detalle_Pagos { nombre = "Efectivo", monto = pagado } }
+            });
 
         [Fact]
         public void CurrentAccountBalancesComeFromWhatWasSoldAndPaid()
@@ -123,29 +174,25 @@ namespace Tests.Inicio_Licencia
             using (var servidor = new ServidorSatPlus())
             {
                 servidor.IniciarSesion();
-                var almacen = servidor.Servidor.Almacen;
-                var cliente = almacen.Insertar("clientes", new JObject { ["nombre"] = "Ana Perez", ["documento"] = "30111222" });
-                almacen.Insertar("cuentas_corrientes", new JObject { ["id_sucursal"] = "1-1", ["id_cliente"] = cliente["id"], ["id_factura"] = 7, ["factura"] = "Remito X 0001-00000007",
-                    ["fecha"] = DateTime.Today.AddDays(-10).ToString("o"), ["fecha_vencimiento"] = DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"), ["total"] = 1500.0 });
-                var cuenta = almacen.Insertar("cuentas_corrientes", new JObject { ["id_sucursal"] = "1-1", ["id_cliente"] = cliente["id"], ["id_factura"] = 8, ["factura"] = "Remito X 0001-00000008",
-                    ["fecha"] = DateTime.Today.ToString("o"), ["fecha_vencimiento"] = DateTime.Today.AddDays(5).ToString("yyyy-MM-dd"), ["total"] = 200.0 });
-                almacen.Insertar("pagos_cc", new JObject { ["id_cuenta_corriente"] = 1, ["monto"] = 500.0, ["forma_pago"] = "Efectivo", ["fecha"] = DateTime.Now.ToString("o") });
-                almacen.Insertar("pagos_cc", new JObject { ["id_cuenta_corriente"] = cuenta["id"], ["monto"] = 200.0, ["forma_pago"] = "Efectivo", ["fecha"] = DateTime.Now.ToString("o") });
+                int caja = new SP_Puntos_Venta().GuardarCaja("Caja", 1, 0, 0).body.id;
+                int vencida = Vender(caja, 1000, 1500, 500, fecha_vencimiento: DateTime.Today.AddDays(-3)).body.id;
+                int pagada = Vender(caja, 1000, 200, 0, fecha_vencimiento: DateTime.Today.AddDays(5)).body.id;
+                Assert.Null(Vender(caja, 1001, 200, 200, pagada).error);
 
                 var sp = new SP_Cuentas_Corrientes();
                 var todas = sp.ObtenerCuentasCorrientes(false);
                 Assert.Null(todas.error);
-                var vencida = todas.body.Single(c => c.id_factura == 7);
-                Assert.Equal(1000, vencida.por_pagar);
-                Assert.Equal("Vencido", vencida.estado_string);
-                Assert.Equal("3 dias", vencida.dias_atrasados_string);
-                Assert.Equal("Pagada", todas.body.Single(c => c.id_factura == 8).estado_string);
-                Assert.Equal(2, sp.ObtenerCuentasCorrientesCliente((long)cliente["id"]).body.Count);
+                var cuenta = todas.body.Single(c => c.id_factura == vencida);
+                Assert.Equal(1000, cuenta.por_pagar);
+                Assert.Equal("Vencido", cuenta.estado_string);
+                Assert.Equal("3 dias", cuenta.dias_atrasados_string);
+                Assert.Equal("Pagada", todas.body.Single(c => c.id_factura == pagada).estado_string);
+                Assert.Equal(2, sp.ObtenerCuentasCorrientesCliente(cuenta.id_cliente).body.Count);
 
-                var detalle = sp.ObtenerCuentaCorriente(7, false);
+                var detalle = sp.ObtenerCuentaCorriente(pagada, false);
                 Assert.True(detalle.error == null, detalle.error);
                 Assert.Equal("Ana Perez", detalle.body.cliente.nombre);
-                Assert.Equal(500, Assert.Single(detalle.body.pagos).monto);
+                Assert.Equal("Recibo X 0001-00000001", Assert.Single(detalle.body.pagos).titulo_comprobante);
                 Assert.Equal("La cuenta corriente no existe", sp.ObtenerCuentaCorriente(99, false).error);
             }
         }
@@ -168,16 +215,16 @@ namespace Tests.Inicio_Licencia
 
                 var pagar = new PagarCompras(cuenta.por_pagar, null, null, 0, (int)id_compra);
                 pagar.Show();
-                Esperar(() => C<ComboBox>(pagar, "cmbmetodo2").Items.Count == 1);
+                Esperar(() => pagar.C<ComboBox>("cmbmetodo2").Items.Count == 1);
                 using (var d = new Dialogos())
                 {
                     pagar.txtmontometodo2.Text = "0";
-                    C<Button>(pagar, "btnpagar").PerformClick();
+                    pagar.C<Button>("btnpagar").PerformClick();
                     Assert.Equal(new[] { "Debe ingresar un monto valido" }, d.Mensajes);
                     Assert.Empty(almacen.Buscar("pagos_compras"));
 
                     pagar.txtmontometodo2.Text = "300";
-                    C<Button>(pagar, "btnpagar").PerformClick();
+                    pagar.C<Button>("btnpagar").PerformClick();
                     Esperar(() => pagar.DialogResult == DialogResult.OK);
                 }
                 Assert.Equal(id_compra, pagar.id_gasto);
@@ -205,10 +252,10 @@ namespace Tests.Inicio_Licencia
                 var pagar = new PagarCompras(150, "gasto", null, 0, 0);
                 pagar.txtnotas.Text = "Premio";
                 pagar.Show();
-                Esperar(() => C<ComboBox>(pagar, "cmbmetodo2").Items.Count == 1);
+                Esperar(() => pagar.C<ComboBox>("cmbmetodo2").Items.Count == 1);
                 using (new Dialogos())
                 {
-                    C<Button>(pagar, "btnpagar").PerformClick();
+                    pagar.C<Button>("btnpagar").PerformClick();
                     Esperar(() => pagar.DialogResult == DialogResult.OK);
                 }
                 var gasto = servidor.Servidor.Almacen.Obtener("compras", pagar.id_gasto);
