@@ -145,7 +145,7 @@ namespace SatPlusServer
             return new JObject
             {
                 ["id"] = id_factura, ["id_factura"] = id_factura, ["id_cliente"] = cliente["id"], ["razon_social"] = razon_social,
-                ["factura"] = factura, ["factura_tipo"] = Texto(registro["tipo"]), ["tipo"] = Texto(registro["tipo"]),
+                ["factura"] = factura, ["factura_tipo"] = Texto(registro["tipo"]), ["tipo"] = Texto(registro["tipo"]), ["tipo_comprobante"] = registro["tipo_comprobante"]?.Type == JTokenType.Integer ? (int)registro["tipo_comprobante"] : 0,
                 ["factura_punto_venta"] = (long?)registro["factura_punto_venta"] ?? 0, ["factura_numero"] = (long?)registro["factura_numero"] ?? 0,
                 ["fecha"] = registro["fecha"], ["fecha_vencimiento"] = vence?.ToString("yyyy-MM-dd"), ["observaciones"] = Texto(registro["observaciones"]),
                 ["total_factura"] = total, ["cobrado"] = cobrado, ["por_pagar"] = por_pagar,

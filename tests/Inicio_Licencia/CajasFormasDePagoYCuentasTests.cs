@@ -192,6 +192,7 @@ namespace Tests.Inicio_Licencia
                 var detalle = sp.ObtenerCuentaCorriente(pagada, false);
                 Assert.True(detalle.error == null, detalle.error);
                 Assert.Equal("Ana Perez", detalle.body.cliente.nombre);
+                Assert.Equal(1000, detalle.body.tipo_comprobante);
                 Assert.Equal("Recibo X 0001-00000001", Assert.Single(detalle.body.pagos).titulo_comprobante);
                 Assert.Equal("La cuenta corriente no existe", sp.ObtenerCuentaCorriente(99, false).error);
             }
