@@ -26,27 +26,34 @@ namespace Tests.Inicio_Licencia
             PrepararHilo();
             Directory.CreateDirectory("Facturas");
             new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = "Efectivo", habilitado = true });
-            id_producto = (long)servidor.Servidor.Almacen.Insertar("productos", JObject.FromObject(new
-            {
-                id_empresa = "1", codigo = "USB1", descripcion = "Cable USB", costo = 100.0, precio1 = 250.0, iva = 21.0, tipo = "Producto", color = "", stock = new JObject { ["1-1"] = 10 }
-            }))["id"];
+            id_producto = new SP_Productos().GuardarProducto(new Producto_typo { codigo = "USB1", descripcion = "Cable USB", costo = 100, precio1 = 250, iva = 21, tipo = "Producto", color = "", cantidad = 10 }).body.id;
         }
+
+        /// <summary>The dialogs the jobs opened: disposed at the end, as Mono's finalizer of an undisposed form fails.</summary>
+        readonly System.Collections.Generic.List<Form> abiertos = new System.Collections.Generic.List<Form>();
+
+        Action<Form> Registrar(Action<Form> alAbrir) => f => { abiertos.Add(f); alAbrir(f); };
 
         public void Dispose()
         {
+            foreach (var f in abiertos)
+                f.Dispose();
             CerrarVentanas();
             servidor.Dispose();
         }
 
-        /// <summary>Runs the action once the condition holds, from a timer that also ticks inside modal dialogs.</summary>
-        static void Cuando(Func<bool> condicion, Action accion)
+        /// <summary>
+        /// Runs the action once the condition holds, from a timer that also ticks inside modal
+        /// dialogs; after 10 s the dialog is closed instead, so the test fails rather than hangs.
+        /// </summary>
+        static void Cuando(Form dialogo, Func<bool> condicion, Action accion)
         {
+            var reloj = System.Diagnostics.Stopwatch.StartNew();
             var t = new Timer { Interval = 20 };
             t.Tick += (s, e) =>
             {
-                if (!condicion()) return;
-                t.Dispose();
-                accion();
+                if (condicion()) { t.Dispose(); accion(); }
+                else if (reloj.ElapsedMilliseconds > 10000) { t.Dispose(); dialogo.Close(); }
             };
             t.Start();
         }
@@ -60,6 +67,7 @@ namespace Tests.Inicio_Licencia
             var anterior = d.AlAbrir;
             d.AlAbrir = f =>
             {
+                abiertos.Add(f);
                 if (f is Monto_Apertura m)
                 {
                     m.txtmonto.Text = "500";
@@ -100,7 +108,7 @@ namespace Tests.Inicio_Licencia
         static void Pagar(Form f, string monto)
         {
             var p = (Pagar)f;
-            Cuando(() => C<ComboBox>(p, "cmbformapago").Items.Count > 0, () =>
+            Cuando(p, () => C<ComboBox>(p, "cmbformapago").Items.Count > 0, () =>
             {
                 p.txtmontometodo2.Text = monto;
                 C<Button>(p, "btngenfac").PerformClick();
@@ -129,7 +137,7 @@ namespace Tests.Inicio_Licencia
         public void Una_venta_en_efectivo_con_vuelto_se_guarda_numerada_descuenta_stock_se_imprime_y_se_envia()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Cajero() })
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -150,7 +158,7 @@ namespace Tests.Inicio_Licencia
         public void Un_descuento_baja_el_total_y_una_venta_pagada_en_parte_abre_una_cuenta_corriente_con_vencimiento()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Cajero("200"), Respuesta = DialogResult.Yes })
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero("200")), Respuesta = DialogResult.Yes })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -169,10 +177,33 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
+        public void La_busqueda_de_productos_agrega_el_elegido_con_la_cantidad_y_el_precio_de_Precios()
+        {
+            long caja = NuevaCaja(servidor);
+            using (var d = new Dialogos
+            {
+                AlAbrir = Registrar(f =>
+                {
+                    if (f is Productos_buscar b) Cuando(b, () => b.dataGridView1.Rows.Count == 1, () => C<Button>(b, "btnselec").PerformClick());
+                    else if (f is Precios pr) { pr.nudcant.Value = 3; C<Button>(pr, "btnaceptar").PerformClick(); }
+                })
+            })
+            {
+                var fac = AbrirFacturacion(d, caja);
+                C<Button>(fac, "btnproductos").PerformClick();
+                var grilla = C<DataGridView>(fac, "dgv_productos");
+                Esperar(() => grilla.Rows.Count == 1);
+                Assert.Equal("USB1", grilla.Rows[0].Cells["Codigo"].Value);
+                Assert.Equal("3", grilla.Rows[0].Cells["Cant"].Value.ToString());
+                Assert.Equal(750.0, double.Parse(C<TextBox>(fac, "txttotalsr").Text));
+            }
+        }
+
+        [Fact]
         public void Un_presupuesto_guarda_sus_dias_sin_tocar_el_stock()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Cajero() })
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -191,7 +222,7 @@ namespace Tests.Inicio_Licencia
         public void Sin_productos_o_sin_email_la_venta_muestra_su_mensaje_y_no_guarda_nada()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Cajero() })
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
