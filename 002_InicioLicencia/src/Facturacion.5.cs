@@ -367,6 +367,8 @@ namespace Inicio_Licencia
             btnAgregarRecibo.Click += btnAgregarRecibo_Click;
             dataGridView2.RowsAdded += dataGridView2_RowsAdded;
             dataGridView2.RowsRemoved += dataGridView2_RowsRemoved;
+            // Mono raises RowsAdded before the new row's values are set: the total is taken again once they are.
+            dataGridView2.CellValueChanged += (s, e) => dataGridView2_RowsAdded(s, null);
             btndescuento.Click += btndescuento_Click;
             pictureBox3.Click += pictureBox3_Click_1;
             btn_facturar.Click += button4_Click;

@@ -113,7 +113,7 @@ namespace Inicio_Licencia
             {
                 foreach (DataGridViewRow row in dataGridView2.Rows)
                 {
-                    Total += Convert.ToDouble(row.Cells["precio_recibo"].Value.ToString());
+                    Total += Convert.ToDouble(row.Cells["precio_recibo"].Value);
                 }
                 txttotalsr.Text = Total.ToString("N2");
             }
@@ -133,7 +133,7 @@ namespace Inicio_Licencia
             {
                 foreach (DataGridViewRow row in dataGridView2.Rows)
                 {
-                    Total += Convert.ToDouble(row.Cells["precio_recibo"].Value.ToString());
+                    Total += Convert.ToDouble(row.Cells["precio_recibo"].Value);
                 }
                 txttotalsr.Text = Total.ToString("N2");
             }

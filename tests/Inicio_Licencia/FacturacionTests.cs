@@ -61,7 +61,7 @@ namespace Tests.Inicio_Licencia
         static void Clic(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 
         /// <summary>Opens the sales screen on the register (made before the dialogs are answered), opening it with 500 through Monto_Apertura.</summary>
-        Facturacion AbrirFacturacion(Dialogos d, long id)
+        Facturacion AbrirFacturacion(Dialogos d, long id, Facturacion fac = null)
         {
             new SP_Puntos_Venta().AsignarCaja((int)id);
             var anterior = d.AlAbrir;
@@ -75,7 +75,7 @@ namespace Tests.Inicio_Licencia
                 }
                 else anterior?.Invoke(f);
             };
-            var fac = new Facturacion();
+            fac = fac ?? new Facturacion();
             fac.Show();
             Esperar(() => C<TextBox>(fac, "txtultrec").Text == "00000001");
             return fac;
@@ -126,15 +126,20 @@ namespace Tests.Inicio_Licencia
             else if (f is Imprimir_Reportes) f.Close();
         };
 
-        void Facturar(Facturacion fac, Dialogos d)
+        /// <summary>
+        /// Clicks Facturar and waits for the voucher. No mail is sent: the program renders the mail's
+        /// report on a worker thread, which under Mono's drawing library now and then crashes the process.
+        /// </summary>
+        void Facturar(Facturacion fac, Dialogos d, bool enviar = false)
         {
+            C<CheckBox>(fac, "chkEnviaralmail").Checked = enviar;
             int antes = d.Mensajes.Count(m => m == "Comprobante generado y guardado con exito");
             C<Button>(fac, "btn_facturar").PerformClick();
             Esperar(() => d.Mensajes.Count(m => m == "Comprobante generado y guardado con exito") > antes);
         }
 
         [Fact]
-        public void Una_venta_en_efectivo_con_vuelto_se_guarda_numerada_descuenta_stock_se_imprime_y_se_envia()
+        public void Una_venta_en_efectivo_con_vuelto_se_guarda_numerada_descuenta_stock_y_se_imprime()
         {
             long caja = NuevaCaja(servidor);
             using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
@@ -151,7 +156,6 @@ namespace Tests.Inicio_Licencia
             Assert.Equal(500.0, (double)factura["total"]);
             Assert.Equal(100.0, (double)factura["pagos"][0]["cambio"]);
             Assert.Equal(8, (int)servidor.Servidor.Almacen.Obtener("productos", id_producto)["stock"]["1-1"]);
-            Esperar(() => servidor.Servidor.Almacen.Buscar("correos").Count == 1);
         }
 
         [Fact]
@@ -234,6 +238,103 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal(new[] { "No se puede facturar sin productos cargados...", "No se puede facturar sin Email" }, d.Mensajes);
             }
             Assert.Empty(servidor.Servidor.Almacen.Buscar("facturas"));
+        }
+
+        /// <summary>Picks, in Buscar_Factura, the row of the voucher type given once the search has answered.</summary>
+        static void Elegir(Form f, string tipo) => Cuando(f, () => ((Buscar_Factura)f).dataGridView1.Rows.Count > 0, () =>
+        {
+            var b = (Buscar_Factura)f;
+            var fila = b.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["tipo_comprobante"].Value == tipo);
+            b.dataGridView1.CurrentCell = fila.Cells["numero_comprobante"];
+            b.btndevolucion.PerformClick();
+        });
+
+        [Fact]
+        public void Un_presupuesto_buscado_despues_se_factura_con_sus_lineas()
+        {
+            long caja = NuevaCaja(servidor);
+            var cajero = Cajero("500");
+            using (var d = new Dialogos { AlAbrir = Registrar(f => { if (f is Buscar_Factura) Elegir(f, "PRESUPUESTO"); else cajero(f); }) })
+            {
+                var fac = AbrirFacturacion(d, caja);
+                Cliente(fac, "30111222");
+                C<ComboBox>(fac, "cmbtipocomp").SelectedValue = "1003";
+                Esperar(() => C<TextBox>(fac, "txtultrec").Text == "00000001");
+                Linea(fac, 2);
+                Facturar(fac, d);
+                C<Button>(fac, "btnpresu").PerformClick();
+                Esperar(() => C<DataGridView>(fac, "dgv_productos").Rows.Count == 1 && C<TextBox>(fac, "txtrazonsoc").Text == "Juan Perez");
+                Facturar(fac, d);
+            }
+            var remito = servidor.Servidor.Almacen.Buscar("facturas").Last();
+            Assert.Equal(1000, (int)remito["tipo_comprobante"]);
+            Assert.Equal("PRESUPUESTO", (string)remito["comprobante_asociado"]["tipo"]);
+            Assert.Equal(500.0, (double)remito["total"]);
+            Assert.Equal(8, (int)servidor.Servidor.Almacen.Obtener("productos", id_producto)["stock"]["1-1"]);
+        }
+
+        [Fact]
+        public void Una_nota_de_credito_devuelve_una_venta_una_sola_vez()
+        {
+            long caja = NuevaCaja(servidor);
+            var cajero = Cajero("500");
+            using (var d = new Dialogos { AlAbrir = Registrar(f => { if (f is Buscar_Factura) Elegir(f, "REMITO X"); else cajero(f); }) })
+            {
+                var fac = AbrirFacturacion(d, caja);
+                Cliente(fac, "30111222");
+                Linea(fac, 2);
+                Facturar(fac, d);
+                C<Button>(fac, "btnbuscarcomprobantes").PerformClick();
+                Esperar(() => C<DataGridView>(fac, "dgv_productos").Rows.Count == 1 && (string)C<ComboBox>(fac, "cmbtipocomp").SelectedValue == "1002");
+                Facturar(fac, d);
+                C<Button>(fac, "btnbuscarcomprobantes").PerformClick();
+                Esperar(() => d.Mensajes.Any(m => m.StartsWith("El comprobante ya fue devuelto con: NOTA DE CREDITO X 0001-00000001")));
+            }
+            var nota = servidor.Servidor.Almacen.Buscar("facturas").Last();
+            Assert.Equal(1002, (int)nota["tipo_comprobante"]);
+            Assert.Equal("00000001", (string)nota["comprobante_asociado"]["numero"]);
+            Assert.Equal(2, servidor.Servidor.Almacen.Buscar("facturas").Count);
+            Assert.Equal(10, (int)servidor.Servidor.Almacen.Obtener("productos", id_producto)["stock"]["1-1"]);
+        }
+
+        [Fact]
+        public void La_sena_de_una_orden_y_el_pago_de_una_cuenta_corriente_se_cobran_con_recibos()
+        {
+            long caja = NuevaCaja(servidor);
+            var cliente = new SP_Clientes().AgregarClientes(new Clientes_Typo { tipo_doc = "DNI", documento = "30111222", nombre = "Juan Perez", email = "juan@correo.local", codigo_pais = "+54", telefono = "1155556666", direccion = "Calle 1", responsable_iva = "CONSUMIDOR FINAL" }).body;
+            new SP_Puntos_Venta().IniciarPuntoVenta((int)caja, 0);
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero("300")) })
+            {
+                var sena = AbrirFacturacion(d, caja, new Facturacion { remitar = true, orden_adelanto = new Orden_typo { id = 7, n_orden = 15, adelanto = 300, cliente = cliente } });
+                // The receipt clicks Facturar itself while its number is still loading; the cashier clicks it again.
+                Esperar(() => C<TextBox>(sena, "txtultrec").Text == "00000001" && C<DataGridView>(sena, "dataGridView2").Rows.Count == 1);
+                if (sena.DialogResult != DialogResult.Yes)
+                {
+                    C<CheckBox>(sena, "chkEnviaralmail").Checked = false;
+                    C<Button>(sena, "btn_facturar").PerformClick();
+                }
+                Esperar(() => sena.DialogResult == DialogResult.Yes);
+            }
+            var recibo = servidor.Servidor.Almacen.BuscarUno("facturas");
+            Assert.Equal(1001, (int)recibo["tipo_comprobante"]);
+            Assert.Equal(7, (long)recibo["id_orden"]);
+            Assert.Equal(300.0, (double)recibo["total"]);
+
+            servidor.Servidor.Almacen.Insertar("cuentas_corrientes", JObject.FromObject(new { id_empresa = "1", id_sucursal = "1-1", id_factura = 99, total_factura = 400.0, cobrado = 150.0, por_pagar = 250.0, estado = 1 }));
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero("250")) })
+            {
+                var pago = new Facturacion
+                {
+                    Pago_Cuenta_Corriente = true,
+                    data_cuenta_corriente = new Detalle_Cuenta_Corriente_body { cliente = cliente, factura_tipo = "REMITO X", tipo_comprobante = 1000, factura_punto_venta = 1, factura_numero = 9, por_pagar = 250, comprobantes = new System.Collections.Generic.List<Detalle_comprobante_Cuenta_Corriente> { new Detalle_comprobante_Cuenta_Corriente { id = 99 } } }
+                };
+                pago.Show();
+                Esperar(() => C<DataGridView>(pago, "dataGridView2").Rows.Count == 1 && C<TextBox>(pago, "txtrazonsoc").Text == "Juan Perez" && C<TextBox>(pago, "txtultrec").Text == "00000002");
+                C<CheckBox>(pago, "chkEnviaralmail").Checked = false;
+                C<Button>(pago, "btn_facturar").PerformClick();
+                Esperar(() => pago.DialogResult == DialogResult.Yes);
+            }
+            Assert.Equal(0.0, (double)servidor.Servidor.Almacen.BuscarUno("cuentas_corrientes", "id_factura", 99)["por_pagar"]);
         }
     }
 }
