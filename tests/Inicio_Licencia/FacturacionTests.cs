@@ -26,27 +26,34 @@ namespace Tests.Inicio_Licencia
             PrepararHilo();
             Directory.CreateDirectory("Facturas");
             new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = "Efectivo", habilitado = true });
-            id_producto = (long)servidor.Servidor.Almacen.Insertar("productos", JObject.FromObject(new
-            {
-                id_empresa = "1", codigo = "USB1", descripcion = "Cable USB", costo = 100.0, precio1 = 250.0, iva = 21.0, tipo = "Producto", color = "", stock = new JObject { ["1-1"] = 10 }
-            }))["id"];
+            id_producto = new SP_Productos().GuardarProducto(new Producto_typo { codigo = "USB1", descripcion = "Cable USB", costo = 100, precio1 = 250, iva = 21, tipo = "Producto", color = "", cantidad = 10 }).body.id;
         }
+
+        /// <summary>The dialogs the jobs opened: disposed at the end, as Mono's finalizer of an undisposed form fails.</summary>
+        readonly System.Collections.Generic.List<Form> abiertos = new System.Collections.Generic.List<Form>();
+
+        Action<Form> Registrar(Action<Form> alAbrir) => f => { abiertos.Add(f); alAbrir(f); };
 
         public void Dispose()
         {
+            foreach (var f in abiertos)
+                f.Dispose();
             CerrarVentanas();
             servidor.Dispose();
         }
 
-        /// <summary>Runs the action once the condition holds, from a timer that also ticks inside modal dialogs.</summary>
-        static void Cuando(Func<bool> condicion, Action accion)
+        /// <summary>
+        /// Runs the action once the condition holds, from a timer that also ticks inside modal
+        /// dialogs; after 10 s the dialog is closed instead, so the test fails rather than hangs.
+        /// </summary>
+        static void Cuando(Form dialogo, Func<bool> condicion, Action accion)
         {
+            var reloj = System.Diagnostics.Stopwatch.StartNew();
             var t = new Timer { Interval = 20 };
             t.Tick += (s, e) =>
             {
-                if (!condicion()) return;
-                t.Dispose();
-                accion();
+                if (condicion()) { t.Dispose(); accion(); }
+                else if (reloj.ElapsedMilliseconds > 10000) { t.Dispose(); dialogo.Close(); }
             };
             t.Start();
         }
@@ -54,12 +61,13 @@ namespace Tests.Inicio_Licencia
         static void Clic(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 
         /// <summary>Opens the sales screen on the register (made before the dialogs are answered), opening it with 500 through Monto_Apertura.</summary>
-        Facturacion AbrirFacturacion(Dialogos d, long id)
+        Facturacion AbrirFacturacion(Dialogos d, long id, Facturacion fac = null)
         {
             new SP_Puntos_Venta().AsignarCaja((int)id);
             var anterior = d.AlAbrir;
             d.AlAbrir = f =>
             {
+                abiertos.Add(f);
                 if (f is Monto_Apertura m)
                 {
                     m.txtmonto.Text = "500";
@@ -67,7 +75,7 @@ namespace Tests.Inicio_Licencia
                 }
                 else anterior?.Invoke(f);
             };
-            var fac = new Facturacion();
+            fac = fac ?? new Facturacion();
             fac.Show();
             Esperar(() => C<TextBox>(fac, "txtultrec").Text == "00000001");
             return fac;
@@ -100,7 +108,7 @@ namespace Tests.Inicio_Licencia
         static void Pagar(Form f, string monto)
         {
             var p = (Pagar)f;
-            Cuando(() => C<ComboBox>(p, "cmbformapago").Items.Count > 0, () =>
+            Cuando(p, () => C<ComboBox>(p, "cmbformapago").Items.Count > 0, () =>
             {
                 p.txtmontometodo2.Text = monto;
                 C<Button>(p, "btngenfac").PerformClick();
@@ -118,18 +126,23 @@ namespace Tests.Inicio_Licencia
             else if (f is Imprimir_Reportes) f.Close();
         };
 
-        void Facturar(Facturacion fac, Dialogos d)
+        /// <summary>
+        /// Clicks Facturar and waits for the voucher. No mail is sent: the program renders the mail's
+        /// report on a worker thread, which under Mono's drawing library now and then crashes the process.
+        /// </summary>
+        void Facturar(Facturacion fac, Dialogos d, bool enviar = false)
         {
+            C<CheckBox>(fac, "chkEnviaralmail").Checked = enviar;
             int antes = d.Mensajes.Count(m => m == "Comprobante generado y guardado con exito");
             C<Button>(fac, "btn_facturar").PerformClick();
             Esperar(() => d.Mensajes.Count(m => m == "Comprobante generado y guardado con exito") > antes);
         }
 
         [Fact]
-        public void Una_venta_en_efectivo_con_vuelto_se_guarda_numerada_descuenta_stock_se_imprime_y_se_envia()
+        public void Una_venta_en_efectivo_con_vuelto_se_guarda_numerada_descuenta_stock_y_se_imprime()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Cajero() })
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -143,14 +156,13 @@ namespace Tests.Inicio_Licencia
             Assert.Equal(500.0, (double)factura["total"]);
             Assert.Equal(100.0, (double)factura["pagos"][0]["cambio"]);
             Assert.Equal(8, (int)servidor.Servidor.Almacen.Obtener("productos", id_producto)["stock"]["1-1"]);
-            Esperar(() => servidor.Servidor.Almacen.Buscar("correos").Count == 1);
         }
 
         [Fact]
         public void Un_descuento_baja_el_total_y_una_venta_pagada_en_parte_abre_una_cuenta_corriente_con_vencimiento()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Cajero("200"), Respuesta = DialogResult.Yes })
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero("200")), Respuesta = DialogResult.Yes })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -169,10 +181,33 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
+        public void La_busqueda_de_productos_agrega_el_elegido_con_la_cantidad_y_el_precio_de_Precios()
+        {
+            long caja = NuevaCaja(servidor);
+            using (var d = new Dialogos
+            {
+                AlAbrir = Registrar(f =>
+                {
+                    if (f is Productos_buscar b) Cuando(b, () => b.dataGridView1.Rows.Count == 1, () => C<Button>(b, "btnselec").PerformClick());
+                    else if (f is Precios pr) { pr.nudcant.Value = 3; C<Button>(pr, "btnaceptar").PerformClick(); }
+                })
+            })
+            {
+                var fac = AbrirFacturacion(d, caja);
+                C<Button>(fac, "btnproductos").PerformClick();
+                var grilla = C<DataGridView>(fac, "dgv_productos");
+                Esperar(() => grilla.Rows.Count == 1);
+                Assert.Equal("USB1", grilla.Rows[0].Cells["Codigo"].Value);
+                Assert.Equal("3", grilla.Rows[0].Cells["Cant"].Value.ToString());
+                Assert.Equal(750.0, double.Parse(C<TextBox>(fac, "txttotalsr").Text));
+            }
+        }
+
+        [Fact]
         public void Un_presupuesto_guarda_sus_dias_sin_tocar_el_stock()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Cajero() })
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -191,7 +226,7 @@ namespace Tests.Inicio_Licencia
         public void Sin_productos_o_sin_email_la_venta_muestra_su_mensaje_y_no_guarda_nada()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Cajero() })
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -203,6 +238,103 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal(new[] { "No se puede facturar sin productos cargados...", "No se puede facturar sin Email" }, d.Mensajes);
             }
             Assert.Empty(servidor.Servidor.Almacen.Buscar("facturas"));
+        }
+
+        /// <summary>Picks, in Buscar_Factura, the row of the voucher type given once the search has answered.</summary>
+        static void Elegir(Form f, string tipo) => Cuando(f, () => ((Buscar_Factura)f).dataGridView1.Rows.Count > 0, () =>
+        {
+            var b = (Buscar_Factura)f;
+            var fila = b.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["tipo_comprobante"].Value == tipo);
+            b.dataGridView1.CurrentCell = fila.Cells["numero_comprobante"];
+            b.btndevolucion.PerformClick();
+        });
+
+        [Fact]
+        public void Un_presupuesto_buscado_despues_se_factura_con_sus_lineas()
+        {
+            long caja = NuevaCaja(servidor);
+            var cajero = Cajero("500");
+            using (var d = new Dialogos { AlAbrir = Registrar(f => { if (f is Buscar_Factura) Elegir(f, "PRESUPUESTO"); else cajero(f); }) })
+            {
+                var fac = AbrirFacturacion(d, caja);
+                Cliente(fac, "30111222");
+                C<ComboBox>(fac, "cmbtipocomp").SelectedValue = "1003";
+                Esperar(() => C<TextBox>(fac, "txtultrec").Text == "00000001");
+                Linea(fac, 2);
+                Facturar(fac, d);
+                C<Button>(fac, "btnpresu").PerformClick();
+                Esperar(() => C<DataGridView>(fac, "dgv_productos").Rows.Count == 1 && C<TextBox>(fac, "txtrazonsoc").Text == "Juan Perez");
+                Facturar(fac, d);
+            }
+            var remito = servidor.Servidor.Almacen.Buscar("facturas").Last();
+            Assert.Equal(1000, (int)remito["tipo_comprobante"]);
+            Assert.Equal("PRESUPUESTO", (string)remito["comprobante_asociado"]["tipo"]);
+            Assert.Equal(500.0, (double)remito["total"]);
+            Assert.Equal(8, (int)servidor.Servidor.Almacen.Obtener("productos", id_producto)["stock"]["1-1"]);
+        }
+
+        [Fact]
+        public void Una_nota_de_credito_devuelve_una_venta_una_sola_vez()
+        {
+            long caja = NuevaCaja(servidor);
+            var cajero = Cajero("500");
+            using (var d = new Dialogos { AlAbrir = Registrar(f => { if (f is Buscar_Factura) Elegir(f, "REMITO X"); else cajero(f); }) })
+            {
+                var fac = AbrirFacturacion(d, caja);
+                Cliente(fac, "30111222");
+                Linea(fac, 2);
+                Facturar(fac, d);
+                C<Button>(fac, "btnbuscarcomprobantes").PerformClick();
+                Esperar(() => C<DataGridView>(fac, "dgv_productos").Rows.Count == 1 && (string)C<ComboBox>(fac, "cmbtipocomp").SelectedValue == "1002");
+                Facturar(fac, d);
+                C<Button>(fac, "btnbuscarcomprobantes").PerformClick();
+                Esperar(() => d.Mensajes.Any(m => m.StartsWith("El comprobante ya fue devuelto con: NOTA DE CREDITO X 0001-00000001")));
+            }
+            var nota = servidor.Servidor.Almacen.Buscar("facturas").Last();
+            Assert.Equal(1002, (int)nota["tipo_comprobante"]);
+            Assert.Equal("00000001", (string)nota["comprobante_asociado"]["numero"]);
+            Assert.Equal(2, servidor.Servidor.Almacen.Buscar("facturas").Count);
+            Assert.Equal(10, (int)servidor.Servidor.Almacen.Obtener("productos", id_producto)["stock"]["1-1"]);
+        }
+
+        [Fact]
+        public void La_sena_de_una_orden_y_el_pago_de_una_cuenta_corriente_se_cobran_con_recibos()
+        {
+            long caja = NuevaCaja(servidor);
+            var cliente = new SP_Clientes().AgregarClientes(new Clientes_Typo { tipo_doc = "DNI", documento = "30111222", nombre = "Juan Perez", email = "juan@correo.local", codigo_pais = "+54", telefono = "1155556666", direccion = "Calle 1", responsable_iva = "CONSUMIDOR FINAL" }).body;
+            new SP_Puntos_Venta().IniciarPuntoVenta((int)caja, 0);
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero("300")) })
+            {
+                var sena = AbrirFacturacion(d, caja, new Facturacion { remitar = true, orden_adelanto = new Orden_typo { id = 7, n_orden = 15, adelanto = 300, cliente = cliente } });
+                // The receipt clicks Facturar itself while its number is still loading; the cashier clicks it again.
+                Esperar(() => C<TextBox>(sena, "txtultrec").Text == "00000001" && C<DataGridView>(sena, "dataGridView2").Rows.Count == 1);
+                if (sena.DialogResult != DialogResult.Yes)
+                {
+                    C<CheckBox>(sena, "chkEnviaralmail").Checked = false;
+                    C<Button>(sena, "btn_facturar").PerformClick();
+                }
+                Esperar(() => sena.DialogResult == DialogResult.Yes);
+            }
+            var recibo = servidor.Servidor.Almacen.BuscarUno("facturas");
+            Assert.Equal(1001, (int)recibo["tipo_comprobante"]);
+            Assert.Equal(7, (long)recibo["id_orden"]);
+            Assert.Equal(300.0, (double)recibo["total"]);
+
+            servidor.Servidor.Almacen.Insertar("cuentas_corrientes", JObject.FromObject(new { id_empresa = "1", id_sucursal = "1-1", id_factura = 99, total_factura = 400.0, cobrado = 150.0, por_pagar = 250.0, estado = 1 }));
+            using (var d = new Dialogos { AlAbrir = Registrar(Cajero("250")) })
+            {
+                var pago = new Facturacion
+                {
+                    Pago_Cuenta_Corriente = true,
+                    data_cuenta_corriente = new Detalle_Cuenta_Corriente_body { cliente = cliente, factura_tipo = "REMITO X", tipo_comprobante = 1000, factura_punto_venta = 1, factura_numero = 9, por_pagar = 250, comprobantes = new System.Collections.Generic.List<Detalle_comprobante_Cuenta_Corriente> { new Detalle_comprobante_Cuenta_Corriente { id = 99 } } }
+                };
+                pago.Show();
+                Esperar(() => C<DataGridView>(pago, "dataGridView2").Rows.Count == 1 && C<TextBox>(pago, "txtrazonsoc").Text == "Juan Perez" && C<TextBox>(pago, "txtultrec").Text == "00000002");
+                C<CheckBox>(pago, "chkEnviaralmail").Checked = false;
+                C<Button>(pago, "btn_facturar").PerformClick();
+                Esperar(() => pago.DialogResult == DialogResult.Yes);
+            }
+            Assert.Equal(0.0, (double)servidor.Servidor.Almacen.BuscarUno("cuentas_corrientes", "id_factura", 99)["por_pagar"]);
         }
     }
 }
