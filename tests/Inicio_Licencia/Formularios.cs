@@ -15,14 +15,30 @@ namespace Tests.Inicio_Licencia
     {
         readonly SynchronizationContext anterior = SynchronizationContext.Current;
 
-        protected PruebaDeVentanas() => SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        protected PruebaDeVentanas()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Application.ThreadException += Fallo;
+        }
 
-        public void Dispose() => SynchronizationContext.SetSynchronizationContext(anterior);
+        /// <summary>An exception that a form's handler leaves unhandled fails the test instead of opening the error dialog.</summary>
+        static void Fallo(object sender, ThreadExceptionEventArgs e) => Formularios.Error = e.Exception;
+
+        public void Dispose()
+        {
+            Application.ThreadException -= Fallo;
+            SynchronizationContext.SetSynchronizationContext(anterior);
+            var error = Formularios.Error;
+            Formularios.Error = null;
+            Assert.Null(error);
+        }
     }
 
     /// <summary>Driving a form as a user does: its controls by name, waits for its loads, picks in combos.</summary>
     static class Formularios
     {
+        public static Exception Error;
+
         public static T C<T>(this Control form, string nombre) where T : Control => (T)form.Controls.Find(nombre, true)[0];
 
         /// <summary>Lets the forms run (their awaited loads and message loop) until the condition holds.</summary>
@@ -31,6 +47,7 @@ namespace Tests.Inicio_Licencia
             var reloj = Stopwatch.StartNew();
             while (!condicion())
             {
+                Assert.Null(Error);
                 Assert.True(reloj.Elapsed.TotalSeconds < 20, "Tiempo agotado esperando: " + que);
                 Application.DoEvents();
                 Thread.Sleep(10);
