@@ -56,6 +56,8 @@ namespace Inicio_Licencia
             id_orden = Convert.ToInt32(dgv_preventas.CurrentRow.Cells["id_orden"].Value);
             int orden = id_orden;
             var resp = await Task.Run(() => sp_preventa.BuscarPreventaOrden(orden));
+            // A later selection's load may have finished first.
+            if (orden != id_orden) return;
             if (!string.IsNullOrEmpty(resp.error))
             {
                 MessageBox.Show(resp.error, "Error buscando preventa - SAT Preventa", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -83,6 +83,8 @@ namespace Inicio_Licencia
             if (dgv_compras.CurrentRow == null) return;
             int id = Convert.ToInt32(dgv_compras.CurrentRow.Cells["id"].Value);
             var resp = await Task.Run(() => sp_compras.CargarDetallesCompras(id));
+            // A later selection's load may have finished first.
+            if (dgv_compras.CurrentRow == null || Convert.ToInt32(dgv_compras.CurrentRow.Cells["id"].Value) != id) return;
             if (!string.IsNullOrEmpty(resp.error))
             {
                 MessageBox.Show(resp.error, "Error buscando detalles - SAT Compras", MessageBoxButtons.OK, MessageBoxIcon.Error);

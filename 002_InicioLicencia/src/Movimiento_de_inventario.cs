@@ -60,6 +60,8 @@ namespace Inicio_Licencia
             if (dgv_movimientos.CurrentRow == null) return;
             int id = Convert.ToInt32(dgv_movimientos.CurrentRow.Cells["id"].Value);
             var resp = await Task.Run(() => sp_inventario.CargarDetallesMovimientosIngreso(id));
+            // A later selection's load may have finished first.
+            if (dgv_movimientos.CurrentRow == null || Convert.ToInt32(dgv_movimientos.CurrentRow.Cells["id"].Value) != id) return;
             if (!string.IsNullOrEmpty(resp.error))
             {
                 MessageBox.Show(resp.error, "Error buscando detalles - SAT Inventario", MessageBoxButtons.OK, MessageBoxIcon.Error);

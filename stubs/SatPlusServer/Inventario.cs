@@ -1,5 +1,5 @@
 // SAT Plus API stand-in, stock (client: SP_Inventario.2.cs, compras.cs, SP_Proveedores.2.cs and the
-// print data of SP_Imprimir.cs): stock movements of a branch, transfers between the company's
+// print data of SP_Imprimir.cs; a purchase's payments and detail are served by CuentasCorrientes.cs): stock movements of a branch, transfers between the company's
 // branches, purchases from suppliers with their payments, and the suppliers. A movement changes the
 // branch's stock, a purchase raises it, a transfer moves it when the receiving branch confirms.
 using System;
@@ -176,14 +176,14 @@ namespace SatPlusServer
         // ---- Purchases ----
 
         [Ruta("GET", "api/SATPLUS/compras")]
-        object ListarCompras(Peticion p) => Ok(Almacen.Buscar("compras", "id_sucursal", Sucursal(p)).Select(c => new
+        object ListarCompras(Peticion p) => Ok(Compras(p).Select(c => new
         {
             id = (long)c["id"], numero_ingreso = Texto(c["numero_ingreso"]), razon_social = Texto(c["razon_social"]), comprobante = Texto(c["tipo_comprobante"]) + " " + Texto(c["numero_comprobante"]),
             numero_documento = Texto(c["numero_documento"]), fecha = Texto(c["fecha"]), total = (double)c["total"]
         }).ToList());
 
         [Ruta("GET", "api/SATPLUS/compras/carga_inicial")]
-        object CargaInicialCompras(Peticion p) => Ok(new { numero_ingreso = (Almacen.Buscar("compras", "id_sucursal", Sucursal(p)).Count + 1).ToString("D8") });
+        object CargaInicialCompras(Peticion p) => Ok(new { numero_ingreso = (Compras(p).Count + 1).ToString("D8") });
 
         /// <summary>Stores the purchase from the supplier and adds its lines to the branch's stock.</summary>
         [Ruta("POST", "api/SATPLUS/compras/guardar_ingreso")]
@@ -195,40 +195,17 @@ namespace SatPlusServer
                 return Error("La compra necesita productos con cantidades mayores a cero");
             var compra = new JObject
             {
-                ["id_sucursal"] = Sucursal(p), ["numero_ingreso"] = (Almacen.Buscar("compras", "id_sucursal", Sucursal(p)).Count + 1).ToString("D8"),
+                ["id_sucursal"] = Sucursal(p), ["numero_ingreso"] = (Compras(p).Count + 1).ToString("D8"),
                 ["id_proveedor"] = proveedor["id"], ["razon_social"] = proveedor["razon_social"], ["numero_documento"] = proveedor["numero_documento"], ["tipo_documento"] = proveedor["tipo_documento"],
                 ["tipo_comprobante"] = Texto(p.Objeto["tipo_comprobante"]), ["numero_comprobante"] = Texto(p.Objeto["numero_comprobante"]),
-                ["fecha"] = Texto(p.Objeto["fecha"]), ["pago_vencimiento"] = Texto(p.Objeto["fecha_vencimiento"]), ["empleado"] = Empleado(p),
-                ["total"] = lineas.Sum(l => (double)l["importe"]), ["detalles"] = new JArray(lineas), ["pagos"] = new JArray()
+                ["fecha"] = Texto(p.Objeto["fecha"]), ["fecha_vencimiento"] = Texto(p.Objeto["fecha_vencimiento"]), ["id_empleado"] = p.Sesion["id_usuario"], ["empleado"] = Empleado(p),
+                ["total"] = lineas.Sum(l => (double)l["importe"]), ["productos"] = new JArray(lineas)
             };
             AplicarLineas(p, lineas, Sucursal(p), 1);
             Almacen.Insertar("compras", compra);
             var r = (JObject)p.Objeto.DeepClone();
             r["id"] = compra["id"];
             r["numero_ingreso"] = compra["numero_ingreso"];
-            return Ok(r);
-        }
-
-        /// <summary>Adds the payments to their purchases.</summary>
-        [Ruta("POST", "api/SATPLUS/compras/guardar_pagos")]
-        object GuardarPagosCompra(Peticion p)
-        {
-            foreach (JObject pago in p.Cuerpo as JArray ?? new JArray())
-            {
-                var compra = DeLaSucursal(p, "compras", Texto(pago["id_ingreso"]), "La compra no existe");
-                pago["fecha"] = DateTime.UtcNow.ToString("o");
-                ((JArray)compra["pagos"]).Add(pago);
-                Almacen.Guardar("compras", compra);
-            }
-            return Ok(new { numero_ingreso = "" });
-        }
-
-        [Ruta("GET", "api/SATPLUS/compras/detalles")]
-        object DetalleCompra(Peticion p)
-        {
-            var c = DeLaSucursal(p, "compras", p.Q("id_ingreso"), "La compra no existe");
-            var r = (JObject)c.DeepClone();
-            r["nombre_empleado"] = c["empleado"];
             return Ok(r);
         }
 
@@ -240,7 +217,7 @@ namespace SatPlusServer
             return Ok(new
             {
                 sucursal = new { id = (long)c["id"], empresa = NombreEmpresa(p), sucursal = Texto(s["nombre"]), direccion = Texto(s["direccion"]), fecha = Texto(c["fecha"]), numero_ingreso = Texto(c["numero_ingreso"]), proveedor = Texto(c["razon_social"]), tipo_comprobante = Texto(c["tipo_comprobante"]), numero_comprobante = Texto(c["numero_comprobante"]), empleado = Texto(c["empleado"]), total = (double)c["total"] },
-                productos = LineasImpresion(c["detalles"])
+                productos = LineasImpresion(c["productos"])
             });
         }
 
@@ -322,7 +299,7 @@ namespace SatPlusServer
                 lineas.Add(new JObject
                 {
                     ["id_producto"] = producto["id"], ["codigo"] = producto["codigo"], ["descripcion"] = producto["descripcion"], ["categoria"] = producto["categoria"],
-                    ["color"] = producto["color"], ["vencimiento_dias"] = (int?)producto["vencimiento_dias"] ?? 0, ["cantidad"] = cantidad, ["precio"] = precio, ["importe"] = precio * cantidad
+                    ["color"] = producto["color"], ["vencimiento_dias"] = (int?)producto["vencimiento_dias"] ?? 0, ["cantidad"] = cantidad, ["precio"] = precio, ["costo"] = precio, ["importe"] = precio * cantidad
                 });
             }
             return lineas;

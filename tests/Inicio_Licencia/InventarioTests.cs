@@ -168,6 +168,7 @@ namespace Tests.Inicio_Licencia
             using (var servidor = new ServidorSatPlus())
             {
                 servidor.IniciarSesion();
+                new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = "Efectivo", habilitado = true });
                 long id = NuevoProducto("P1", 2);
                 var f = new Compras();
                 f.Show();
@@ -224,7 +225,7 @@ namespace Tests.Inicio_Licencia
                 var compra = Assert.Single(servidor.Servidor.Almacen.Buscar("compras"));
                 Assert.Equal("Repuestos Norte SA", (string)compra["razon_social"]);
                 Assert.Equal(50, (double)compra["total"]);
-                Assert.Equal(40, (double)compra["pagos"][0]["monto"]);
+                Assert.Equal(40, (double)Assert.Single(servidor.Servidor.Almacen.Buscar("pagos_compras", "id_ingreso", (long)compra["id"]))["monto"]);
                 Formularios.Esperar(() => Filas(f, "dgv_detalles") == 1, "detalle");
                 Assert.Contains("DSProductos", Impresion(() => f.Clic("btnimprimir")));
                 f.Close();

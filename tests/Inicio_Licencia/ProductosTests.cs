@@ -153,5 +153,49 @@ namespace Tests.Inicio_Licencia
                 lista.Close();
             }
         }
+        [Fact]
+        public void CategoriesAreAddedRenamedAndDeletedFromTheProductsList()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                var lista = new Productos();
+                lista.Show();
+                Formularios.Esperar(() => Grilla(lista).DataSource != null, "lista");
+                using (var d = new Tests.Dialogos
+                {
+                    Respuesta = DialogResult.Yes,
+                    AlAbrir = f =>
+                    {
+                        if (f is InputText i) i.Luego(() =>
+                        {
+                            // An empty name only warns, then the name typed is kept.
+                            i.C<TextBox>("Input1").Text = i.C<TextBox>("Input1").Text == "Ingrese el nombre" ? "" : "Baterias";
+                            i.Clic("btnaceptar");
+                            if (i.C<TextBox>("Input1").Text == "") { i.C<TextBox>("Input1").Text = "Pantallas"; i.Clic("btnaceptar"); }
+                        });
+                        if (f is Categorias c) c.Luego(() =>
+                        {
+                            var grilla = c.C<DataGridView>("dataGridView1");
+                            c.Clic("btnaddcategoria");
+                            Formularios.Esperar(() => grilla.Rows.Count == 1, "agregada");
+                            grilla.CurrentCell = grilla.Rows[0].Cells["nombre"];
+                            c.Clic("btneditcliente");
+                            Formularios.Esperar(() => (string)grilla.Rows[0].Cells["nombre"].Value == "Baterias", "renombrada");
+                            c.Clic("btndelcliente");
+                            Formularios.Esperar(() => grilla.Rows.Count == 0, "eliminada");
+                            c.Close();
+                        });
+                    }
+                })
+                {
+                    lista.Clic("btncategorias");
+                    Assert.Equal(new[] { "Ingrese un nombre valido", "Categoria :Pantallas, guardada exitosamente", "Categoria :Baterias, Editada exitosamente",
+                        "Desea eliminar la Categoria: Baterias ?", "Categoria, eliminada exitosamente" }, d.Mensajes);
+                }
+                Assert.Empty(servidor.Servidor.Almacen.Buscar("categorias_productos"));
+                lista.Close();
+            }
+        }
     }
 }
