@@ -1,4 +1,3 @@
-using SAT_Group;
 using System;
 using System.ComponentModel;
 using System.Configuration;

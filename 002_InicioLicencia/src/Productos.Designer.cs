@@ -23,6 +23,7 @@ namespace Inicio_Licencia
             this.btnnuevo = new System.Windows.Forms.Button();
             this.btneditar = new System.Windows.Forms.Button();
             this.btneliminar = new System.Windows.Forms.Button();
+            this.btncategorias = new System.Windows.Forms.Button();
             this.btnactualizador = new System.Windows.Forms.Button();
             this.btnimportar = new System.Windows.Forms.Button();
             this.btnsalir = new System.Windows.Forms.Button();
@@ -91,6 +92,16 @@ namespace Inicio_Licencia
             this.btneliminar.Text = "Eliminar";
             this.btneliminar.Click += new System.EventHandler(this.btneliminar_Click);
             // 
+            // btncategorias
+            // 
+            this.btncategorias.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btncategorias.Location = new System.Drawing.Point(300, 510);
+            this.btncategorias.Name = "btncategorias";
+            this.btncategorias.Size = new System.Drawing.Size(90, 35);
+            this.btncategorias.TabIndex = 5;
+            this.btncategorias.Text = "Categorias";
+            this.btncategorias.Click += new System.EventHandler(this.btncategorias_Click);
+            // 
             // btnactualizador
             // 
             this.btnactualizador.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
@@ -130,6 +141,7 @@ namespace Inicio_Licencia
             this.Controls.Add(this.btnnuevo);
             this.Controls.Add(this.btneditar);
             this.Controls.Add(this.btneliminar);
+            this.Controls.Add(this.btncategorias);
             this.Controls.Add(this.btnactualizador);
             this.Controls.Add(this.btnimportar);
             this.Controls.Add(this.btnsalir);
@@ -150,6 +162,7 @@ namespace Inicio_Licencia
         private System.Windows.Forms.Button btnnuevo;
         private System.Windows.Forms.Button btneditar;
         private System.Windows.Forms.Button btneliminar;
+        private System.Windows.Forms.Button btncategorias;
         private System.Windows.Forms.Button btnactualizador;
         private System.Windows.Forms.Button btnimportar;
         private System.Windows.Forms.Button btnsalir;

@@ -95,6 +95,12 @@ namespace Inicio_Licencia
             CargarProductos();
         }
 
+        private void btncategorias_Click(object sender, EventArgs e)
+        {
+            new Categorias().ShowDialog();
+            CargarProductos();
+        }
+
         private void btnactualizador_Click(object sender, EventArgs e)
         {
             if (new Actualizador_Masivo_Precio().ShowDialog() == DialogResult.OK)
