@@ -1060,7 +1060,7 @@ namespace Inicio_Licencia
 
         private void btnusu_Click(object sender, EventArgs e)
         {
-            Usuarios usu = new Usuarios();
+            Administracion_Empleados usu = new Administracion_Empleados();
             usu.ShowDialog();
 
         }
