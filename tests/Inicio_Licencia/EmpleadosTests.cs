@@ -14,11 +14,27 @@ namespace Tests.Inicio_Licencia
     /// and permissions, salary and commission plans, bonuses, discounts and payroll.
     /// </summary>
     [Collection("Program")]
-    public class EmpleadosTests
+    public class EmpleadosTests : IDisposable
     {
+        readonly SynchronizationContext anterior = SynchronizationContext.Current;
+
+        /// <summary>The forms' awaits resume on this thread's message loop, as in the program.</summary>
         public EmpleadosTests()
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            fallo = null;
+        }
+
+        /// <summary>
+        /// Lets the forms' last loads end (answering what they show) before the next test runs
+        /// this thread's message loop.
+        /// </summary>
+        public void Dispose()
+        {
+            using (new Dialogos())
+                for (var fin = DateTime.Now.AddSeconds(1); DateTime.Now < fin; Thread.Sleep(10))
+                    Application.DoEvents();
+            SynchronizationContext.SetSynchronizationContext(anterior);
         }
 
         static T C<T>(object form, string nombre) => (T)form.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
@@ -27,7 +43,19 @@ namespace Tests.Inicio_Licencia
         /// Drives a dialog from its own message loop, after Dialogos has handed it on, so that the
         /// message boxes and dialogs it opens are handed on too.
         /// </summary>
-        static void Luego(Form f, Action accion) => f.BeginInvoke(accion);
+        static void Luego(Form f, Action accion) => f.BeginInvoke(new Action(() =>
+        {
+            try { accion(); }
+            catch (Exception ex)
+            {
+                // A failure closes every window, so the test ends and reports it.
+                fallo = fallo ?? ex;
+                foreach (Form abierto in Application.OpenForms.Cast<Form>().ToList())
+                    abierto.Close();
+            }
+        }));
+
+        static Exception fallo;
 
         /// <summary>Runs the message loop until the condition holds.</summary>
         static void Esperar(Func<bool> condicion)
@@ -35,6 +63,8 @@ namespace Tests.Inicio_Licencia
             var limite = DateTime.Now.AddSeconds(20);
             while (!condicion())
             {
+                if (fallo != null)
+                    throw new Exception("Fallo en una ventana", fallo);
                 Assert.True(DateTime.Now < limite, "Tiempo de espera agotado");
                 Application.DoEvents();
                 Thread.Sleep(10);
@@ -128,7 +158,220 @@ namespace Tests.Inicio_Licencia
                     }
                 })
                     lista.btneditar.PerformClick();
+                Assert.Null(fallo);
                 Assert.Equal("Calle 2", (string)servidor.Servidor.Almacen.BuscarUno("usuarios", "usuario", "vendedor01")["direccion"]);
+                lista.Close();
+            }
+        }
+        [Fact]
+        public void SalaryAndCommissionPlansAreMadeAndGivenToAnEmployee()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                // Two product categories, as the products area keeps them.
+                servidor.Servidor.Almacen.Insertar("categorias", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["nombre"] = "Audio" });
+                servidor.Servidor.Almacen.Insertar("categorias", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["nombre"] = "Pantallas" });
+                servidor.Servidor.Almacen.Insertar("usuarios", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["usuario"] = "vendedor01", ["nombre"] = "Vendedor", ["cargo"] = "Ventas", ["documento"] = "30111222", ["email"] = "vendedor@correo.local", ["codigo_pais"] = "+54", ["telefono"] = "1155556666", ["direccion"] = "Calle 1" });
+                var lista = new Administracion_Empleados();
+                lista.Show();
+                Esperar(() => lista.dgv_empleados.Rows.Count == 2);
+
+                using (var d = new Dialogos
+                {
+                    AlAbrir = f => Luego(f, () =>
+                    {
+                        if (f is Agregar_Usuario u)
+                        {
+                            Esperar(() => C<TextBox>(u, "txt_sueldo_descripcion").Text == "No hay sueldo asignado..." && C<TextBox>(u, "txt_comision_descripcion").Text != "");
+                            C<Button>(u, "btn_agg_sueldo").PerformClick();
+                            Esperar(() => C<TextBox>(u, "txt_sueldo_descripcion").Text == "Mensual | Pago mensual y se paga los dias 15, de cada mes");
+                            C<Button>(u, "btn_agg_comision").PerformClick();
+                            Esperar(() => C<TextBox>(u, "txt_comision_descripcion").Text.StartsWith("Ventas de audio"));
+                            u.btnguardar.PerformClick();
+                        }
+                        if (f is Sueldos_seleccionar s)
+                        {
+                            var combo = C<ComboBox>(s, "cmb_sueldo");
+                            Esperar(() => combo.Items.Count == 1 && C<TextBox>(s, "txt_empleado_nombre").Text != "");
+                            // Back from the plans the dialog loads again, the employee last.
+                            C<TextBox>(s, "txt_empleado_nombre").Text = "";
+                            C<Button>(s, "btn_cofigurar_sueldos").PerformClick();
+                            Esperar(() => C<TextBox>(s, "txt_empleado_nombre").Text != "");
+                            combo.SelectedIndex = 1;
+                            s.btnguardar.PerformClick();
+                        }
+                        if (f is Sueldos_Administrador a)
+                        {
+                            a.btnnuevo.PerformClick();
+                            Esperar(() => a.dgv_sueldos.Rows.Count == 1);
+                            a.btneditar.PerformClick();
+                            Esperar(() => (string)a.dgv_sueldos.Rows[0].Cells["monto"].Value == 2500.0.ToString("C"));
+                            a.btn_salir.PerformClick();
+                        }
+                        if (f is Sueldos_Agregar sa)
+                        {
+                            var monto = C<TextBox>(sa, "txtmonto_sueldo");
+                            if (C<TextBox>(sa, "txtnombre_sueldo").Text == "")
+                            {
+                                C<TextBox>(sa, "txtnombre_sueldo").Text = "Mensual";
+                                C<RadioButton>(sa, "rb_ciclo_mensual").Checked = true;
+                                C<ComboBox>(sa, "cmb_dia_cobro").SelectedIndex = 14;
+                                monto.Text = "2000";
+                            }
+                            else
+                            {
+                                Esperar(() => monto.Text == 2000.0.ToString("N2"));
+                                monto.Text = "2500";
+                            }
+                            sa.btnguardar.PerformClick();
+                        }
+                        if (f is Comisiones_seleccionar cs)
+                        {
+                            Esperar(() => cs.dgv_comisiones.Rows.Count == 1);
+                            cs.btnnuevo.PerformClick();
+                            Esperar(() => cs.dgv_comisiones.Rows.Count == 2);
+                            cs.dgv_comisiones.CurrentCell = cs.dgv_comisiones.Rows[1].Cells["nombre"];
+                            cs.btnguardar.PerformClick();
+                        }
+                        if (f is Agregar_Comisiones ac)
+                        {
+                            C<TextBox>(ac, "txtnombre_comision").Text = "Ventas de audio";
+                            C<ComboBox>(ac, "cmb_tipo_comision").SelectedIndex = 3;
+                            C<TextBox>(ac, "txtporcentaje_comision_unica").Text = "5";
+                            ac.btncategorias_editar.PerformClick();
+                            ac.btnguardar.PerformClick();
+                        }
+                        if (f is Categorias_Comisiones cc)
+                        {
+                            Esperar(() => cc.clb_categorias.Items.Count == 2);
+                            cc.clb_categorias.SetItemChecked(0, true);
+                            cc.btnguardar.PerformClick();
+                        }
+                    })
+                })
+                {
+                    lista.dgv_empleados.CurrentCell = lista.dgv_empleados.Rows[1].Cells["nombre"];
+                    lista.btneditar.PerformClick();
+                    Assert.Null(fallo);
+                    Assert.Contains("Se guardo con exito el sueldo: Mensual", d.Mensajes);
+                    Assert.Contains("Se edito con exito el sueldo: Mensual", d.Mensajes);
+                    Assert.Contains("Se guardo con exito la comisión: Ventas de audio", d.Mensajes);
+                }
+                var sueldo = servidor.Servidor.Almacen.BuscarUno("sueldos");
+                Assert.Equal(2500, (double)sueldo["monto"]);
+                Assert.Equal(1, (int)sueldo["ciclo"]);
+                Assert.Equal(15, (int)sueldo["dia_cobro"]);
+                var comision = servidor.Servidor.Almacen.BuscarUno("comisiones");
+                Assert.Equal(3, (int)comision["alcance"]);
+                Assert.Equal("Audio", (string)Assert.Single(comision["categorias"])["nombre"]);
+                Assert.Equal(5, (double)Assert.Single(comision["escalas"])["porcentaje"]);
+                var usuario = servidor.Servidor.Almacen.BuscarUno("usuarios", "usuario", "vendedor01");
+                Assert.Equal((long)sueldo["id"], (long)usuario["id_sueldo"]);
+                Assert.Equal((long)comision["id"], (long)usuario["id_comision"]);
+                lista.Close();
+            }
+        }
+        [Fact]
+        public void BonusesAndDiscountsArePaidWithThePayrollOfThePeriodAndItsReceiptPrints()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                var sueldo = servidor.Servidor.Almacen.Insertar("sueldos", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["nombre"] = "Mensual", ["ciclo"] = 1, ["dia_cobro"] = 15, ["cada_dias"] = 0, ["monto"] = 2000.0 });
+                servidor.Servidor.Almacen.Insertar("usuarios", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["usuario"] = "vendedor01", ["nombre"] = "Vendedor", ["cargo"] = "Ventas", ["documento"] = "30111222", ["direccion"] = "Calle 1", ["id_sueldo"] = sueldo["id"] });
+                var liquidaciones = new Liquidaciones_administrador();
+                liquidaciones.Show();
+                Esperar(() => liquidaciones.dgv_empleados.Rows.Count == 2);
+                liquidaciones.dgv_empleados.CurrentCell = liquidaciones.dgv_empleados.Rows[1].Cells["nombre"];
+
+                Imprimir_Reportes recibo = null;
+                using (var d = new Dialogos
+                {
+                    Respuesta = DialogResult.Yes,
+                    AlAbrir = f => Luego(f, () =>
+                    {
+                        if (f is Empleados_Premio_Descuento_min m)
+                        {
+                            bool descuento = m.Text == "SAT - Generar descuento";
+                            C<TextBox>(m, "txtdescripcion").Text = descuento ? "Adelanto" : "Puntualidad";
+                            C<TextBox>(m, "txtmonto_premio").Text = descuento ? "500" : "300";
+                            m.btnguardar.PerformClick();
+                        }
+                        if (f is Imprimir_Reportes r)
+                            recibo = r;
+                    })
+                })
+                {
+                    liquidaciones.btnpremio.PerformClick();
+                    liquidaciones.btndescuento.PerformClick();
+                    Assert.Null(fallo);
+                    liquidaciones.btnliquidar.PerformClick();
+                    Esperar(() => liquidaciones.dgv_liquidaciones.Rows.Count == 1);
+                    Assert.Contains(d.Mensajes, x => x.Contains("Premios: " + 300.0.ToString("C")) && x.Contains("Descuentos: " + 500.0.ToString("C")) && x.Contains("Total a liquidar: " + 1800.0.ToString("C")));
+
+                    liquidaciones.btnimprimir.PerformClick();
+                    Esperar(() => recibo != null);
+                }
+                var guardada = servidor.Servidor.Almacen.BuscarUno("liquidaciones");
+                Assert.Equal(1800, (double)guardada["total"]);
+                Assert.All(servidor.Servidor.Almacen.Buscar("premios"), x => Assert.Equal((long)guardada["id"], (long)x["id_pago_sueldo"]));
+
+                // The receipt: salary and bonus as paid, the discount as deducted.
+                var detalles = (System.Data.DataTable)recibo.reportViewer1.LocalReport.DataSources.Single(x => x.Name == "DSReciboSueldoDetalles").Value;
+                Assert.Equal(new[] { "Sueldo: Mensual|2000|0", "Premio: Puntualidad|300|0", "Descuento: Adelanto|0|500" },
+                    detalles.Rows.Cast<System.Data.DataRow>().Select(x => x["descripcion"] + "|" + x["haber"] + "|" + x["debe"]));
+                var datos = (System.Data.DataTable)recibo.reportViewer1.LocalReport.DataSources.Single(x => x.Name == "DSReciboSueldoData").Value;
+                Assert.Equal(1800.0, datos.Rows[0]["total_neto"]);
+                recibo.Close();
+                liquidaciones.Close();
+            }
+        }
+        [Fact]
+        public void ATakenUserNameAndAnEmptyRequiredFieldAreRefusedAndNothingIsStored()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                servidor.Servidor.Almacen.Insertar("usuarios", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["usuario"] = "vendedor01", ["nombre"] = "Vendedor", ["cargo"] = "Ventas" });
+                var lista = new Administracion_Empleados();
+                lista.Show();
+                Esperar(() => lista.dgv_empleados.Rows.Count == 2);
+                using (var d = new Dialogos
+                {
+                    AlAbrir = f => Luego(f, () =>
+                    {
+                        if (f is Agregar_Usuario u)
+                        {
+                            LlenarUsuario(u, "vendedor01", "Ventas");
+                            u.btnguardar.PerformClick();
+                            u.Close();
+                        }
+                        if (f is Sueldos_Administrador a)
+                        {
+                            a.btnnuevo.PerformClick();
+                            a.Close();
+                        }
+                        if (f is Sueldos_Agregar sa)
+                        {
+                            sa.btnguardar.PerformClick();
+                            sa.Close();
+                        }
+                    })
+                })
+                {
+                    lista.btnnuevo.PerformClick();
+                    new Sueldos_Administrador().ShowDialog();
+                    Assert.Null(fallo);
+                    Assert.Equal(new[] { "El Nombre de Usuario debe estar disponible", "Para continuar debes indicar un nombre de sueldo correcto" }, d.Mensajes);
+                }
+                Assert.Equal(2, servidor.Servidor.Almacen.Buscar("usuarios").Count);
+                Assert.Empty(servidor.Servidor.Almacen.Buscar("sueldos"));
+
+                // The server refuses the taken name too.
+                var resp = new SP_Usuarios().GuardarUsuario(new Usuario_Typo { usuario = "vendedor01", nombre = "Otro", email = "otro@correo.local" });
+                Assert.Equal("El nombre de usuario vendedor01 ya esta en uso", resp.error);
+                Assert.Equal(2, servidor.Servidor.Almacen.Buscar("usuarios").Count);
                 lista.Close();
             }
         }
