@@ -28,7 +28,7 @@ namespace SatPlusServer
         /// the branch's stock; lines are valued at the product's cost.
         /// </summary>
         [Ruta("POST", "api/SATPLUS/inventario/guardar_movimiento")]
-        object GuardarMovimiento(Peticion p)
+        object GuardarMovimientoInventario(Peticion p)
         {
             var lineas = Lineas(p, p.Objeto["productos"]);
             if (lineas.Count == 0)
@@ -54,7 +54,7 @@ namespace SatPlusServer
         }
 
         [Ruta("GET", "api/SATPLUS/inventario/detalles")]
-        object DetalleMovimiento(Peticion p)
+        object DetalleMovimientoInventario(Peticion p)
         {
             var m = DeLaSucursal(p, "movimientos_inventario", p.Q("id_movimiento"), "El movimiento no existe");
             return Ok(new { id = (long)m["id"], numero_movimiento = Texto(m["numero_movimiento"]), fecha = Texto(m["fecha"]), titulo = Texto(m["titulo"]), motivo = Texto(m["motivo"]), nombre_empleado = Texto(m["empleado"]), detalles = m["detalles"] });

@@ -437,29 +437,6 @@ namespace SatPlusServer
             return new JObject { ["id"] = id_checklist, ["data"] = data };
         }
 
-        /// <summary>The parts and services reserved for an order (its pre-sale lines).</summary>
-        [Ruta("GET", "api/SATPLUS/preventa/buscar")]
-        object PreventaOrden(Peticion p) => Ok((OrdenDeSesion(p, long.Parse(p.Q("id_orden") ?? "0"))["preventa"] as JArray) ?? new JArray());
-
-        /// <summary>Replaces the order's pre-sale lines with those sent.</summary>
-        [Ruta("POST", "api/SATPLUS/preventa/guardar")]
-        object GuardarPreventaOrden(Peticion p)
-        {
-            var orden = OrdenDeSesion(p, long.Parse(p.Q("id_orden") ?? "0"));
-            orden["preventa"] = p.Cuerpo as JArray ?? new JArray();
-            Almacen.Guardar("ordenes", orden);
-            return Ok(orden["preventa"]);
-        }
-
-        [Ruta("DELETE", "api/SATPLUS/preventa")]
-        object EliminarPreventaOrden(Peticion p)
-        {
-            var orden = OrdenDeSesion(p, long.Parse(p.Q("id_orden") ?? "0"));
-            orden["preventa"] = new JArray();
-            Almacen.Guardar("ordenes", orden);
-            return Ok(new { message = "OK" });
-        }
-
         /// <summary>Products and services of the order's pre-sale lines (tipo "Servicio" counts as a service).</summary>
         JObject Facturacion(JObject orden)
         {

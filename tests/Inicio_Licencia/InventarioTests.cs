@@ -239,8 +239,9 @@ namespace Tests.Inicio_Licencia
             {
                 servidor.IniciarSesion();
                 long id1 = NuevoProducto("P1"), id2 = NuevoProducto("P2");
+                int orden = (int)(long)servidor.Servidor.Almacen.Insertar("ordenes", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["n_orden"] = 7 })["id"];
                 var sp = new SP_Preventa();
-                sp.GuardarPreventa(new System.Collections.Generic.List<Body_Preventa_orden> { new Body_Preventa_orden { id_producto = id1, codigo_producto = "P1", descripcion = "Producto P1", cantidad = 1, precio = 20 } }, 7);
+                sp.GuardarPreventa(new System.Collections.Generic.List<Body_Preventa_orden> { new Body_Preventa_orden { id_producto = id1, codigo_producto = "P1", descripcion = "Producto P1", cantidad = 1, precio = 20 } }, orden);
                 var f = new Administrador_Preventa();
                 using (var d = new Tests.Dialogos())
                 {
@@ -251,7 +252,7 @@ namespace Tests.Inicio_Licencia
                     f.Clic("btnguardar");
                     Formularios.Esperar(() => d.Mensajes.Count == 1, "guardada");
                     Assert.Equal("Preventa guardada", d.Mensajes[0]);
-                    var lineas = sp.BuscarPreventaOrden(7).body;
+                    var lineas = sp.BuscarPreventaOrden(orden).body;
                     Assert.Equal(new[] { 2, 1 }, lineas.Select(l => l.cantidad));
                     Assert.Equal(60, lineas.Sum(l => l.total));
                     Formularios.Esperar(() => Filas(f, "dgv_preventas") == 1 && (double)f.C<DataGridView>("dgv_preventas").Rows[0].Cells["total"].Value == 60, "lista recargada");
