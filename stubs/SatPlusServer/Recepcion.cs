@@ -98,6 +98,30 @@ namespace SatPlusServer
             return equipo == null ? Error("El equipo no existe") : Ok(Vista(equipo));
         }
 
+        /// <summary>The movements of the device's orders, each with the images stored under its id_mov.</summary>
+        [Ruta("GET", "api/SATPLUS/equipos/{x}/imagenes")]
+        object ImagenesEquipo(Peticion p) => Ok(MovimientosEquipo(p).Select(m =>
+        {
+            m["imagenes"] = new JArray(Almacen.Buscar("imagenes", "id_empresa", Empresa(p), "id_mov", Texto(m["id_mov"])).Select(Vista));
+            return m;
+        }).ToList());
+
+        /// <summary>The movements of the device's orders that carry a checklist (id_checklist is the movement's id).</summary>
+        [Ruta("GET", "api/SATPLUS/equipos/{x}/checklist")]
+        object ChecklistsEquipo(Peticion p) => Ok(MovimientosEquipo(p).Where(m => m["id_checklist"] != null).ToList());
+
+        List<JObject> MovimientosEquipo(Peticion p)
+        {
+            long id_equipo = long.Parse(p.Variables[0]);
+            return Almacen.Buscar("ordenes", "id_empresa", Empresa(p)).Where(o => (long?)o["equipo"]?["id"] == id_equipo)
+                .SelectMany(o => Almacen.Buscar("movimientos", "id_orden", (long)o["id"])).Select(m => new JObject
+                {
+                    ["id"] = m["id"], ["fecha"] = m["fecha"], ["n_orden"] = Texto(m["n_orden"]), ["id_equipo"] = id_equipo, ["estado"] = m["estado"],
+                    ["id_mov"] = m["id_mov"], ["id_empleado"] = m["id_empleado"] ?? 0, ["ejecutor"] = Almacen.Obtener("usuarios", (long?)m["id_empleado"] ?? 0)?["nombre"],
+                    ["id_checklist"] = (m["checklist_recepcion"] as JArray)?.Any(c => Texto(c["pregunta"]) != "") == true ? m["id"] : null
+                }).ToList();
+        }
+
         [Ruta("POST", "api/SATPLUS/equipos")]
         object AgregarEquipo(Peticion p) => Ok(Vista(GuardarEquipoOrden(p, p.Objeto)));
 
@@ -424,7 +448,7 @@ namespace SatPlusServer
             return Ok(Vista(imagen));
         }
 
-        /// <summary>Moves the images of a reception's pre-id to the movement of the saved order.</summary>
+        /// <summary>Moves the images of a reception's pre-id, and the movement that carried it, to the saved order's id_mov.</summary>
         [Ruta("PUT", "api/SATPLUS/imagenes/recepcion")]
         object ImagenesRecepcion(Peticion p)
         {
@@ -433,6 +457,11 @@ namespace SatPlusServer
             {
                 Copiar(p.Objeto, imagen, "descripcion", "id_mov");
                 Almacen.Guardar("imagenes", imagen);
+            }
+            foreach (var movimiento in Almacen.Buscar("movimientos", "id_mov", p.Q("pre_id_mov") ?? ""))
+            {
+                movimiento["id_mov"] = p.Objeto["id_mov"];
+                Almacen.Guardar("movimientos", movimiento);
             }
             return Ok(new { message = imagenes.Count + " imagenes asociadas" });
         }

@@ -252,6 +252,9 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal("1234", (string)orden["equipo"]["clave"]);
                 Assert.Equal("http://127.0.0.1:9/firma-cliente.png", (string)orden["movimientos"][0]["firma_url"]);
                 Assert.Equal("RCEP-LIC-0001-1-1-1-" + (long)orden["movimientos"][0]["id"], (string)Assert.Single(servidor.Servidor.Almacen.Buscar("imagenes"))["id_mov"]);
+                // The device's detail lists the photo under the order's movement.
+                var movimiento = Assert.Single(new SP_Equipos().CargarImagenes((long)orden["equipo"]["id"]).body);
+                Assert.Equal("Imagenes de Recepción de la Orden: 1", Assert.Single(movimiento.imagenes).descripcion);
                 f.Dispose();
             }
         }
