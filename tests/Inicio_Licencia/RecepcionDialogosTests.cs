@@ -33,6 +33,7 @@ namespace Tests.Inicio_Licencia
         public void OrdersTakeTheBranchsNextNumberAndAWarrantyFindsTheEarlierOneBySerial()
         {
             using (var servidor = new ServidorSatPlus())
+            using (new Dialogos())
             {
                 servidor.IniciarSesion();
                 servidor.Servidor.Almacen.Insertar("tipo_reparaciones", new JObject { ["id_empresa"] = "1", ["nombre"] = "Pantalla" });
@@ -50,6 +51,7 @@ namespace Tests.Inicio_Licencia
                 typeof(Ordenes_buscar).GetMethod("btnseleccionar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(buscar, new object[] { null, null });
                 Assert.Equal(DialogResult.OK, buscar.DialogResult);
                 Assert.Equal("2", buscar.ordengarantia);
+                buscar.Dispose();
             }
         }
 
@@ -78,6 +80,7 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal(enviada.n_orden.ToString(), buscar.txtorden.Text);
                 Assert.Equal("Taller Demo", buscar.razon);
                 Assert.Equal("1", buscar.idempresaexterno);
+                buscar.Dispose();
             }
         }
     }
