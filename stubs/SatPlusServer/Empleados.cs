@@ -158,9 +158,9 @@ namespace SatPlusServer
 
         // ---- Commission plans ----
 
-        /// <summary>The company's product categories (kept in "categorias" by the products area).</summary>
+        /// <summary>The company's product categories (kept in "categorias_productos" by the products area).</summary>
         [Ruta("GET", "api/SATPLUS/comisiones/categorias")]
-        object CategoriasComision(Peticion p) => Ok(Almacen.Buscar("categorias", "id_empresa", EmpresaDe(p)).Select(c => new { id = (long)c["id"], nombre = (string)c["nombre"] }).ToList());
+        object CategoriasComision(Peticion p) => Ok(Almacen.Buscar("categorias_productos", "id_empresa", EmpresaDe(p)).Select(c => new { id = (long)c["id"], nombre = (string)c["nombre"] }).ToList());
 
         [Ruta("GET", "api/SATPLUS/comisiones")]
         object ListarComisiones(Peticion p) => Ok(Almacen.Buscar("comisiones", "id_empresa", EmpresaDe(p)));
@@ -406,8 +406,9 @@ namespace SatPlusServer
 
         /// <summary>
         /// What the employee is paid for the period: the salary plan's amount, the commission on
-        /// the sales the employee made in the period (invoices kept in "facturas" with id_empleado,
-        /// fecha and total) at the percentage of the highest scale reached, plus the unprocessed
+        /// the sales the employee made in the period (invoices kept in "facturas" by the invoicing
+        /// area, with the name of the employee who made them, fecha and total) at the percentage of
+        /// the highest scale reached, plus the unprocessed
         /// bonuses, less the unprocessed discounts.
         /// </summary>
         JObject CalcularLiquidacion(Peticion p, string id_empleado, DateTime desde, DateTime hasta)
@@ -419,7 +420,7 @@ namespace SatPlusServer
             var ultima = Almacen.Buscar("liquidaciones", "id_empleado", id).LastOrDefault();
             DateTime ultimo_cobro = ultima == null ? FechaDe(FechaDeIngreso(u)) : FechaDe((string)ultima["fecha"]);
 
-            var ventas = comision == null ? new List<JObject>() : Almacen.Buscar("facturas", "id_empleado", id)
+            var ventas = comision == null ? new List<JObject>() : Almacen.Buscar("facturas", "id_empresa", EmpresaDe(p), "empleado", Texto(u["nombre"]))
                 .Where(f => FechaDe(Texto(f["fecha"])) >= desde && FechaDe(Texto(f["fecha"])) < hasta.AddDays(1)).ToList();
             double total_ventas = ventas.Sum(f => (double?)f["total"] ?? 0);
             double porcentaje = comision == null ? 0 : comision["escalas"].Where(e => (double)e["limite"] <= total_ventas).OrderBy(e => (double)e["limite"]).Select(e => (double)e["porcentaje"]).LastOrDefault();

@@ -170,8 +170,8 @@ namespace Tests.Inicio_Licencia
             {
                 servidor.IniciarSesion();
                 // Two product categories, as the products area keeps them.
-                servidor.Servidor.Almacen.Insertar("categorias", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["nombre"] = "Audio" });
-                servidor.Servidor.Almacen.Insertar("categorias", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["nombre"] = "Pantallas" });
+                servidor.Servidor.Almacen.Insertar("categorias_productos", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["nombre"] = "Audio" });
+                servidor.Servidor.Almacen.Insertar("categorias_productos", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["nombre"] = "Pantallas" });
                 servidor.Servidor.Almacen.Insertar("usuarios", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["usuario"] = "vendedor01", ["nombre"] = "Vendedor", ["cargo"] = "Ventas", ["documento"] = "30111222", ["email"] = "vendedor@correo.local", ["codigo_pais"] = "+54", ["telefono"] = "1155556666", ["direccion"] = "Calle 1" });
                 var lista = new Administracion_Empleados();
                 lista.Show();
@@ -212,7 +212,7 @@ namespace Tests.Inicio_Licencia
                         if (f is Sueldos_Agregar sa)
                         {
                             var monto = C<TextBox>(sa, "txtmonto_sueldo");
-                            if (C<TextBox>(sa, "txtnombre_sueldo").Text == "")
+                            if (sa.btnguardar.Text != "E&ditar Sueldo")
                             {
                                 C<TextBox>(sa, "txtnombre_sueldo").Text = "Mensual";
                                 C<RadioButton>(sa, "rb_ciclo_mensual").Checked = true;
@@ -279,7 +279,10 @@ namespace Tests.Inicio_Licencia
             {
                 servidor.IniciarSesion();
                 var sueldo = servidor.Servidor.Almacen.Insertar("sueldos", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["nombre"] = "Mensual", ["ciclo"] = 1, ["dia_cobro"] = 15, ["cada_dias"] = 0, ["monto"] = 2000.0 });
-                servidor.Servidor.Almacen.Insertar("usuarios", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["usuario"] = "vendedor01", ["nombre"] = "Vendedor", ["cargo"] = "Ventas", ["documento"] = "30111222", ["direccion"] = "Calle 1", ["id_sueldo"] = sueldo["id"] });
+                var comision = servidor.Servidor.Almacen.Insertar("comisiones", Newtonsoft.Json.Linq.JObject.Parse("{ id_empresa: '1', nombre: 'Ventas', alcance: 0, categorias: [], escalas: [ { porcentaje: 5.0, limite: 0.0 } ] }"));
+                servidor.Servidor.Almacen.Insertar("usuarios", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["usuario"] = "vendedor01", ["nombre"] = "Vendedor", ["cargo"] = "Ventas", ["documento"] = "30111222", ["direccion"] = "Calle 1", ["id_sueldo"] = sueldo["id"], ["id_comision"] = comision["id"] });
+                // An invoice the employee made, as the invoicing area keeps it.
+                servidor.Servidor.Almacen.Insertar("facturas", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["empleado"] = "Vendedor", ["fecha"] = DateTime.UtcNow.ToString("o"), ["total"] = 1000.0 });
                 var liquidaciones = new Liquidaciones_administrador();
                 liquidaciones.Show();
                 Esperar(() => liquidaciones.dgv_empleados.Rows.Count == 2);
@@ -308,21 +311,21 @@ namespace Tests.Inicio_Licencia
                     Assert.Null(fallo);
                     liquidaciones.btnliquidar.PerformClick();
                     Esperar(() => liquidaciones.dgv_liquidaciones.Rows.Count == 1);
-                    Assert.Contains(d.Mensajes, x => x.Contains("Premios: " + 300.0.ToString("C")) && x.Contains("Descuentos: " + 500.0.ToString("C")) && x.Contains("Total a liquidar: " + 1800.0.ToString("C")));
+                    Assert.Contains(d.Mensajes, x => x.Contains("Premios: " + 300.0.ToString("C")) && x.Contains("Descuentos: " + 500.0.ToString("C")) && x.Contains("Comisión (ventas " + 1000.0.ToString("C") + "): " + 50.0.ToString("C")) && x.Contains("Total a liquidar: " + 1850.0.ToString("C")));
 
                     liquidaciones.btnimprimir.PerformClick();
                     Esperar(() => recibo != null);
                 }
                 var guardada = servidor.Servidor.Almacen.BuscarUno("liquidaciones");
-                Assert.Equal(1800, (double)guardada["total"]);
+                Assert.Equal(1850, (double)guardada["total"]);
                 Assert.All(servidor.Servidor.Almacen.Buscar("premios"), x => Assert.Equal((long)guardada["id"], (long)x["id_pago_sueldo"]));
 
-                // The receipt: salary and bonus as paid, the discount as deducted.
+                // The receipt: salary, commission and bonus as paid, the discount as deducted.
                 var detalles = (System.Data.DataTable)recibo.reportViewer1.LocalReport.DataSources.Single(x => x.Name == "DSReciboSueldoDetalles").Value;
-                Assert.Equal(new[] { "Sueldo: Mensual|2000|0", "Premio: Puntualidad|300|0", "Descuento: Adelanto|0|500" },
+                Assert.Equal(new[] { "Sueldo: Mensual|2000|0", "Comision sobre ventas de " + 1000.0.ToString("N2") + "|50|0", "Premio: Puntualidad|300|0", "Descuento: Adelanto|0|500" },
                     detalles.Rows.Cast<System.Data.DataRow>().Select(x => x["descripcion"] + "|" + x["haber"] + "|" + x["debe"]));
                 var datos = (System.Data.DataTable)recibo.reportViewer1.LocalReport.DataSources.Single(x => x.Name == "DSReciboSueldoData").Value;
-                Assert.Equal(1800.0, datos.Rows[0]["total_neto"]);
+                Assert.Equal(1850.0, datos.Rows[0]["total_neto"]);
                 recibo.Close();
                 liquidaciones.Close();
             }
