@@ -1513,6 +1513,7 @@ namespace Inicio_Licencia
             this.cmbCargos.Size = new System.Drawing.Size(237, 24);
             this.cmbCargos.TabIndex = 4;
             this.cmbCargos.TextChanged += new System.EventHandler(this.cmbCargos_TextChanged);
+            this.cmbCargos.SelectedIndexChanged += new System.EventHandler(this.cmbCargos_TextChanged);
             // 
             // gbCambiarPrecios
             // 

@@ -71,16 +71,6 @@ namespace Tests.Inicio_Licencia
             }
         }
 
-        /// <summary>
-        /// Picks the item as a user does; the Windows combo box raises TextChanged on a new
-        /// selection of a drop-down list, Mono's does not, so it is raised here.
-        /// </summary>
-        static void Elegir(ComboBox combo, string item)
-        {
-            combo.SelectedItem = item;
-            typeof(Control).GetMethod("OnTextChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
-        }
-
         /// <summary>Fills a new user's form as a user would, the user name last (it is checked on the server).</summary>
         static void LlenarUsuario(Agregar_Usuario f, string usuario, string cargo)
         {
@@ -90,7 +80,7 @@ namespace Tests.Inicio_Licencia
             C<TextBox>(f, "txtemail").Text = "vendedor@correo.local";
             C<MetroFramework.Controls.MetroTextBox>(f, "txttelcel").Text = "1155556666";
             C<TextBox>(f, "txtDireccion").Text = "Calle 1";
-            Elegir(C<ComboBox>(f, "cmbCargos"), cargo);
+            C<ComboBox>(f, "cmbCargos").SelectedItem = cargo;
             C<TextBox>(f, "txtnombreusuario").Text = usuario;
             var validando = C<PictureBox>(f, "pbDisponible").Image;
             Esperar(() => C<PictureBox>(f, "pbDisponible").Image != validando);
