@@ -29,7 +29,8 @@ namespace Inicio_Licencia
             {
                 Herramientas.MostrarLoading("Cargando empleados", this);
                 Obtener_Empleados_Premios_API resp = await Task.Run(() => sp_empleados.ObtenerEmpleados());
-                data_empleado = resp.body.Find(x => x.id == id_empleado) ?? data_empleado;
+                if (string.IsNullOrEmpty(resp.error))
+                    data_empleado = resp.body.Find(x => x.id == id_empleado) ?? data_empleado;
             }
             CargarComisiones();
         }
