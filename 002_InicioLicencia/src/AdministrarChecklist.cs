@@ -111,7 +111,7 @@ namespace Inicio_Licencia
 
                     // A positive id passed to the constructor changes the selection and loads that
                     // type's checklist a second time.
-                    if (this.id_tipo_reparacion > 0) this.cmbrep.SelectedValue = this.id_tipo_reparacion;
+                    if (this.id_tipo_reparacion > 0) this.cmbrep.SelectedValue = this.id_tipo_reparacion.ToString();
 
                     return;
                 }));

@@ -35,12 +35,40 @@ namespace Inicio_Licencia
         public string message { get; set; }
     }
 
+    class Guardar_Check_API
+    {
+        public string error { get; set; }
+        public Checklist_Pregunta body { get; set; }
+    }
+
     /// <summary>
     /// Checklist endpoints: the questions of a repair type, the answers filled on an order or an external repair, and deleting a question.
     /// A connection or JSON failure comes back as the error text of the reply.
     /// </summary>
     class SP_Checklist
     {
+        /// <summary>Creates the question (POST, no id yet) or updates it (PUT), as Agregar_Checklist saves it.</summary>
+        internal Guardar_Check_API GuardarCheck(Checklist_Pregunta pregunta)
+        {
+            Guardar_Check_API resp = new Guardar_Check_API();
+            try
+            {
+                var client = new RestClient(Program.APIURL + "api/SATPLUS/checklist?id_session=" + Program.id_session);
+                var request = new RestRequest(pregunta.id > 0 ? Method.PUT : Method.POST);
+                request.AddJsonBody(pregunta);
+                IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ErrorException != null)
+                    throw Respuesta.ErrorException;
+                resp = JsonConvert.DeserializeObject<Guardar_Check_API>(Respuesta.Content);
+            }
+            catch (Exception ex)
+            {
+                resp.error = "Error Guardando Pregunta: " + ex.Message;
+            }
+            Program.msgsplash = "Listo...";
+            return resp;
+        }
+
         internal Obtener_Checklist_API ObtenerChecklist(long id_tipo_reparacion)
         {
             Obtener_Checklist_API resp = new Obtener_Checklist_API();
