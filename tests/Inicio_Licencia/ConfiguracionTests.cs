@@ -37,6 +37,13 @@ namespace Tests.Inicio_Licencia
         /// <summary>Runs a handler of a button that the form shows only once a row has been entered.</summary>
         static void Evento(Form f, string manejador) => f.GetType().GetMethod(manejador, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
 
+        /// <summary>Types into Agregar_Talleres' tax id box and leaves it, as the user does.</summary>
+        static void Evento(Agregar_Talleres f, string manejador, string cuit)
+        {
+            f.txtcuitdni.Text = cuit;
+            Evento(f, manejador);
+        }
+
         /// <summary>
         /// Fills a dialog's text boxes (name, text) and clicks one of its buttons, then closes it when
         /// asked (a refused entry leaves it open); other forms are left alone. The click is posted, as
@@ -154,6 +161,135 @@ namespace Tests.Inicio_Licencia
                 eliminar.btneliminar.PerformClick();
                 Assert.Equal(DialogResult.OK, eliminar.DialogResult);
                 Assert.Null(servidor.Servidor.Almacen.Obtener("sucursales", (long)nueva["id"]));
+            }
+        }
+            [Fact]
+        public void TimeBandsAndDailyLimitsAreStoredAndGiveTheTurnsOfTheAgreedDate()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                servidor.IniciarSesion();
+                var horarios = new Admin_CargaDiaria();
+                horarios.Show();
+                var lunes = horarios.dgvdias.Rows[0].Cells;
+                Assert.Equal("Lunes", lunes["dia"].Value);
+                lunes["limite"].Value = "2";
+                lunes["desde"].Value = "09:00";
+                lunes["hasta"].Value = "11:00";
+                lunes["tiempo"].Value = "60";
+                horarios.btnguardar.PerformClick();
+                Assert.Equal("Horarios guardados con exito...", d.Mensajes.Last());
+
+                var otra = new Admin_CargaDiaria();
+                otra.Show();
+                Assert.Equal("2", otra.dgvdias.Rows[0].Cells["limite"].Value.ToString());
+                Assert.Equal("0", otra.dgvdias.Rows[1].Cells["limite"].Value.ToString());
+                otra.Close();
+                var lunesProximo = DateTime.Today.AddDays(((int)DayOfWeek.Monday - (int)DateTime.Today.DayOfWeek + 7) % 7 + 7);
+                var turnos = new SP_Admin_Recepcion().CargarTurnos(lunesProximo, "1");
+                Assert.Equal(new[] { "09:00", "10:00" }, turnos.body.horarios.Select(t => t.hora));
+                Assert.Empty(new SP_Admin_Recepcion().CargarTurnos(lunesProximo.AddDays(1), "1").body.horarios);
+            }
+        }
+
+        [Fact]
+        public void AWorkshopVerifiedByItsTaxIdIsAddedThenEditedFromTheListAndMissingDataStoresNothing()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                servidor.IniciarSesion();
+                var nuevo = new Agregar_Talleres();
+                nuevo.Show();
+                Evento(nuevo, "txtcuitdni_Leave", "99");
+                Esperar(() => d.Mensajes.Count == 1, "taller desconocido");
+                Assert.Equal("Recuperando Verificación de Talleres: El taller no usa SAT", d.Mensajes[0]);
+                Assert.Equal("", nuevo.txtcuitdni.Text);
+                C<Button>(nuevo, "btnguardar").PerformClick();
+                Assert.Equal("Debe ingresar un CUIT / ID de empresa valido", d.Mensajes.Last());
+                Assert.Empty(servidor.Servidor.Almacen.Buscar("talleres"));
+
+                Evento(nuevo, "txtcuitdni_Leave", "1");
+                Esperar(() => C<TextBox>(nuevo, "txtnomcli").Text == "Taller Demo", "taller verificado");
+                C<Button>(nuevo, "btnguardar").PerformClick();
+                Esperar(() => nuevo.DialogResult == DialogResult.OK, "taller guardado");
+                Assert.Equal("Calle Principal 100", (string)servidor.Servidor.Almacen.Buscar("talleres").Single()["direccion"]);
+
+                var lista = new Administracion_de_TallerExterno();
+                lista.Show();
+                Assert.Equal("Taller Demo", lista.dgvtalleres.Rows[0].Cells["nombre"].Value);
+                d.AlAbrir = f =>
+                {
+                    if (f is Agregar_Talleres t) t.BeginInvoke(new Action(() =>
+                    {
+                        Esperar(() => t.txtcuitdni.Text == "1", "taller cargado");
+                        C<TextBox>(t, "txtdirecli").Text = "Calle Nueva 200";
+                        C<Button>(t, "btnguardar").PerformClick();
+                    }));
+                };
+                lista.btneditar.PerformClick();
+                Assert.Equal("Calle Nueva 200", (string)servidor.Servidor.Almacen.Buscar("talleres").Single()["direccion"]);
+                lista.Close();
+            }
+        }
+
+        [Fact]
+        public void SettingsSavePrintersReadThemBackSendATestMailAndRefreshTheBranch()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                servidor.IniciarSesion();
+                // As the start does: the printers are kept in the local file too (a new one, in a folder of its own).
+                AppDomain.CurrentDomain.SetData("DataDirectory", System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName + "/");
+                Program.CrearBaseLocal();
+                var config = new Configuracion();
+                config.Show();
+                config.cmbtickets.Text = "Ticketera";
+                config.cmbetiquetas.Text = "Etiquetadora";
+                config.chktyc.Checked = true;
+                config.btnguardarimpresoras.PerformClick();
+                Assert.Equal("Configuracion de impresion guardada con exito...", d.Mensajes.Last());
+                config.Close();
+                var otra = new Configuracion();
+                otra.Show();
+                Assert.Equal("Ticketera", otra.cmbtickets.Text);
+                Assert.Equal("Etiquetadora", otra.cmbetiquetas.Text);
+                Assert.True(otra.chktyc.Checked);
+
+                otra.btnprobarcorreo.PerformClick();
+                Esperar(() => d.Mensajes.Count == 2, "correo de prueba");
+                Assert.Equal("Correo de prueba enviado a: taller@correo.local", d.Mensajes.Last());
+                Assert.Equal("taller@correo.local", (string)Assert.Single(servidor.Servidor.Almacen.Buscar("correos"))["para"][0]);
+
+                bool abierto = false;
+                d.AlAbrir = f => { if (f is Tipos_Reparaciones) { abierto = true; f.Close(); } };
+                otra.btnreparaciones.PerformClick();
+                Assert.True(abierto);
+                otra.Close();
+
+                // The "actualizarlicencia" command runs button2_Click on a form it never shows.
+                var sucursal = servidor.Servidor.Almacen.BuscarUno("sucursales", "id_sucursal", "1-1");
+                sucursal["nombre"] = "Casa Central Norte";
+                servidor.Servidor.Almacen.Guardar("sucursales", sucursal);
+                new ConfiguracionGeneral().button2_Click(null, null);
+                Assert.Equal("Casa Central Norte", Program.nombre_sucursal);
+                AppDomain.CurrentDomain.SetData("DataDirectory", null);
+            }
+        }
+
+        [Fact]
+        public void SubscriptionDetailsShowTheRefusalOfTheLicenceCallAndTheBranches()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                var detalles = new Detalles_Suscripcion();
+                detalles.Show();
+                Assert.Equal("Estado: Suscripcion vencida, debes volver a iniciar sesion", detalles.lblestado.Text);
+                Assert.Equal("Casa Central", detalles.dgvsucursales.Rows[0].Cells[1].Value);
+                detalles.Close();
             }
         }
     }
