@@ -2,6 +2,8 @@ using System;
 using System.Configuration;
 using System.Data.SQLite;
 using System.IO;
+using System.Management;
+using System.Windows.Forms;
 using Newtonsoft.Json;
 
 namespace Inicio_Licencia
@@ -83,6 +85,59 @@ namespace Inicio_Licencia
         public static double IVA;
         public static bool FactElec;
         public static bool refrescar_productos;
+
+        /// <summary>
+        /// Prepares the local database and this device's ids, then opens the first Login. The
+        /// message loop is bound to no form: a logout closes every form and opens a new Login,
+        /// and the program ends when no form is left open.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            CrearBaseLocal();
+            SATPlus = true;
+            msgsplash = "Listo...";
+            ID = LeerWMI("Win32_BaseBoard", "SerialNumber") ?? Environment.MachineName;
+
+            Login login = new Login("");
+            New_ID = login.NuevoIDLetraC();
+            using (var con = new SQLiteConnection(ConfigurationManager.ConnectionStrings["RenraliaDB"].ConnectionString))
+            {
+                con.Open();
+                var cmd = new SQLiteCommand("SELECT VersionBD FROM Licencia WHERE SerialMother = @id", con);
+                cmd.Parameters.AddWithValue("@id", ID);
+                BDv = cmd.ExecuteScalar() as string;
+            }
+
+            Application.Idle += (s, e) =>
+            {
+                if (Application.OpenForms.Count == 0)
+                    Application.ExitThread();
+            };
+            login.Show();
+            Application.Run();
+        }
+
+        /// <summary>
+        /// The first non-empty value of a WMI property ("Win32_BaseBoard", "SerialNumber"), or
+        /// null where WMI has no answer (as under Mono).
+        /// </summary>
+        public static string LeerWMI(string clase, string propiedad)
+        {
+            try
+            {
+                using (var buscador = new ManagementObjectSearcher("SELECT " + propiedad + " FROM " + clase))
+                    foreach (ManagementObject objeto in buscador.Get())
+                    {
+                        string valor = objeto[propiedad]?.ToString().Trim();
+                        if (!string.IsNullOrEmpty(valor)) return valor;
+                    }
+            }
+            catch (Exception) { }
+            return null;
+        }
 
         /// <summary>
         /// Creates the local SQLite file of the "RenraliaDB" connection string with schema.sql

@@ -1,41 +1,70 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
 using Inicio_Licencia;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using RestSharp;
+using SAT_Plus;
 using Xunit;
 
 namespace Tests.Inicio_Licencia
 {
     /// <summary>
-    /// The start chain against the replacement server: sign-in, branch choice and the two licence
-    /// parts, which refuse. Where SP_Login is not in the build yet (it waits for the Login form), its
-    /// calls are made as it makes them (path, method, body) and its replies read as JSON.
+    /// The start chain against the replacement server: the Login form up to the device licence,
+    /// which refuses; behind it sign-in, branch choice, the subscription poll, and password and
+    /// user-name recovery.
     /// </summary>
     [Collection("Program")]
     public class InicioDeSesionTests
     {
-        /// <summary>SP_Login.IniciarSesionAPI's call.</summary>
-        static JObject IniciarSesion(string usuario, string clave)
+        static T Control<T>(Form f, string nombre) where T : Control => (T)f.Controls.Find(nombre, true)[0];
+
+        [Fact]
+        public void TheLoginFormAsksForTheUserNameAndStopsAtTheDeviceLicence()
         {
-            var request = new RestRequest(Method.POST);
-            request.AddJsonBody(new { user = usuario, pass = clave, id_dispositivo = "PC-PRUEBA", version_SAT = 1000 });
-            return JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/login/auth").Execute(request).Content);
+            using (new ServidorSatPlus())
+            using (var d = new Dialogos())
+            using (var login = new Login("Desautorizado"))
+            {
+                Program.id_session = null;
+                login.Show();
+                Assert.Equal("Desautorizado", Control<Label>(login, "lblmensaje").Text);
+                var ingresar = Control<Button>(login, "btningresar");
+
+                ingresar.PerformClick();
+                Assert.Equal("Debes ingresar tu nombre de usuario", Assert.Single(d.Mensajes));
+
+                Control<TextBox>(login, "txtusuario").Text = "admin";
+                Control<TextBox>(login, "txtpassword").Text = "admin1234";
+                ServidorSatPlus.Bombear(ingresar.PerformClick, () => d.Mensajes.Count == 2);
+                Assert.Equal("Este equipo no tiene una licencia habilitada para SAT 4", d.Mensajes[1]);
+                Assert.Null(Program.id_session);
+            }
         }
 
         [Fact]
-        public void SignsInWithTheSeededOwnerAndRefusesAWrongPassword()
+        public void BehindTheLicenceSignInSetsProgramAndAWrongPasswordIsRefused()
         {
-            using (new ServidorSatPlus())
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos())
             {
-                var correcto = IniciarSesion("admin", "admin1234");
-                Assert.Equal(JTokenType.Null, correcto["error"].Type);
-                Assert.False(string.IsNullOrEmpty((string)correcto["body"]["data"]["id_session"]));
-                Assert.Equal("Propietario", (string)correcto["body"]["data"]["cargo"]);
-                Assert.Equal("LIC-0001", (string)correcto["body"]["data"]["id_licencia"]);
+                Program.id_session = null;
+                using (var login = new Login(""))
+                {
+                    Control<TextBox>(login, "txtusuario").Text = "admin";
+                    Control<TextBox>(login, "txtpassword").Text = "otra";
+                    Assert.False(ServidorSatPlus.Esperar(login.IniciarSesion));
+                }
+                Assert.Equal("Usuario o contraseña incorrectos", Assert.Single(d.Mensajes));
+                Assert.Null(Program.id_session);
 
-                var incorrecto = IniciarSesion("admin", "otra");
-                Assert.Equal("Usuario o contraseña incorrectos", (string)incorrecto["error"]);
-                Assert.Equal(JTokenType.Null, incorrecto["body"].Type);
+                servidor.IniciarSesion();
+                Assert.Equal("Propietario", Program.Cargo);
+                Assert.Equal("LIC-0001", Program.id_licencia);
+                Assert.Equal("Taller Demo", Program.nomempresa);
+                Assert.Contains("configuracion-abrir", Program.Permisos);
+                Assert.True(Program.Cambia_Precio);
+                Assert.Equal("Casa Central", Program.nombre_sucursal);
+                Assert.Equal("1-1", Program.id_sucursal);
             }
         }
 
@@ -43,22 +72,22 @@ namespace Tests.Inicio_Licencia
         public void ChoosingABranchGivesANewSessionAndEndsTheOldOne()
         {
             using (var servidor = new ServidorSatPlus())
+            using (var login = new Login(""))
             {
-                string sesion = (string)IniciarSesion("admin", "admin1234")["body"]["data"]["id_session"];
+                Control<TextBox>(login, "txtusuario").Text = "admin";
+                Control<TextBox>(login, "txtpassword").Text = "admin1234";
+                Assert.True(ServidorSatPlus.Esperar(login.IniciarSesion));
+                string sesion = Program.id_session;
 
-                // SP_Login.ActualizarSucursalSessionID's call, as Sucursales_cambiar_sesion makes it.
-                var request = new RestRequest(Method.PUT);
-                request.AddJsonBody(new { id_session = sesion, id_sucursal = "1-1" });
-                var resp = JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/login/actualizarsucursal?id_session=" + sesion).Execute(request).Content);
-                Assert.Equal(JTokenType.Null, resp["error"].Type);
-                var sucursal = resp["body"]["sucursal"].ToObject<Sucursal_typo>();
+                var resp = new SP_Login().ActualizarSucursalSessionID(new ActualizaridSucursalidsession { id_session = sesion, id_sucursal = "1-1" });
+                Assert.Null(resp.error);
+                var sucursal = resp.body.sucursal;
                 Assert.False(string.IsNullOrEmpty(sucursal.id_session));
                 Assert.NotEqual(sesion, sucursal.id_session);
                 Assert.Equal("Casa Central", sucursal.nombre);
                 Assert.Equal("127.0.0.1", sucursal.mail_host);
                 Assert.Equal(servidor.Servidor.PuertoSmtp.ToString(), sucursal.mail_port);
 
-                Program.id_session = sesion;
                 Assert.Equal("Desautorizado", new SP_Sucursales().ObtenerSucursalesCambiar().error);
                 Program.id_session = sucursal.id_session;
                 var lista = new SP_Sucursales().ObtenerSucursalesCambiar();
@@ -71,7 +100,7 @@ namespace Tests.Inicio_Licencia
                 Program.mail_ssl = sucursal.mail_ssl;
                 Program.mail_usuario = sucursal.mail_usuario;
                 Program.mail_clave = sucursal.mail_clave;
-                Assert.True(new Herramientas().EnviarEmailsAsync("Cliente", "cliente@correo.local", "Su orden", "Taller", "<b>Lista</b>", null).Result);
+                Assert.True(ServidorSatPlus.Esperar(() => new Herramientas().EnviarEmailsAsync("Cliente", "cliente@correo.local", "Su orden", "Taller", "<b>Lista</b>", null)));
                 Assert.Equal("cliente@correo.local", (string)Assert.Single(servidor.Servidor.Almacen.Buscar("correos"))["para"][0]);
             }
         }
@@ -79,11 +108,9 @@ namespace Tests.Inicio_Licencia
         [Fact]
         public void BranchesAreCreatedEditedAndDeletedThroughSP_Sucursales()
         {
-            using (new ServidorSatPlus())
+            using (var servidor = new ServidorSatPlus())
             {
-                var data = IniciarSesion("admin", "admin1234")["body"]["data"];
-                Program.id_session = (string)data["id_session"];
-                Program.id_licencia = (string)data["id_licencia"];
+                servidor.IniciarSesion();
                 var sp = new SP_Sucursales();
 
                 var creada = sp.GuardarNuevaSucursal(new Sucursales { nombre = "Sucursal Norte", direccion = "Ruta 9", IVA_Predeterminado = 10.5 });
@@ -104,22 +131,77 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
-        public void TheLicencePartsRefuse()
+        public void TheSubscriptionPollIsRefused()
         {
-            using (new ServidorSatPlus())
+            using (var servidor = new ServidorSatPlus())
             {
-                // SP_Login.VerificarPrealpha's call.
-                var request = new RestRequest(Method.POST);
-                request.AddJsonBody(new { serial_mother = "PC-PRUEBA" });
-                var acceso = JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/login/validar_pre_alpha").Execute(request).Content);
-                Assert.False(string.IsNullOrEmpty((string)acceso["error"]));
-                Assert.Equal(JTokenType.Null, acceso["body"].Type);
+                servidor.IniciarSesion();
+                Assert.Equal("Suscripcion vencida, debes volver a iniciar sesion", new SP_Notificaciones().ObtenerNotificacionesPanel().error);
+            }
+        }
 
-                // SP_Notificaciones.ObtenerNotificacionesPanel's call, with a signed-in session.
-                Program.id_session = (string)IniciarSesion("admin", "admin1234")["body"]["data"]["id_session"];
-                var content = new RestClient(Program.APIURL + "api/SATPLUS/suscripciones/estado?id_session=" + Program.id_session).Execute(new RestRequest(Method.GET)).Content;
-                var estado = JsonConvert.DeserializeObject<Obtener_Detalles_Suscripcion_API>(content);
-                Assert.Equal("Suscripcion vencida, debes volver a iniciar sesion", estado.error);
+        [Fact]
+        public void APasswordIsRecoveredWithTheCodeMailedToTheUser()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            using (var f = new Recuperarpass())
+            {
+                f.Show();
+                f.txtdni.Text = "admin";
+                ServidorSatPlus.Bombear(Control<Button>(f, "btngenerar").PerformClick, () => f.Size == f.MaximumSize);
+                Assert.StartsWith("Enviamos un codigo de seguridad a ad", d.Mensajes.Last());
+                Assert.Equal("admin@correo.local", (string)servidor.Servidor.Almacen.Buscar("correos").Last()["para"][0]);
+
+                Control<TextBox>(f, "txtcode").Text = (string)servidor.Servidor.Almacen.Buscar("codigos").Last()["codigo"];
+                Form cambio = null;
+                d.AlAbrir = c =>
+                {
+                    cambio = c;
+                    Control<TextBox>(c, "txtnueva").Text = "nueva5678";
+                    Control<TextBox>(c, "txtrepetir").Text = "nueva5678";
+                    // Clicked after this tick, so that Dialogos answers the message box it shows.
+                    c.BeginInvoke(new Action(Control<Button>(c, "btnguardar").PerformClick));
+                };
+                Control<Button>(f, "btngenerar").PerformClick();
+                Assert.Equal("Contraseña cambiada con exito, ya puedes iniciar sesion", d.Mensajes.Last());
+                Assert.True(f.IsDisposed || !f.Visible);
+                cambio.Dispose();
+
+                servidor.IniciarSesion("admin", "nueva5678");
+                Assert.Equal("Propietario", Program.Cargo);
+            }
+        }
+
+        [Fact]
+        public void AUserNameIsRecoveredByEmailChoosingAmongTheAccountsFound()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var f = new Recuperar_Username())
+            {
+                var otro = servidor.Servidor.Almacen.Insertar("usuarios", new JObject { ["id_empresa"] = "1", ["usuario"] = "tecnico1", ["nombre"] = "Tecnico", ["email"] = "admin@correo.local", ["telefono"] = "1100000000" });
+                f.Show();
+                using (var d = new Dialogos { Respuesta = DialogResult.Yes })
+                {
+                    Control<TextBox>(f, "txtinput").Text = "admin@correo.local";
+                    Form selector = null;
+                    d.AlAbrir = sel =>
+                    {
+                        selector = sel;
+                        var grilla = ((Seleccionar_Usuarios_Recuperador)sel).dataGridView1;
+                        Assert.Equal(2, grilla.Rows.Count);
+                        grilla.CurrentCell = grilla.Rows.Cast<DataGridViewRow>().First(r => (long)r.Cells["id"].Value == (long)otro["id"]).Cells["nombre_usuario"];
+                        Control<Button>(sel, "btnseleccionar").PerformClick();
+                    };
+                    ServidorSatPlus.Bombear(Control<Button>(f, "btngenerar").PerformClick, () => f.Size == f.MaximumSize);
+
+                    d.AlAbrir = null;
+                    selector.Dispose();
+                    Control<TextBox>(f, "txtcode").Text = (string)servidor.Servidor.Almacen.Buscar("codigos").Last()["codigo"];
+                    int vistos = d.Mensajes.Count;
+                    ServidorSatPlus.Bombear(Control<Button>(f, "btngenerar").PerformClick, () => d.Mensajes.Count > vistos);
+                    Assert.StartsWith("Datos del Usuario: \n\r\n\rNombre de Usuario: tecnico1\n\r", d.Mensajes.Last());
+                }
             }
         }
     }

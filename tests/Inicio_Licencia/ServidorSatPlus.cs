@@ -1,10 +1,14 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using Inicio_Licencia;
-using Newtonsoft.Json.Linq;
-using RestSharp;
+using SAT_Plus;
 
 namespace Tests.Inicio_Licencia
 {
@@ -25,29 +29,22 @@ namespace Tests.Inicio_Licencia
         }
 
         /// <summary>
-        /// Signs in and starts the seeded branch, setting Program as the Login and branch forms do, so a
-        /// test can open the screen of its job behind the licence check.
+        /// Signs in through the Login form (behind its licence check) and starts the seeded branch
+        /// through SP_Login, setting Program as Sucursales_cambiar_sesion does, so a test can open the
+        /// screen of its job behind the licence check.
         /// </summary>
         public void IniciarSesion(string usuario = "admin", string clave = "admin1234", string id_sucursal = "1-1")
         {
-            var login = new RestRequest(Method.POST);
-            login.AddJsonBody(new { user = usuario, pass = clave, id_dispositivo = "PC-PRUEBA", version_SAT = 1000 });
-            var data = JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/login/auth").Execute(login).Content)["body"]["data"];
-            Program.id_session = (string)data["id_session"];
-            Program.id_licencia = (string)data["id_licencia"];
-            Program.nomempresa = (string)data["nombre_empresa"];
-            Program.idempresa = (string)data["id_empresa"];
-            Program.id_empleado = (string)data["id_usuario"];
-            Program.Nombre = (string)data["nombre"];
-            Program.DNI = (string)data["documento"];
-            Program.Cargo = (string)data["cargo"];
-            Program.Licencia = (string)data["tipo_licencia"];
-            Program.Permisos = ((string)data["permisos"] ?? "").Split(',');
-            Program.RepAsig = (string)data["reparaciones_asignadas"];
+            using (var login = new Login(""))
+            {
+                login.Controls["txtusuario"].Text = usuario;
+                login.Controls["txtpassword"].Text = clave;
+                if (!Esperar(login.IniciarSesion))
+                    throw new InvalidOperationException("No se pudo iniciar sesion como " + usuario);
+            }
 
-            var cambio = new RestRequest(Method.PUT);
-            cambio.AddJsonBody(new { id_session = Program.id_session, id_sucursal });
-            var sucursal = JObject.Parse(new RestClient(Program.APIURL + "api/SATPLUS/login/actualizarsucursal?id_session=" + Program.id_session).Execute(cambio).Content)["body"]["sucursal"].ToObject<Sucursal_typo>();
+            var resp = new SP_Login().ActualizarSucursalSessionID(new ActualizaridSucursalidsession { id_session = Program.id_session, id_sucursal = id_sucursal });
+            var sucursal = resp.body.sucursal;
             Program.id_session = sucursal.id_session;
             Program.data_sucursal_actual = sucursal;
             Program.nombre_sucursal = sucursal.nombre;
@@ -61,6 +58,42 @@ namespace Tests.Inicio_Licencia
             Program.mail_usuario = sucursal.mail_usuario;
             Program.mail_clave = sucursal.mail_clave;
             Program.via_notificacion_movil = sucursal.via_notificacion_movil;
+        }
+
+        /// <summary>
+        /// Runs accion on the test thread and pumps that thread's messages until hasta holds (at most
+        /// 20 s), so the continuations of the forms' awaits run on it as on the program's message loop.
+        /// Mono posts them through one control for the whole process, made on the first thread that
+        /// made a control; the tests run on several threads, so that control is first set to one of
+        /// this thread.
+        /// </summary>
+        public static void Bombear(Action accion, Func<bool> hasta)
+        {
+            if (controlDelHilo == null)
+            {
+                controlDelHilo = new Control();
+                controlDelHilo.CreateControl();
+            }
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, controlDelHilo);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            accion();
+            var reloj = Stopwatch.StartNew();
+            while (!hasta() && reloj.Elapsed < TimeSpan.FromSeconds(20))
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            if (!hasta()) throw new TimeoutException("La condicion no se cumplio en 20 s");
+        }
+
+        [ThreadStatic] static Control controlDelHilo;
+
+        /// <summary>Bombear until the task that accion starts ends; its result.</summary>
+        public static T Esperar<T>(Func<Task<T>> accion)
+        {
+            Task<T> tarea = null;
+            Bombear(() => tarea = accion(), () => tarea.IsCompleted);
+            return tarea.Result;
         }
 
         static int PuertoLibre()
