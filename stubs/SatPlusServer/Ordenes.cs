@@ -267,10 +267,6 @@ namespace SatPlusServer
             return Ok(lista);
         }
 
-        /// <summary>The company's external workshops (stored in "talleres").</summary>
-        [Ruta("GET", "api/SATPLUS/talleres/admin")]
-        object TalleresAdmin(Peticion p) => Ok(Almacen.Buscar("talleres", "id_empresa", (string)p.Sesion["id_empresa"]).Select(Vista).ToList());
-
         /// <summary>Cancels the shipment to an external workshop: the order gets the step "Envio Externo Cancelado".</summary>
         [Ruta("POST", "api/SATPLUS/externos/{x}/cancelar")]
         object CancelarExterno(Peticion p)
@@ -410,20 +406,6 @@ namespace SatPlusServer
         {
             var m = Almacen.Buscar("movimientos", "id_externo", long.Parse(p.Q("id_externo") ?? "0")).FirstOrDefault();
             return Ok(ChecklistRelleno((long?)m?["id_checklist"] ?? 0));
-        }
-
-        /// <summary>Questions of the checklist of a repair type ("checklist" records).</summary>
-        [Ruta("GET", "api/SATPLUS/checklist")]
-        object ObtenerChecklist(Peticion p) => Ok(Almacen.Buscar("checklist", "id_empresa", (string)p.Sesion["id_empresa"], "id_tipo_reparacion", long.Parse(p.Q("id_tipo_reparacion") ?? "0")).Select(Vista).ToList());
-
-        [Ruta("DELETE", "api/SATPLUS/checklist")]
-        object EliminarPregunta(Peticion p)
-        {
-            long id = long.Parse(p.Q("id") ?? "0");
-            var pregunta = Almacen.Obtener("checklist", id);
-            if (pregunta == null || (string)pregunta["id_empresa"] != (string)p.Sesion["id_empresa"] || !Almacen.Eliminar("checklist", id))
-                throw new ErrorApi("No existe la pregunta " + id);
-            return Ok(new { message = "Pregunta eliminada" });
         }
 
         /// <summary>{ id, data: [{ pregunta, respuesta_seleccionada }] }, empty when none was filled.</summary>
