@@ -53,8 +53,10 @@ namespace Inicio_Licencia
         private async void dgv_preventas_SelectionChanged(object sender, EventArgs e)
         {
             if (dgv_preventas.CurrentRow == null) return;
-            id_orden = Convert.ToInt32(dgv_preventas.CurrentRow.Cells["id_orden"].Value);
-            int orden = id_orden;
+            int orden = Convert.ToInt32(dgv_preventas.CurrentRow.Cells["id_orden"].Value);
+            // Rebinding the list selects the same order again: its lines, perhaps being edited, stay.
+            if (orden == id_orden) return;
+            id_orden = orden;
             var resp = await Task.Run(() => sp_preventa.BuscarPreventaOrden(orden));
             // A later selection's load may have finished first.
             if (orden != id_orden) return;

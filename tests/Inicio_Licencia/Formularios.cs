@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,11 +16,17 @@ namespace Tests.Inicio_Licencia
     public abstract class PruebaDeVentanas : IDisposable
     {
         readonly SynchronizationContext anterior = SynchronizationContext.Current;
+        readonly HashSet<Form> vistas = new HashSet<Form>();
+        readonly System.Windows.Forms.Timer registro = new System.Windows.Forms.Timer { Interval = 20 };
 
         protected PruebaDeVentanas()
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Application.ThreadException += Fallo;
+            // The dialogs a job opens are hidden, not disposed, when they close; they are disposed
+            // here at the end, as Mono's finalizer would otherwise dispose them off the UI thread.
+            registro.Tick += (s, e) => vistas.UnionWith(Application.OpenForms.Cast<Form>());
+            registro.Start();
         }
 
         /// <summary>An exception that a form's handler leaves unhandled fails the test instead of opening the error dialog.</summary>
@@ -26,6 +34,8 @@ namespace Tests.Inicio_Licencia
 
         public void Dispose()
         {
+            registro.Dispose();
+            foreach (var f in vistas) f.Dispose();
             Application.ThreadException -= Fallo;
             SynchronizationContext.SetSynchronizationContext(anterior);
             var error = Formularios.Error;
