@@ -91,13 +91,12 @@ namespace SatPlusServer
             var producto = ProductoPorId(p, long.TryParse(p.Q("id_producto"), out long id) ? id : 0);
             var preventa = new List<object>();
             int reservado = 0;
-            foreach (var pv in Almacen.Buscar("preventas", "id_sucursal", Sucursal(p)))
-                foreach (JObject linea in pv["productos"])
+            foreach (var orden in Almacen.Buscar("ordenes", "id_sucursal", Sucursal(p)))
+                foreach (JObject linea in orden["preventa"] as JArray ?? new JArray())
                     if ((long?)linea["id_producto"] == id)
                     {
-                        var orden = Almacen.Obtener("ordenes", (long)pv["id_orden"]);
                         reservado += (int)linea["cantidad"];
-                        preventa.Add(new { id_orden = (long)pv["id_orden"], n_orden = (long?)orden?["n_orden"] ?? (long)pv["id_orden"], nombre = Texto(orden?["cliente"]?["nombre"]), cantidad = (int)linea["cantidad"], estado = Texto(orden?["estado"]) });
+                        preventa.Add(new { id_orden = (long)orden["id"], n_orden = (long?)orden["n_orden"] ?? (long)orden["id"], nombre = Texto(orden["cliente"]?["nombre"]), cantidad = (int)linea["cantidad"], estado = Texto(orden["estado"]) });
                     }
             int cantidad = Stock(producto, Sucursal(p));
             return Ok(new { cantidad, en_mostrador = cantidad - reservado, en_preventa = reservado, preventa });
