@@ -39,6 +39,8 @@ namespace Tests.Inicio_Licencia
             foreach (var f in abiertos)
                 f.Dispose();
             CerrarVentanas();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             servidor.Dispose();
         }
 
