@@ -20,8 +20,8 @@ namespace Tests.Inicio_Licencia
 
         public CajasTests()
         {
-            servidor.IniciarSesion();
             PrepararHilo();
+            servidor.IniciarSesion();
         }
 
         public void Dispose()

@@ -22,8 +22,8 @@ namespace Tests.Inicio_Licencia
 
         public FacturacionTests()
         {
-            servidor.IniciarSesion();
             PrepararHilo();
+            servidor.IniciarSesion();
             Directory.CreateDirectory("Facturas");
             new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = "Efectivo", habilitado = true });
             id_producto = new SP_Productos().GuardarProducto(new Producto_typo { codigo = "USB1", descripcion = "Cable USB", costo = 100, precio1 = 250, iva = 21, tipo = "Producto", color = "", cantidad = 10 }).body.id;
