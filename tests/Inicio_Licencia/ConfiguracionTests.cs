@@ -7,8 +7,8 @@ using Inicio_Licencia;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
-// Part 001's window tests close every open form of the process (Application.OpenForms), so the
-// collections run one after another.
+// The runner's settings (xunit.runner.json) are not read under Mono here, and part 001's window tests
+// close every open form of the process: the collections run one after another.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests.Inicio_Licencia
@@ -19,8 +19,17 @@ namespace Tests.Inicio_Licencia
     /// version and subscription details.
     /// </summary>
     [Collection("Program")]
-    public class ConfiguracionTests
+    public class ConfiguracionTests : IDisposable
     {
+        /// <summary>Closes the forms a test leaves open, so that no later test finds them.</summary>
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Close();
+            // A test that pumped no messages leaves the closing windows' messages queued on this thread.
+            Application.DoEvents();
+        }
+
         static T C<T>(object f, string nombre) => (T)f.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
 
         static void Esperar(Func<bool> condicion, string que)
@@ -276,6 +285,21 @@ namespace Tests.Inicio_Licencia
                 new ConfiguracionGeneral().button2_Click(null, null);
                 Assert.Equal("Casa Central Norte", Program.nombre_sucursal);
                 AppDomain.CurrentDomain.SetData("DataDirectory", null);
+            }
+        }
+
+        [Fact]
+        public void VersionDetailsShowTheLatestReleaseTheServerNames()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.Servidor.Almacen.Insertar("versiones", new JObject { ["producto"] = "SATPLUS", ["ver"] = 1010, ["url"] = "http://127.0.0.1/sat-1010.zip", ["log"] = "Turnos por dia", ["critica"] = true, ["fecha"] = "2026-02-01T00:00:00Z" });
+                var version = new Detalles_Versión();
+                version.Show();
+                Assert.Equal("Ultima version: 1010", version.lblultima.Text);
+                Assert.Equal("Actualizacion critica", version.lblcritica.Text);
+                Assert.Equal("Turnos por dia", version.txtlog.Text);
+                version.Close();
             }
         }
 
