@@ -127,6 +127,9 @@ namespace Tests.Inicio_Licencia
                 // holds the permission given and no other.
                 string correo = (string)servidor.Servidor.Almacen.Buscar("correos").Last()["datos"];
                 string clave = Regex.Match(correo, "clave provisional es: ([0-9a-f]{10})").Groups[1].Value;
+                // (the change of a provisional password at sign-in is the start chain's test)
+                guardado["solicita_cambio_password"] = false;
+                servidor.Servidor.Almacen.Guardar("usuarios", guardado);
                 servidor.IniciarSesion("vendedor01", clave);
                 Assert.Equal("Personalizado", Program.Cargo);
                 Assert.True(new Herramientas().ValidarPermiso("administracion-empleados-nuevo"));
