@@ -15,8 +15,12 @@ namespace Tests.Inicio_Licencia
     /// the orders are put in the server's store as the intake leaves them.
     /// </summary>
     [Collection("Program")]
-    public class OrdenesDetallesTests
+    public class OrdenesDetallesTests : IDisposable
     {
+        readonly System.Threading.SynchronizationContext anterior = System.Threading.SynchronizationContext.Current;
+
+        public void Dispose() => System.Threading.SynchronizationContext.SetSynchronizationContext(anterior);
+
         /// <summary>An order of branch 1-1 with its steps (estado, id_externo) as test data.</summary>
         internal static long CrearOrden(ServidorSatPlus s, string serial, params (string estado, long id_externo)[] pasos) => CrearOrden(s, serial, null, pasos);
 
@@ -46,12 +50,25 @@ namespace Tests.Inicio_Licencia
             return (long)orden["id"];
         }
 
+        /// <summary>
+        /// Where the forms' awaits come back: a queue this thread runs while it waits, as the program's
+        /// message loop does (Mono's own WinForms context belongs to the first thread that used it).
+        /// </summary>
+        internal sealed class ContextoDePrueba : System.Threading.SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<Action> cola = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public override void Post(System.Threading.SendOrPostCallback d, object estado) => cola.Enqueue(() => d(estado));
+            public void Ejecutar() { while (cola.TryDequeue(out var accion)) accion(); }
+            internal static void Usar() => SetSynchronizationContext(new ContextoDePrueba());
+        }
+
         internal static void Esperar(Func<bool> condicion, Func<string> estado = null)
         {
             var reloj = Stopwatch.StartNew();
             while (!condicion())
             {
                 Assert.True(reloj.ElapsedMilliseconds < 15000, "tiempo agotado " + estado?.Invoke());
+                (System.Threading.SynchronizationContext.Current as ContextoDePrueba)?.Ejecutar();
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
@@ -59,8 +76,8 @@ namespace Tests.Inicio_Licencia
 
         static Ordenes_detalles Abrir(long id_orden, int movimientos)
         {
-            // As under Application.Run, the form's awaits come back to this thread's message loop.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // As under Application.Run, the form's awaits come back to this thread.
+            ContextoDePrueba.Usar();
             var f = new Ordenes_detalles(id_orden, 0);
             f.Show();
             Esperar(() => f.dgv_movimientos.Rows.Count == movimientos && f.pnl_movimiento.Controls.Count == 1 && f.txt_facturacion_total.Text != "",

@@ -15,8 +15,12 @@ namespace Tests.Inicio_Licencia
     /// against the server hosted here.
     /// </summary>
     [Collection("Program")]
-    public class OrdenesTrabajoTests
+    public class OrdenesTrabajoTests : IDisposable
     {
+        readonly System.Threading.SynchronizationContext anterior = System.Threading.SynchronizationContext.Current;
+
+        public void Dispose() => System.Threading.SynchronizationContext.SetSynchronizationContext(anterior);
+
         [Fact]
         public void AnOrderFoundByClientNameOpensItsDetail()
         {
@@ -27,7 +31,7 @@ namespace Tests.Inicio_Licencia
                 long id = CrearOrden(s, "SER-8", ("Recibido", 0));
                 Ordenes_detalles abierta = null;
                 d.AlAbrir = f => { if (f is Ordenes_detalles det) { abierta = det; det.BeginInvoke((Action)det.Close); } };
-                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                ContextoDePrueba.Usar();
                 using (var buscar = new Ordenes_buscar(2, DateTime.Now, DateTime.Now))
                 {
                     buscar.Show();
