@@ -57,14 +57,17 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal("Usuario o contraseña incorrectos", Assert.Single(d.Mensajes));
                 Assert.Null(Program.id_session);
 
-                servidor.IniciarSesion();
+                using (var login = new Login(""))
+                {
+                    Control<TextBox>(login, "txtusuario").Text = "admin";
+                    Control<TextBox>(login, "txtpassword").Text = "admin1234";
+                    Assert.True(ServidorSatPlus.Esperar(login.IniciarSesion));
+                }
                 Assert.Equal("Propietario", Program.Cargo);
                 Assert.Equal("LIC-0001", Program.id_licencia);
                 Assert.Equal("Taller Demo", Program.nomempresa);
                 Assert.Contains("configuracion-abrir", Program.Permisos);
                 Assert.True(Program.Cambia_Precio);
-                Assert.Equal("Casa Central", Program.nombre_sucursal);
-                Assert.Equal("1-1", Program.id_sucursal);
             }
         }
 

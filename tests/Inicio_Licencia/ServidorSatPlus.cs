@@ -1,9 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -29,19 +29,29 @@ namespace Tests.Inicio_Licencia
         }
 
         /// <summary>
-        /// Signs in through the Login form (behind its licence check) and starts the seeded branch
-        /// through SP_Login, setting Program as Sucursales_cambiar_sesion does, so a test can open the
+        /// Signs in through SP_Login (the step after the licence check) and starts the seeded branch,
+        /// setting Program as the Login form and Sucursales_cambiar_sesion do, so a test can open the
         /// screen of its job behind the licence check.
         /// </summary>
         public void IniciarSesion(string usuario = "admin", string clave = "admin1234", string id_sucursal = "1-1")
         {
-            using (var login = new Login(""))
-            {
-                login.Controls["txtusuario"].Text = usuario;
-                login.Controls["txtpassword"].Text = clave;
-                if (!Esperar(login.IniciarSesion))
-                    throw new InvalidOperationException("No se pudo iniciar sesion como " + usuario);
-            }
+            var login = Task.Run(() => new SP_Login().IniciarSesionAPI(new AuthSessionAPI { user = usuario, pass = clave })).Result;
+            if (!string.IsNullOrEmpty(login.error))
+                throw new InvalidOperationException(login.error);
+            var data = login.body.data;
+            Program.id_session = data.id_session;
+            Program.id_licencia = data.id_licencia;
+            Program.nomempresa = data.nombre_empresa;
+            Program.idempresa = data.id_empresa;
+            Program.id_empleado = data.id_usuario.ToString();
+            Program.Nombre = data.nombre;
+            Program.DNI = data.documento;
+            Program.Cargo = data.cargo;
+            Program.Licencia = data.tipo_licencia;
+            Program.Permisos = (data.permisos ?? "").Split(',');
+            Program.Cambia_Precio = data.precios_modificar == "si";
+            Program.Cambia_Costos = data.costos_modificar == "si";
+            Program.RepAsig = data.reparaciones_asignadas;
 
             var resp = new SP_Login().ActualizarSucursalSessionID(new ActualizaridSucursalidsession { id_session = Program.id_session, id_sucursal = id_sucursal });
             var sucursal = resp.body.sucursal;
@@ -61,32 +71,51 @@ namespace Tests.Inicio_Licencia
         }
 
         /// <summary>
-        /// Runs accion on the test thread and pumps that thread's messages until hasta holds (at most
-        /// 20 s), so the continuations of the forms' awaits run on it as on the program's message loop.
-        /// Mono posts them through one control for the whole process, made on the first thread that
-        /// made a control; the tests run on several threads, so that control is first set to one of
-        /// this thread.
+        /// Runs accion on the test thread and pumps that thread until hasta holds (at most 20 s): its
+        /// window messages, and the continuations of the forms' awaits, which run on this thread as on
+        /// the program's message loop. Mono's own context posts them through one control for the whole
+        /// process, made on whichever thread came first, so while this runs the controls made do not
+        /// put it in place of this one.
         /// </summary>
         public static void Bombear(Action accion, Func<bool> hasta)
         {
-            if (controlDelHilo == null)
+            var contextoAntes = SynchronizationContext.Current;
+            bool instalarAntes = WindowsFormsSynchronizationContext.AutoInstall;
+            var cola = new Cola();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(cola);
+            try
             {
-                controlDelHilo = new Control();
-                controlDelHilo.CreateControl();
+                accion();
+                var reloj = Stopwatch.StartNew();
+                while (!hasta() && reloj.Elapsed < TimeSpan.FromSeconds(20))
+                {
+                    Application.DoEvents();
+                    cola.Ejecutar();
+                    Thread.Sleep(5);
+                }
+                if (!hasta()) throw new TimeoutException("La condicion no se cumplio en 20 s");
             }
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, controlDelHilo);
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            accion();
-            var reloj = Stopwatch.StartNew();
-            while (!hasta() && reloj.Elapsed < TimeSpan.FromSeconds(20))
+            finally
             {
-                Application.DoEvents();
-                Thread.Sleep(5);
+                WindowsFormsSynchronizationContext.AutoInstall = instalarAntes;
+                SynchronizationContext.SetSynchronizationContext(contextoAntes);
             }
-            if (!hasta()) throw new TimeoutException("La condicion no se cumplio en 20 s");
         }
 
-        [ThreadStatic] static Control controlDelHilo;
+        sealed class Cola : SynchronizationContext
+        {
+            readonly ConcurrentQueue<Action> pendientes = new ConcurrentQueue<Action>();
+            public override void Post(SendOrPostCallback d, object estado) => pendientes.Enqueue(() => d(estado));
+            public void Ejecutar()
+            {
+                while (pendientes.TryDequeue(out var accion))
+                {
+                    SetSynchronizationContext(this);
+                    accion();
+                }
+            }
+        }
 
         /// <summary>Bombear until the task that accion starts ends; its result.</summary>
         public static T Esperar<T>(Func<Task<T>> accion)
