@@ -1,11 +1,6 @@
-using AccesoLogico.Factura;
 using Humanizer;
 using Microsoft.Reporting.WinForms;
 using Newtonsoft.Json;
-using Sam.Modelo.Card;
-using SAT.Modelo;
-using SAT.Modelo.Entidades;
-using SAT.Modelos;
 using System;
 using System.Data.SQLite;
 using System.Drawing;

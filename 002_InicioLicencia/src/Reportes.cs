@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
 using System.Data.SQLite;
-using Inicio_Licencia.Clases;
 using System.Data.Common;
 using System.Net.Http;
 using RestSharp;
 using Newtonsoft.Json;
-using Inicio_Licencia.Clases.InteraccionBD;
 using Microsoft.Reporting.WinForms;
 
 namespace Inicio_Licencia

@@ -1,0 +1,185 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Inicio_Licencia;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using static Tests.Inicio_Licencia.CajasTests;
+
+namespace Tests.Inicio_Licencia
+{
+    /// <summary>
+    /// Reports (each dashboard computed by the server from the orders, vouchers and purchases stored
+    /// here), the print of a card mailed and saved, and the notification templates, through the
+    /// program's own forms.
+    /// </summary>
+    [Collection("Program")]
+    public class ReportesTests : IDisposable
+    {
+        readonly ServidorSatPlus servidor = new ServidorSatPlus();
+        SatPlusServer.Almacen A => servidor.Servidor.Almacen;
+
+        public ReportesTests()
+        {
+            servidor.IniciarSesion();
+            PrepararHilo();
+        }
+
+        public void Dispose()
+        {
+            CerrarVentanas();
+            servidor.Dispose();
+        }
+
+        /// <summary>Today's data of branch 1-1: two orders (one repaired by the owner), a sale with a product and a service, a credit note and a purchase.</summary>
+        void Datos()
+        {
+            string hoy = DateTime.UtcNow.ToString("o");
+            var cliente = new JObject { ["id"] = 7, ["nombre"] = "Ana Perez", ["documento"] = "30111222" };
+            long pantalla = (long)A.Insertar("productos", new JObject { ["id_empresa"] = "1", ["codigo"] = "P1", ["descripcion"] = "Pantalla", ["tipo"] = "Producto", ["costo"] = 100.0, ["precio1"] = 250.0, ["stock_minimo"] = 5, ["stock"] = new JObject { ["1-1"] = 2 } })["id"];
+            long servicio = (long)A.Insertar("productos", new JObject { ["id_empresa"] = "1", ["codigo"] = "S1", ["descripcion"] = "Cambio de pantalla", ["tipo"] = "Servicio", ["costo"] = 0.0, ["precio1"] = 250.0 })["id"];
+            long proveedor = (long)A.Insertar("proveedores", new JObject { ["razon_social"] = "Repuestos SA", ["id_fiscal"] = "30-71000000-1" })["id"];
+            A.Insertar("ordenes", new JObject { ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["n_orden"] = "1", ["fecha"] = hoy, ["estado"] = "Entregado", ["cliente"] = cliente, ["equipo"] = new JObject { ["id"] = 3, ["marca"] = "Moto", ["modelo"] = "G5" } });
+            long orden = (long)A.Insertar("ordenes", new JObject { ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["n_orden"] = "2", ["fecha"] = hoy, ["estado"] = "Reparado", ["cliente"] = cliente, ["equipo"] = new JObject { ["id"] = 3, ["marca"] = "Moto", ["modelo"] = "G5" } })["id"];
+            A.Insertar("movimientos", new JObject { ["id_orden"] = orden, ["fecha"] = hoy, ["estado"] = "Reparado", ["id_empleado"] = long.Parse(Program.id_empleado) });
+            A.Insertar("facturas", new JObject
+            {
+                ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["id_caja"] = 0, ["fecha"] = hoy, ["tipo_comprobante"] = 1000, ["tipo_titulo"] = "Remito X", ["punto_venta"] = 1, ["numero"] = 1,
+                ["id_empleado"] = long.Parse(Program.id_empleado), ["n_orden"] = "1", ["total"] = 750.0, ["cliente"] = cliente,
+                ["productos"] = new JArray(new JObject { ["id_producto"] = pantalla, ["descripcion"] = "Pantalla", ["cantidad"] = 2, ["total"] = 500.0, ["costo"] = 100.0 },
+                    new JObject { ["id_producto"] = servicio, ["descripcion"] = "Cambio de pantalla", ["cantidad"] = 1, ["total"] = 250.0, ["costo"] = 0.0 }),
+                ["pagos"] = new JArray(new JObject { ["id_forma_pago"] = 1, ["nombre"] = "Efectivo", ["monto"] = 800.0, ["cambio"] = 50.0 })
+            });
+            A.Insertar("facturas", new JObject { ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["id_caja"] = 0, ["fecha"] = hoy, ["tipo_comprobante"] = 1002, ["tipo_titulo"] = "Nota de Credito X", ["punto_venta"] = 1, ["numero"] = 1, ["total"] = 100.0, ["cliente"] = cliente });
+            A.Insertar("compras", new JObject
+            {
+                ["id_sucursal"] = "1-1", ["id_proveedor"] = proveedor, ["fecha"] = hoy, ["tipo_comprobante"] = "Factura A", ["numero_comprobante"] = "0001-00000010", ["id_empleado"] = 1,
+                ["productos"] = new JArray(new JObject { ["id_producto"] = pantalla, ["cantidad"] = 4, ["costo"] = 100.0 })
+            });
+        }
+
+        Reportes AbrirReportes()
+        {
+            using (var d = new Dialogos())
+            {
+                var r = new Reportes();
+                r.Show();
+                // No users route on this branch yet (issue 13): the technician list answers its error.
+                Esperar(() => C<Panel>(r, "panel1").Visible && d.Mensajes.Count == 1);
+                return r;
+            }
+        }
+
+        /// <summary>Generates the report of that type and answers its cards' values.</summary>
+        static string[] Tarjetas(Reportes r, int tipo)
+        {
+            C<ComboBox>(r, "mcbtipo").SelectedIndex = tipo;
+            C<Button>(r, "btngen").PerformClick();
+            Esperar(() => C<Panel>(r, "panel1").Visible);
+            return Enumerable.Range(1, 10).Select(i => C<Panel>(r, "panel" + i).Visible ? C<TextBox>(r, "label" + i).Text : null).ToArray();
+        }
+
+        static string Pesos(double v) => v.ToString("C");
+
+        [Fact]
+        public void Cada_tablero_muestra_las_cifras_del_periodo_calculadas_de_lo_guardado()
+        {
+            Datos();
+            var r = AbrirReportes();
+            r.id_cliente = 7;
+
+            var general = Tarjetas(r, 0);
+            Assert.Equal(new[] { "2", "1", "0", "0", "1", Pesos(100), Pesos(750), "3" }, general.Take(8));
+            var ventas = Tarjetas(r, 1);
+            Assert.Equal(new[] { Pesos(750), Pesos(750), Pesos(500), Pesos(250), Pesos(100), Pesos(550) }, ventas.Take(6));
+            Assert.Equal("Efectivo", ventas[7]);
+            var reparaciones = Tarjetas(r, 2);
+            Assert.Equal("1", reparaciones[0]);
+            Assert.Equal("1", reparaciones[7]);
+            Assert.Equal(new[] { "2", "1", "1", "Pantalla", "Cambio de pantalla", "Repuestos SA" }, Tarjetas(r, 3).Take(6));
+            var compras = Tarjetas(r, 6);
+            Assert.Equal(new[] { "Repuestos SA", "Pantalla (4)", 400.0.ToString("N2"), "Factura A 0001-00000010: " + 600.0.ToString("N2") }, compras.Take(4));
+            Assert.Null(compras[4]);
+            Assert.Equal(new[] { "2", "0", "1", "1", "1", "2", "1" }, Tarjetas(r, 7).Take(7));
+        }
+
+        [Fact]
+        public void El_reporte_se_envia_por_email_al_usuario_elegido()
+        {
+            Directory.CreateDirectory("Facturas");
+            var imp = new Imprimir_Reportes("Reporte de prueba");
+            imp.Show();
+            using (var d = new Dialogos())
+            {
+                Esperar(() => d.Mensajes.Count == 1);
+                C<TextBox>(imp, "txtemail").Text = "admin@correo.local";
+                C<ComboBox>(imp, "cmbformato").SelectedIndex = 1;
+                imp.Luego(() => C<Button>(imp, "btn_enviar_email").PerformClick());
+                Esperar(() => d.Mensajes.Count == 2);
+                Assert.Equal("Reporte Enviado con Exito", d.Mensajes[1]);
+            }
+            Assert.Equal("admin@correo.local", (string)A.BuscarUno("correos")["para"][0]);
+        }
+
+        [Fact]
+        public void Sin_email_o_sin_formato_el_reporte_no_se_envia_ni_se_guarda()
+        {
+            using (var d = new Dialogos())
+            {
+                var imp = new Imprimir_Reportes("reportes");
+                imp.Show();
+                Esperar(() => d.Mensajes.Count == 1);
+                C<TextBox>(imp, "txtemail").Text = "";
+                imp.Luego(() => C<Button>(imp, "btn_enviar_email").PerformClick());
+                Esperar(() => d.Mensajes.Count == 2);
+                C<TextBox>(imp, "txtemail").Text = "no-es-un-email";
+                imp.Luego(() => C<Button>(imp, "btn_enviar_email").PerformClick());
+                Esperar(() => d.Mensajes.Count == 3);
+                C<TextBox>(imp, "txtemail").Text = "admin@correo.local";
+                imp.Luego(() => C<Button>(imp, "btn_enviar_email").PerformClick());
+                Esperar(() => d.Mensajes.Count == 4);
+                imp.Luego(() => C<Button>(imp, "btnFormato").PerformClick());
+                Esperar(() => d.Mensajes.Count == 5);
+                Assert.Equal(new[] { "Debe ingresar un email", "El Email: no-es-un-email, No es valido, por favor Verifiquelo", "Debe ingresar un Formato Valido",
+                    "Seleccione el formato deseado para poder continuar..." }, d.Mensajes.Skip(1));
+            }
+            Assert.Empty(A.Buscar("correos"));
+        }
+
+        [Fact]
+        public void Sin_servidor_el_tablero_muestra_el_error_y_ninguna_tarjeta()
+        {
+            var r = AbrirReportes();
+            servidor.Servidor.Stop();
+            using (var d = new Dialogos())
+            {
+                C<ComboBox>(r, "mcbtipo").SelectedIndex = 1;
+                r.Luego(() => C<Button>(r, "btngen").PerformClick());
+                Esperar(() => d.Mensajes.Count == 1);
+                Assert.StartsWith("Error Obteniendo Reporte de Ventas", d.Mensajes[0]);
+            }
+            Assert.False(C<Panel>(r, "panel1").Visible);
+        }
+
+        [Fact]
+        public void La_plantilla_y_el_canal_movil_guardados_son_los_que_usan_los_correos_de_las_ordenes()
+        {
+            var n = new Notificaciones_configuracion();
+            n.Show();
+            Esperar(() => C<TextBox>(n, "txtcontenido").Text.StartsWith("Hola {@cliente}, recibimos"));
+            using (var d = new Dialogos())
+            {
+                C<TextBox>(n, "txtcontenido").Text = "Bienvenido {@cliente}, su orden es {@orden}";
+                C<RadioButton>(n, "rb_whatsapp_api").Checked = true;
+                n.Luego(() => C<Button>(n, "button2").PerformClick());
+                Esperar(() => d.Mensajes.Count == 1);
+                Assert.Equal("Configuración de notificaciones, Guardada con exito", d.Mensajes[0]);
+            }
+            servidor.IniciarSesion();
+            Assert.Equal("Bienvenido {@cliente}, su orden es {@orden}", Program.data_sucursal_actual.notificacion_plantilla_bienvenida);
+            Assert.Equal("api", Program.via_notificacion_movil);
+        }
+    }
+}
