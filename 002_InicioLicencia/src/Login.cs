@@ -44,8 +44,8 @@ namespace Inicio_Licencia
 
             btningresar.Enabled = false;
             Herramientas.MostrarLoading("Verificando acceso", this);
-            if (await VerificarAcceso())
-                await IniciarSesion();
+            if (await VerificarAcceso() && await IniciarSesion())
+                new Sucursales_cambiar_sesion(Program.id_session, true, this).ShowDialog();
             Program.msgsplash = "Listo...";
             if (!IsDisposed)
                 btningresar.Enabled = true;

@@ -66,8 +66,7 @@ namespace Tests.Inicio_Licencia
             {
                 var r = new Reportes();
                 r.Show();
-                // No users route on this branch yet (issue 13): the technician list answers its error.
-                Esperar(() => C<Panel>(r, "panel1").Visible && d.Mensajes.Count == 1);
+                Esperar(() => C<Panel>(r, "panel1").Visible);
                 return r;
             }
         }
@@ -113,12 +112,11 @@ namespace Tests.Inicio_Licencia
             imp.Show();
             using (var d = new Dialogos())
             {
-                Esperar(() => d.Mensajes.Count == 1);
                 C<TextBox>(imp, "txtemail").Text = "admin@correo.local";
                 C<ComboBox>(imp, "cmbformato").SelectedIndex = 1;
                 imp.Luego(() => C<Button>(imp, "btn_enviar_email").PerformClick());
-                Esperar(() => d.Mensajes.Count == 2);
-                Assert.Equal("Reporte Enviado con Exito", d.Mensajes[1]);
+                Esperar(() => d.Mensajes.Count == 1);
+                Assert.Equal("Reporte Enviado con Exito", d.Mensajes[0]);
             }
             Assert.Equal("admin@correo.local", (string)A.BuscarUno("correos")["para"][0]);
         }
@@ -130,20 +128,19 @@ namespace Tests.Inicio_Licencia
             {
                 var imp = new Imprimir_Reportes("reportes");
                 imp.Show();
-                Esperar(() => d.Mensajes.Count == 1);
                 C<TextBox>(imp, "txtemail").Text = "";
                 imp.Luego(() => C<Button>(imp, "btn_enviar_email").PerformClick());
-                Esperar(() => d.Mensajes.Count == 2);
+                Esperar(() => d.Mensajes.Count == 1);
                 C<TextBox>(imp, "txtemail").Text = "no-es-un-email";
                 imp.Luego(() => C<Button>(imp, "btn_enviar_email").PerformClick());
-                Esperar(() => d.Mensajes.Count == 3);
+                Esperar(() => d.Mensajes.Count == 2);
                 C<TextBox>(imp, "txtemail").Text = "admin@correo.local";
                 imp.Luego(() => C<Button>(imp, "btn_enviar_email").PerformClick());
-                Esperar(() => d.Mensajes.Count == 4);
+                Esperar(() => d.Mensajes.Count == 3);
                 imp.Luego(() => C<Button>(imp, "btnFormato").PerformClick());
-                Esperar(() => d.Mensajes.Count == 5);
+                Esperar(() => d.Mensajes.Count == 4);
                 Assert.Equal(new[] { "Debe ingresar un email", "El Email: no-es-un-email, No es valido, por favor Verifiquelo", "Debe ingresar un Formato Valido",
-                    "Seleccione el formato deseado para poder continuar..." }, d.Mensajes.Skip(1));
+                    "Seleccione el formato deseado para poder continuar..." }, d.Mensajes);
             }
             Assert.Empty(A.Buscar("correos"));
         }
