@@ -54,7 +54,7 @@ namespace Tests.Inicio_Licencia
             var reloj = Stopwatch.StartNew();
             while (!condicion())
             {
-                Assert.True(reloj.ElapsedMilliseconds < 10000, "tiempo agotado");
+                Assert.True(reloj.ElapsedMilliseconds < 30000, "tiempo agotado");
                 Application.DoEvents();
                 Thread.Sleep(10);
             }

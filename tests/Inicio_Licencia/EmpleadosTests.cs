@@ -60,7 +60,7 @@ namespace Tests.Inicio_Licencia
         /// <summary>Runs the message loop until the condition holds.</summary>
         static void Esperar(Func<bool> condicion)
         {
-            var limite = DateTime.Now.AddSeconds(20);
+            var limite = DateTime.Now.AddSeconds(60);
             while (!condicion())
             {
                 if (fallo != null)

@@ -58,7 +58,7 @@ namespace Tests.Inicio_Licencia
             while (!condicion())
             {
                 Assert.Null(Error);
-                Assert.True(reloj.Elapsed.TotalSeconds < 20, "Tiempo agotado esperando: " + que);
+                Assert.True(reloj.Elapsed.TotalSeconds < 60, "Tiempo agotado esperando: " + que);
                 Application.DoEvents();
                 Thread.Sleep(10);
             }

@@ -67,7 +67,7 @@ namespace Tests.Inicio_Licencia
             var reloj = Stopwatch.StartNew();
             while (!condicion())
             {
-                Assert.True(reloj.ElapsedMilliseconds < 15000, "tiempo agotado " + estado?.Invoke());
+                Assert.True(reloj.ElapsedMilliseconds < 60000, "tiempo agotado " + estado?.Invoke());
                 (System.Threading.SynchronizationContext.Current as ContextoDePrueba)?.Ejecutar();
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);

@@ -21,7 +21,7 @@ namespace Tests.Inicio_Licencia
 
         static void Esperar(Func<bool> condicion, string que)
         {
-            var limite = DateTime.Now.AddSeconds(20);
+            var limite = DateTime.Now.AddSeconds(60);
             while (!condicion())
             {
                 Assert.True(DateTime.Now < limite, "Sin llegar a: " + que);

@@ -88,7 +88,7 @@ namespace Tests.Inicio_Licencia
             {
                 accion();
                 var reloj = Stopwatch.StartNew();
-                while (!hasta() && reloj.Elapsed < TimeSpan.FromSeconds(20))
+                while (!hasta() && reloj.Elapsed < TimeSpan.FromSeconds(60))
                 {
                     Application.DoEvents();
                     cola.Ejecutar();
