@@ -97,6 +97,8 @@ namespace Inicio_Licencia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             CrearBaseLocal();
+            // The receipts and reports are written into Facturas\ beside the program.
+            System.IO.Directory.CreateDirectory("Facturas");
             SATPlus = true;
             msgsplash = "Listo...";
             ID = LeerWMI("Win32_BaseBoard", "SerialNumber") ?? Environment.MachineName;

@@ -120,6 +120,8 @@ namespace Tests.Inicio_Licencia
 
         static ServidorSatPlus Iniciar()
         {
+            // The intake writes its receipt into Facturas\, which Program.Main makes at start.
+            System.IO.Directory.CreateDirectory("Facturas");
             Srv = new ServidorSatPlus();
             Srv.IniciarSesion();
             Sembrar(Srv);
