@@ -23,7 +23,7 @@ namespace SatPlusServer
         // ---- Users ----
 
         [Ruta("GET", "api/SATPLUS/usuarios")]
-        object ListarEmpleados(Peticion p) => Ok(Almacen.Buscar("usuarios", "id_empresa", EmpresaDe(p)).Select(UsuarioTypo).ToList());
+        object ListarEmpleados(Peticion p) => Ok(Almacen.Buscar("usuarios", "id_empresa", Empresa(p)).Select(UsuarioTypo).ToList());
 
         /// <summary>One user, or (usuarios/validar_username) whether a user name is free.</summary>
         [Ruta("GET", "api/SATPLUS/usuarios/{x}")]
@@ -42,18 +42,18 @@ namespace SatPlusServer
         object SucursalesDeEmpleado(Peticion p)
         {
             string[] negadas = p.Variables[0] == "0" ? new string[0] : Texto(EmpleadoDe(p, p.Variables[0])["sucursales_negadas"]).Split(',');
-            return Ok(SucursalesDeEmpresa(EmpresaDe(p)).Select(s => new { id = (long)s["id"], id_sucursal = (string)s["id_sucursal"], nombre_sucursal = (string)s["nombre"], permitido = !negadas.Contains((string)s["id_sucursal"]) }).ToList());
+            return Ok(SucursalesDeEmpresa(Empresa(p)).Select(s => new { id = (long)s["id"], id_sucursal = (string)s["id_sucursal"], nombre_sucursal = (string)s["nombre"], permitido = !negadas.Contains((string)s["id_sucursal"]) }).ToList());
         }
 
         [Ruta("POST", "api/SATPLUS/usuarios")]
         object CrearEmpleado(Peticion p)
         {
-            var usuario = new JObject { ["id_empresa"] = EmpresaDe(p), ["solicita_cambio_password"] = true };
+            var usuario = new JObject { ["id_empresa"] = Empresa(p), ["solicita_cambio_password"] = true };
             CamposDeEmpleado(p, usuario);
             string clave = Guid.NewGuid().ToString("N").Substring(0, 10);
             PonerClave(usuario, clave);
             Almacen.Insertar("usuarios", usuario);
-            var empresa = Almacen.BuscarUno("empresas", "id_empresa", EmpresaDe(p));
+            var empresa = Almacen.BuscarUno("empresas", "id_empresa", Empresa(p));
             using (var smtp = new SmtpClient("127.0.0.1", PuertoSmtp))
                 smtp.Send(new MailMessage((string)empresa["email"], (string)usuario["email"], "SAT - Tu usuario de " + (string)empresa["nombre_empresa"],
                     "Tu usuario es: " + (string)usuario["usuario"] + "\r\nTu clave provisional es: " + clave));
@@ -64,7 +64,7 @@ namespace SatPlusServer
         object EditarEmpleado(Peticion p)
         {
             var usuario = EmpleadoDe(p, p.Variables[0]);
-            if (Texto(usuario["cargo"]) == "Propietario" && Texto(p.Objeto["cargo"]) != "Propietario" && Almacen.Buscar("usuarios", "id_empresa", EmpresaDe(p), "cargo", "Propietario").Count == 1)
+            if (Texto(usuario["cargo"]) == "Propietario" && Texto(p.Objeto["cargo"]) != "Propietario" && Almacen.Buscar("usuarios", "id_empresa", Empresa(p), "cargo", "Propietario").Count == 1)
                 return Error("Debe quedar como minimo un usuario con el cargo: Propietario");
             CamposDeEmpleado(p, usuario);
             Almacen.Guardar("usuarios", usuario);
@@ -116,7 +116,7 @@ namespace SatPlusServer
         // ---- Salary plans ----
 
         [Ruta("GET", "api/SATPLUS/sueldos")]
-        object ListarSueldos(Peticion p) => Ok(Almacen.Buscar("sueldos", "id_empresa", EmpresaDe(p)));
+        object ListarSueldos(Peticion p) => Ok(Almacen.Buscar("sueldos", "id_empresa", Empresa(p)));
 
         [Ruta("GET", "api/SATPLUS/sueldos/{x}")]
         object ObtenerSueldo(Peticion p) => Ok(RegistroDe(p, "sueldos", p.Variables[0], "El sueldo no existe"));
@@ -124,7 +124,7 @@ namespace SatPlusServer
         [Ruta("POST", "api/SATPLUS/sueldos")]
         object CrearSueldo(Peticion p)
         {
-            var sueldo = new JObject { ["id_empresa"] = EmpresaDe(p), ["fecha"] = DateTime.UtcNow.ToString("o") };
+            var sueldo = new JObject { ["id_empresa"] = Empresa(p), ["fecha"] = DateTime.UtcNow.ToString("o") };
             CamposDeSueldo(p, sueldo);
             return Ok(Almacen.Insertar("sueldos", sueldo));
         }
@@ -160,15 +160,15 @@ namespace SatPlusServer
 
         /// <summary>The company's product categories (kept in "categorias_productos" by the products area).</summary>
         [Ruta("GET", "api/SATPLUS/comisiones/categorias")]
-        object CategoriasComision(Peticion p) => Ok(Almacen.Buscar("categorias_productos", "id_empresa", EmpresaDe(p)).Select(c => new { id = (long)c["id"], nombre = (string)c["nombre"] }).ToList());
+        object CategoriasComision(Peticion p) => Ok(Almacen.Buscar("categorias_productos", "id_empresa", Empresa(p)).Select(c => new { id = (long)c["id"], nombre = (string)c["nombre"] }).ToList());
 
         [Ruta("GET", "api/SATPLUS/comisiones")]
-        object ListarComisiones(Peticion p) => Ok(Almacen.Buscar("comisiones", "id_empresa", EmpresaDe(p)));
+        object ListarComisiones(Peticion p) => Ok(Almacen.Buscar("comisiones", "id_empresa", Empresa(p)));
 
         [Ruta("POST", "api/SATPLUS/comisiones")]
         object CrearComision(Peticion p)
         {
-            var comision = new JObject { ["id_empresa"] = EmpresaDe(p) };
+            var comision = new JObject { ["id_empresa"] = Empresa(p) };
             CamposDeComision(p, comision);
             return Ok(Almacen.Insertar("comisiones", comision));
         }
@@ -196,7 +196,7 @@ namespace SatPlusServer
         object EliminarComision(Peticion p)
         {
             var comision = RegistroDe(p, "comisiones", p.Variables[0], "La comision no existe");
-            foreach (var usuario in Almacen.Buscar("usuarios", "id_empresa", EmpresaDe(p), "id_comision", (long)comision["id"]))
+            foreach (var usuario in Almacen.Buscar("usuarios", "id_empresa", Empresa(p), "id_comision", (long)comision["id"]))
             {
                 usuario["id_comision"] = 0;
                 Almacen.Guardar("usuarios", usuario);
@@ -208,7 +208,7 @@ namespace SatPlusServer
         // ---- Bonuses and discounts ----
 
         [Ruta("GET", "api/SATPLUS/empleados/premios_empleados")]
-        object EmpleadosPremios(Peticion p) => Ok(Almacen.Buscar("usuarios", "id_empresa", EmpresaDe(p)).Select(u => new
+        object EmpleadosPremios(Peticion p) => Ok(Almacen.Buscar("usuarios", "id_empresa", Empresa(p)).Select(u => new
         {
             id = (long)u["id"],
             id_sueldo = (long?)u["id_sueldo"] ?? 0,
@@ -218,13 +218,13 @@ namespace SatPlusServer
         }).ToList());
 
         [Ruta("GET", "api/SATPLUS/empleados/premios")]
-        object ListarPremios(Peticion p) => Ok(Almacen.Buscar("premios", "id_empresa", EmpresaDe(p)).Select(PremioTypo).ToList());
+        object ListarPremios(Peticion p) => Ok(Almacen.Buscar("premios", "id_empresa", Empresa(p)).Select(PremioTypo).ToList());
 
         [Ruta("GET", "api/SATPLUS/empleados/premio")]
         object ObtenerPremio(Peticion p) => Ok(PremioTypo(RegistroDe(p, "premios", p.Q("id"), "El premio no existe")));
 
         [Ruta("GET", "api/SATPLUS/empleados/premios/empleado")]
-        object PremiosDeEmpleado(Peticion p) => Ok(Almacen.Buscar("premios", "id_empresa", EmpresaDe(p), "id_empleado", (long)EmpleadoDe(p, p.Q("id_empleado"))["id"]).Select(PremioTypo).ToList());
+        object PremiosDeEmpleado(Peticion p) => Ok(Almacen.Buscar("premios", "id_empresa", Empresa(p), "id_empleado", (long)EmpleadoDe(p, p.Q("id_empleado"))["id"]).Select(PremioTypo).ToList());
 
         [Ruta("POST", "api/SATPLUS/empleados/premios")]
         object CrearPremio(Peticion p) => GuardarPremio(p, "premio");
@@ -245,7 +245,7 @@ namespace SatPlusServer
                 return Error("El monto del " + tipo + " debe ser mayor a 0");
             var premio = Almacen.Insertar("premios", new JObject
             {
-                ["id_empresa"] = EmpresaDe(p),
+                ["id_empresa"] = Empresa(p),
                 ["tipo"] = tipo,
                 ["fecha"] = DateTime.UtcNow.ToString("o"),
                 ["id_empleado"] = empleado["id"],
@@ -294,7 +294,7 @@ namespace SatPlusServer
         // ---- Payroll ----
 
         [Ruta("GET", "api/SATPLUS/liquidaciones/empleados")]
-        object EmpleadosLiquidacion(Peticion p) => Ok(Almacen.Buscar("usuarios", "id_empresa", EmpresaDe(p)).Select(u =>
+        object EmpleadosLiquidacion(Peticion p) => Ok(Almacen.Buscar("usuarios", "id_empresa", Empresa(p)).Select(u =>
         {
             var sueldo = Almacen.Obtener("sueldos", (long?)u["id_sueldo"] ?? 0);
             var comision = Almacen.Obtener("comisiones", (long?)u["id_comision"] ?? 0);
@@ -324,7 +324,7 @@ namespace SatPlusServer
             var calculo = CalcularLiquidacion(p, Texto(o["beneficiario"]?["id"]), FechaDe(Texto(o["comisiones"]?["desde"])), FechaDe(Texto(o["comisiones"]?["hasta"])));
             var liquidacion = Almacen.Insertar("liquidaciones", new JObject
             {
-                ["id_empresa"] = EmpresaDe(p),
+                ["id_empresa"] = Empresa(p),
                 ["fecha"] = DateTime.UtcNow.ToString("o"),
                 ["id_empleado"] = calculo["beneficiario"]["id"],
                 ["id_generador"] = p.Sesion["id_usuario"],
@@ -353,7 +353,7 @@ namespace SatPlusServer
         object ListarLiquidaciones(Peticion p)
         {
             DateTime desde = FechaDe(p.Q("desde")), hasta = FechaDe(p.Q("hasta")).AddDays(1);
-            return Ok(Almacen.Buscar("liquidaciones", "id_empresa", EmpresaDe(p))
+            return Ok(Almacen.Buscar("liquidaciones", "id_empresa", Empresa(p))
                 .Where(l => FechaDe((string)l["fecha"]) >= desde && FechaDe((string)l["fecha"]) < hasta)
                 .Select(l => new
                 {
@@ -373,7 +373,7 @@ namespace SatPlusServer
             var l = RegistroDe(p, "liquidaciones", p.Variables[0], "La liquidacion no existe");
             var empleado = Almacen.Obtener("usuarios", (long)l["id_empleado"]);
             var generador = Almacen.Obtener("usuarios", (long)l["id_generador"]);
-            var empresa = Almacen.BuscarUno("empresas", "id_empresa", EmpresaDe(p));
+            var empresa = Almacen.BuscarUno("empresas", "id_empresa", Empresa(p));
             var sucursal = Almacen.BuscarUno("sucursales", "id_sucursal", Texto(l["id_sucursal"]));
             var detalles = new List<object> { new { descripcion = "Sueldo: " + (string)l["sueldo"]["nombre"], cantidad = 1, haber = (double)l["sueldo"]["monto"], debe = 0.0 } };
             if ((double)l["comisiones"]["comision_asignada"] > 0)
@@ -420,7 +420,7 @@ namespace SatPlusServer
             var ultima = Almacen.Buscar("liquidaciones", "id_empleado", id).LastOrDefault();
             DateTime ultimo_cobro = ultima == null ? FechaDe(FechaDeIngreso(u)) : FechaDe((string)ultima["fecha"]);
 
-            var ventas = comision == null ? new List<JObject>() : Almacen.Buscar("facturas", "id_empresa", EmpresaDe(p), "empleado", Texto(u["nombre"]))
+            var ventas = comision == null ? new List<JObject>() : Almacen.Buscar("facturas", "id_empresa", Empresa(p), "empleado", Texto(u["nombre"]))
                 .Where(f => FechaDe(Texto(f["fecha"])) >= desde && FechaDe(Texto(f["fecha"])) < hasta.AddDays(1)).ToList();
             double total_ventas = ventas.Sum(f => (double?)f["total"] ?? 0);
             double porcentaje = comision == null ? 0 : comision["escalas"].Where(e => (double)e["limite"] <= total_ventas).OrderBy(e => (double)e["limite"]).Select(e => (double)e["porcentaje"]).LastOrDefault();
@@ -497,15 +497,13 @@ namespace SatPlusServer
 
         // ---- Helpers ----
 
-        static string EmpresaDe(Peticion p) => (string)p.Sesion["id_empresa"];
-
         JObject EmpleadoDe(Peticion p, string id) => RegistroDe(p, "usuarios", id, "El empleado no existe");
 
         /// <summary>The record of the collection with that id when it belongs to the session's company.</summary>
         JObject RegistroDe(Peticion p, string coleccion, string id, string error)
         {
             var registro = long.TryParse(id, out long n) ? Almacen.Obtener(coleccion, n) : null;
-            if (registro == null || Texto(registro["id_empresa"]) != EmpresaDe(p))
+            if (registro == null || Texto(registro["id_empresa"]) != Empresa(p))
                 throw new ErrorApi(error);
             return registro;
         }
