@@ -9,8 +9,8 @@ namespace Inicio_Licencia
     /// <summary>
     /// Payroll for a period (SP_Liquidaciones): the employees with their salary and commission,
     /// a bonus or discount for the selected one (Empleados_Premio_Descuento_min), paying its
-    /// salary, commission, bonuses and discounts of the period, and the payrolls made in the
-    /// period with the print of their receipt (Imprimir_Reportes).
+    /// salary, commission, bonuses and discounts of the period as an expense (PagarCompras), and
+    /// the payrolls made in the period with the print of their receipt (Imprimir_Reportes).
     /// </summary>
     public partial class Liquidaciones_administrador : Form
     {
@@ -127,6 +127,16 @@ namespace Inicio_Licencia
             liquidacion.premios = v.premios;
             liquidacion.descuentos = v.descuentos;
             liquidacion.total = v.total_liquidado;
+            // The payment is recorded as an expense, as a bonus paid now is (Empleados_Agregar_Premios).
+            PagarCompras pago = new PagarCompras(v.total_liquidado, "gasto", "(Pago de sueldo a empleado: " + v.beneficiario.nombre + ")", 0, 0);
+            pago.txtmontometodo2.Enabled = false;
+            pago.txtnotas.Enabled = false;
+            if (pago.ShowDialog() != DialogResult.OK || pago.id_gasto == 0)
+            {
+                MessageBox.Show("No se pudo procesar el pago de la liquidación, puedes reintentarlo", "No se pudo procesar el gasto", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            liquidacion.id_gasto = pago.id_gasto;
             Herramientas.MostrarLoading("Guardando liquidación", this);
             Liquidacion_Guardar_API resp = await Task.Run(() => sp_liquidaciones.GuardarLiquidacion(liquidacion));
             Activate();

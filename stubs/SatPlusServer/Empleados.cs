@@ -406,8 +406,7 @@ namespace SatPlusServer
 
         /// <summary>
         /// What the employee is paid for the period: the salary plan's amount, the commission on
-        /// the sales the employee made in the period (invoices kept in "facturas" by the invoicing
-        /// area, with the name of the employee who made them, fecha and total) at the percentage of
+        /// the period's sales that its plan pays on (LineasComisionadas) at the percentage of
         /// the highest scale reached, plus the unprocessed
         /// bonuses, less the unprocessed discounts.
         /// </summary>
@@ -420,11 +419,12 @@ namespace SatPlusServer
             var ultima = Almacen.Buscar("liquidaciones", "id_empleado", id).LastOrDefault();
             DateTime ultimo_cobro = ultima == null ? FechaDe(FechaDeIngreso(u)) : FechaDe((string)ultima["fecha"]);
 
-            var ventas = comision == null ? new List<JObject>() : Almacen.Buscar("facturas", "id_empresa", Empresa(p), "empleado", Texto(u["nombre"]))
-                .Where(f => FechaDe(Texto(f["fecha"])) >= desde && FechaDe(Texto(f["fecha"])) < hasta.AddDays(1)).ToList();
-            double total_ventas = ventas.Sum(f => (double?)f["total"] ?? 0);
+            var ventas = comision == null ? new List<JObject>() : LineasComisionadas(p, u, comision, desde, hasta);
+            double total_ventas = Math.Round(ventas.Sum(l => (double)l["total"]), 2);
             double porcentaje = comision == null ? 0 : comision["escalas"].Where(e => (double)e["limite"] <= total_ventas).OrderBy(e => (double)e["limite"]).Select(e => (double)e["porcentaje"]).LastOrDefault();
             double total_comision = Math.Round(total_ventas * porcentaje / 100, 2);
+            foreach (var l in ventas)
+                l["total_comision"] = Math.Round((double)l["total"] * porcentaje / 100, 2);
 
             var premios = PendientesDe(id, "premio");
             var descuentos = PendientesDe(id, "descuento");
@@ -453,13 +453,68 @@ namespace SatPlusServer
                     ["total_ventas"] = total_ventas,
                     ["total_comision"] = total_comision,
                     ["comision_asignada"] = total_comision,
-                    ["data"] = new JArray(ventas.Select(f => new JObject { ["id"] = f["id"], ["fecha"] = f["fecha"], ["id_vendedor"] = id, ["nombre_vendedor"] = u["nombre"], ["total"] = f["total"], ["total_comision"] = Math.Round(((double?)f["total"] ?? 0) * porcentaje / 100, 2) }))
+                    ["data"] = new JArray(ventas)
                 },
                 ["premios"] = premios,
                 ["descuentos"] = descuentos,
                 ["notas"] = "",
                 ["total_liquidado"] = Math.Round(monto_sueldo + total_comision + premios.Sum(x => (double)x["monto"]) - descuentos.Sum(x => (double)x["monto"]), 2)
             };
+        }
+
+        /// <summary>The date the client reads for a line with no order, or of an order not delivered.</summary>
+        const string SinFecha = "0001-01-01T00:00:00Z";
+
+        /// <summary>
+        /// The lines of the period's invoices that the commission plan pays on, by its scope
+        /// (alcance, the index of Agregar_Comisiones' list): 0-3 the invoices the employee made
+        /// (kept in "facturas" by the invoicing area with the name of the employee who made them),
+        /// all their lines, the services, the products, or the products of the plan's categories;
+        /// 4-7 the invoices of the orders (id_orden) whose repair the employee made or delivered
+        /// (its steps "Reparado" and "Entregado"), all of them or only those repaired by the agreed
+        /// date, all their lines or only the services. A line is a service or a product, of a
+        /// category, as its product is kept by the products area.
+        /// </summary>
+        List<JObject> LineasComisionadas(Peticion p, JObject u, JObject comision, DateTime desde, DateTime hasta)
+        {
+            int alcance = (int?)comision["alcance"] ?? 0;
+            var categorias = new HashSet<long>((comision["categorias"] as JArray ?? new JArray()).Select(c => (long)c["id"]));
+            var lineas = new List<JObject>();
+            foreach (var f in Almacen.Buscar("facturas", "id_empresa", Empresa(p)).Where(f => FechaDe(Texto(f["fecha"])) >= desde && FechaDe(Texto(f["fecha"])) < hasta.AddDays(1)))
+            {
+                JObject orden = null, reparado = null, entregado = null;
+                if (alcance < 4 && Texto(f["empleado"]) != Texto(u["nombre"]))
+                    continue;
+                if (alcance >= 4)
+                {
+                    orden = Almacen.Obtener("ordenes", (long?)f["id_orden"] ?? 0);
+                    var pasos = orden == null ? new List<JObject>() : Movimientos((long)orden["id"]);
+                    reparado = pasos.LastOrDefault(m => Texto(m["estado"]) == "Reparado");
+                    entregado = pasos.LastOrDefault(m => Texto(m["estado"]) == "Entregado");
+                    if (reparado == null || (long?)reparado["id_empleado"] != (long)u["id"] && (long?)entregado?["id_empleado"] != (long)u["id"])
+                        continue;
+                    if ((alcance == 5 || alcance == 7) && FechaDe(Texto(reparado["fecha"])).Date > FechaDe(Texto(orden["fecha_pactada"])).Date)
+                        continue;
+                }
+                foreach (JObject linea in f["productos"] as JArray ?? new JArray())
+                {
+                    var producto = Almacen.Obtener("productos", (long?)linea["id_producto"] ?? 0);
+                    string tipo = Texto(producto?["tipo"]);
+                    if ((alcance == 1 || alcance >= 6) && tipo != "Servicio" || alcance == 2 && tipo != "Producto"
+                        || alcance == 3 && (tipo != "Producto" || !categorias.Contains((long?)producto["id_categoria"] ?? 0)))
+                        continue;
+                    var tecnico = reparado == null ? null : Almacen.Obtener("usuarios", (long?)reparado["id_empleado"] ?? 0);
+                    lineas.Add(new JObject
+                    {
+                        ["id"] = f["id"], ["fecha"] = f["fecha"], ["comprobante"] = Texto(f["tipo_titulo"]) + " " + NumeroCompleto(f),
+                        ["id_vendedor"] = u["id"], ["nombre_vendedor"] = u["nombre"], ["id_categoria"] = producto?["id_categoria"] ?? 0, ["nombre_categoria"] = Texto(producto?["categoria"]),
+                        ["tipo"] = tipo, ["id_orden"] = orden?["id"] ?? 0, ["n_orden"] = orden?["n_orden"] ?? 0, ["fecha_pactada"] = orden?["fecha_pactada"] ?? SinFecha, ["fecha_entrega"] = entregado?["fecha"] ?? SinFecha,
+                        ["id_tecnico"] = tecnico?["id"] ?? 0, ["nombre_tecnico"] = Texto(tecnico?["nombre"]), ["descripcion"] = linea["descripcion"],
+                        ["cantidad"] = (int?)linea["cantidad"] ?? 0, ["importe"] = (double?)linea["precio"] ?? 0, ["total"] = (double?)linea["total"] ?? 0
+                    });
+                }
+            }
+            return lineas;
         }
 
         JArray PendientesDe(long id_empleado, string tipo) => new JArray(Almacen.Buscar("premios", "id_empleado", id_empleado, "tipo", tipo, "estado", 0, "eliminado", 0).Select(r => new JObject

@@ -64,7 +64,7 @@ namespace SatPlusServer
             {
                 message = "Bienvenido " + (string)usuario["nombre"],
                 data = DatosLogin(usuario, empresa, sesion),
-                sucursales = SucursalesDeEmpresa((string)usuario["id_empresa"]).Select(SucursalReducida).ToList(),
+                sucursales = SucursalesPermitidas(usuario).Select(SucursalReducida).ToList(),
                 sucursal = (object)null
             });
         }
@@ -77,7 +77,7 @@ namespace SatPlusServer
         }
 
         /// <summary>
-        /// Binds the signed-in user to one of the company's branches: a new session replaces the
+        /// Binds the signed-in user to one of the company's branches that it may enter: a new session replaces the
         /// one sent, and the reply carries the branch with its mail settings and templates.
         /// </summary>
         [Ruta("PUT", "api/SATPLUS/login/actualizarsucursal")]
@@ -87,6 +87,8 @@ namespace SatPlusServer
             var sucursal = Almacen.BuscarUno("sucursales", "id_sucursal", Texto(p.Objeto["id_sucursal"]), "id_empresa", (string)usuario["id_empresa"]);
             if (sucursal == null)
                 return Error("La sucursal no existe o no pertenece a tu empresa");
+            if (!SucursalesPermitidas(usuario).Any(s => (long)s["id"] == (long)sucursal["id"]))
+                return Error("No tienes permiso para iniciar sesion en la sucursal " + (string)sucursal["nombre"]);
 
             CerrarSesion(p.Sesion, "Desautorizado");
             var sesion = NuevaSesion(usuario, (string)sucursal["id_sucursal"], (string)p.Sesion["id_dispositivo"], (int)p.Sesion["version_SAT"]);

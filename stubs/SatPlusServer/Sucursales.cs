@@ -23,8 +23,11 @@ namespace SatPlusServer
         [Ruta("GET", "api/SATPLUS/login/datos_sucursales", Sesion = false)]
         object DatosSucursales(Peticion p) => Ok(SucursalesDeEmpresa((string)EmpresaDeLicencia(p)["id_empresa"]).Select(SucursalCompleta).ToList());
 
+        /// <summary>The branches offered at sign-in and branch choice: those the session's user may enter.</summary>
         [Ruta("GET", "api/SATPLUS/login/sucursales-list")]
         [Ruta("GET", "api/SATPLUS/sucursales/cambiar")]
+        object SucursalesParaIniciar(Peticion p) => Ok(SucursalesPermitidas(Almacen.Obtener("usuarios", (long)p.Sesion["id_usuario"])).Select(SucursalReducida).ToList());
+
         [Ruta("GET", "api/SATPLUS/sucursales/listar")]
         object ListarSucursales(Peticion p) => Ok(SucursalesDeEmpresa((string)p.Sesion["id_empresa"]).Select(SucursalReducida).ToList());
 
@@ -125,6 +128,16 @@ namespace SatPlusServer
         // ---- Helpers ----
 
         List<JObject> SucursalesDeEmpresa(string id_empresa) => Almacen.Buscar("sucursales", "id_empresa", id_empresa);
+
+        /// <summary>
+        /// The branches of the user's company that it may enter: all but those its
+        /// sucursales_negadas names (Agregar_Usuario stores them as "1-2,1-3,").
+        /// </summary>
+        List<JObject> SucursalesPermitidas(JObject usuario)
+        {
+            string[] negadas = Texto(usuario["sucursales_negadas"]).Split(',');
+            return SucursalesDeEmpresa((string)usuario["id_empresa"]).Where(s => !negadas.Contains((string)s["id_sucursal"])).ToList();
+        }
 
         JObject SucursalPorId(Peticion p)
         {

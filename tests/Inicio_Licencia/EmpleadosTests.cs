@@ -157,6 +157,47 @@ namespace Tests.Inicio_Licencia
             }
         }
         [Fact]
+        public void ABranchDeniedInTheUsersFormIsNotOfferedAtSignInAndCannotBeEntered()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                var almacen = servidor.Servidor.Almacen;
+                almacen.Insertar("sucursales", new Newtonsoft.Json.Linq.JObject { ["id_sucursal"] = "1-2", ["id_empresa"] = "1", ["nombre"] = "Sucursal Norte" });
+                // A seller with the owner's password.
+                var admin = almacen.BuscarUno("usuarios", "usuario", "admin");
+                almacen.Insertar("usuarios", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["usuario"] = "vendedor01", ["nombre"] = "Vendedor", ["cargo"] = "Ventas", ["documento"] = "30111222", ["email"] = "vendedor@correo.local", ["codigo_pais"] = "+54", ["telefono"] = "1155556666", ["direccion"] = "Calle 1", ["sal"] = admin["sal"], ["clave"] = admin["clave"] });
+                servidor.IniciarSesion();
+                var lista = new Administracion_Empleados();
+                lista.Show();
+                Esperar(() => lista.dgv_empleados.Rows.Count == 2);
+                lista.dgv_empleados.CurrentCell = lista.dgv_empleados.Rows[1].Cells["nombre"];
+                using (new Dialogos
+                {
+                    AlAbrir = f =>
+                    {
+                        if (f is Agregar_Usuario u)
+                            Luego(u, () =>
+                            {
+                                var permisos = u.dgvPermisosSucursales;
+                                Esperar(() => permisos.Rows.Count == 2 && C<TextBox>(u, "txtnombre").Text == "Vendedor");
+                                int fila = permisos.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["id_sucursal"].Value == "1-2").Index;
+                                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(permisos, new object[] { new DataGridViewCellEventArgs(permisos.Columns["permitido"].Index, fila) });
+                                u.btnguardar.PerformClick();
+                            });
+                    }
+                })
+                    lista.btneditar.PerformClick();
+                Assert.Null(fallo);
+                Assert.Equal("1-2,", (string)almacen.BuscarUno("usuarios", "usuario", "vendedor01")["sucursales_negadas"]);
+
+                servidor.IniciarSesion("vendedor01", "admin1234");
+                Assert.Equal("1-1", Assert.Single(new SP_Sucursales().ObtenerSucursalesCambiar().body).id_sucursal);
+                var resp = new SAT_Plus.SP_Login().ActualizarSucursalSessionID(new SAT_Plus.ActualizaridSucursalidsession { id_session = Program.id_session, id_sucursal = "1-2" });
+                Assert.Equal("No tienes permiso para iniciar sesion en la sucursal Sucursal Norte", resp.error);
+                lista.Close();
+            }
+        }
+        [Fact]
         public void SalaryAndCommissionPlansAreMadeAndGivenToAnEmployee()
         {
             using (var servidor = new ServidorSatPlus())
@@ -271,11 +312,12 @@ namespace Tests.Inicio_Licencia
             using (var servidor = new ServidorSatPlus())
             {
                 servidor.IniciarSesion();
+                new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = "Efectivo", habilitado = true });
                 var sueldo = servidor.Servidor.Almacen.Insertar("sueldos", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["nombre"] = "Mensual", ["ciclo"] = 1, ["dia_cobro"] = 15, ["cada_dias"] = 0, ["monto"] = 2000.0 });
                 var comision = servidor.Servidor.Almacen.Insertar("comisiones", Newtonsoft.Json.Linq.JObject.Parse("{ id_empresa: '1', nombre: 'Ventas', alcance: 0, categorias: [], escalas: [ { porcentaje: 5.0, limite: 0.0 } ] }"));
                 servidor.Servidor.Almacen.Insertar("usuarios", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["usuario"] = "vendedor01", ["nombre"] = "Vendedor", ["cargo"] = "Ventas", ["documento"] = "30111222", ["direccion"] = "Calle 1", ["id_sueldo"] = sueldo["id"], ["id_comision"] = comision["id"] });
                 // An invoice the employee made, as the invoicing area keeps it.
-                servidor.Servidor.Almacen.Insertar("facturas", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["empleado"] = "Vendedor", ["fecha"] = DateTime.UtcNow.ToString("o"), ["total"] = 1000.0 });
+                servidor.Servidor.Almacen.Insertar("facturas", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["empleado"] = "Vendedor", ["fecha"] = DateTime.UtcNow.ToString("o"), ["total"] = 1000.0, ["productos"] = Newtonsoft.Json.Linq.JArray.Parse("[ { descripcion: 'Pantalla', cantidad: 1, precio: 1000.0, total: 1000.0 } ]") });
                 var liquidaciones = new Liquidaciones_administrador();
                 liquidaciones.Show();
                 Esperar(() => liquidaciones.dgv_empleados.Rows.Count == 2);
@@ -294,6 +336,11 @@ namespace Tests.Inicio_Licencia
                             C<TextBox>(m, "txtmonto_premio").Text = descuento ? "500" : "300";
                             m.btnguardar.PerformClick();
                         }
+                        if (f is PagarCompras pago)
+                        {
+                            Esperar(() => C<ComboBox>(pago, "cmbmetodo2").Items.Count == 1);
+                            C<Button>(pago, "btnpagar").PerformClick();
+                        }
                         if (f is Imprimir_Reportes r)
                             recibo = r;
                     })
@@ -311,6 +358,11 @@ namespace Tests.Inicio_Licencia
                 }
                 var guardada = servidor.Servidor.Almacen.BuscarUno("liquidaciones");
                 Assert.Equal(1850, (double)guardada["total"]);
+                // Paid as an expense of that amount.
+                var gasto = Assert.Single(servidor.Servidor.Almacen.Buscar("compras"));
+                Assert.Equal("GASTO", (string)gasto["tipo_comprobante"]);
+                Assert.Equal(1850, (double)gasto["total"]);
+                Assert.Equal((long)gasto["id"], (long)guardada["id_gasto"]);
                 Assert.All(servidor.Servidor.Almacen.Buscar("premios"), x => Assert.Equal((long)guardada["id"], (long)x["id_pago_sueldo"]));
 
                 // The receipt: salary, commission and bonus as paid, the discount as deducted.
@@ -321,6 +373,49 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal(1850.0, datos.Rows[0]["total_neto"]);
                 recibo.Close();
                 liquidaciones.Close();
+            }
+        }
+        [Fact]
+        public void TheCommissionCountsOnlyTheSalesOfItsScopeAndCategories()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                var almacen = servidor.Servidor.Almacen;
+                Func<string, string, Newtonsoft.Json.Linq.JObject> insertar = (coleccion, json) => { var r = Newtonsoft.Json.Linq.JObject.Parse(json); r["id_empresa"] = "1"; return almacen.Insertar(coleccion, r); };
+                long audio = (long)insertar("categorias_productos", "{ nombre: 'Audio' }")["id"];
+                long pantallas = (long)insertar("categorias_productos", "{ nombre: 'Pantallas' }")["id"];
+                long parlante = (long)insertar("productos", "{ tipo: 'Producto', descripcion: 'Parlante', categoria: 'Audio', id_categoria: " + audio + " }")["id"];
+                long pantalla = (long)insertar("productos", "{ tipo: 'Producto', descripcion: 'Pantalla', categoria: 'Pantallas', id_categoria: " + pantallas + " }")["id"];
+                long mano_de_obra = (long)insertar("productos", "{ tipo: 'Servicio', descripcion: 'Mano de obra' }")["id"];
+                var comision = insertar("comisiones", "{ nombre: 'Ventas', alcance: 0, categorias: [ { id: " + audio + ", nombre: 'Audio' } ], escalas: [ { porcentaje: 10.0, limite: 0.0 } ] }");
+                long vendedor = (long)insertar("usuarios", "{ usuario: 'vendedor01', nombre: 'Vendedor', cargo: 'Tecnico', id_comision: " + comision["id"] + " }")["id"];
+                string hoy = DateTime.UtcNow.ToString("o"), ayer = DateTime.UtcNow.AddDays(-1).ToString("o");
+                // Orders of the period: one repaired by the seller before its agreed date, one
+                // repaired late by another technician and delivered by the seller.
+                long a_tiempo = (long)insertar("ordenes", "{ id_sucursal: '1-1', n_orden: 1, fecha_pactada: '" + hoy + "' }")["id"];
+                long tarde = (long)insertar("ordenes", "{ id_sucursal: '1-1', n_orden: 2, fecha_pactada: '" + ayer + "' }")["id"];
+                insertar("movimientos", "{ id_orden: " + a_tiempo + ", estado: 'Reparado', id_empleado: " + vendedor + ", fecha: '" + hoy + "' }");
+                insertar("movimientos", "{ id_orden: " + tarde + ", estado: 'Reparado', id_empleado: 1, fecha: '" + hoy + "' }");
+                insertar("movimientos", "{ id_orden: " + tarde + ", estado: 'Entregado', id_empleado: " + vendedor + ", fecha: '" + hoy + "' }");
+                Func<string, long, string, Newtonsoft.Json.Linq.JObject> vender = (empleado, orden, lineas) =>
+                    insertar("facturas", "{ empleado: '" + empleado + "', id_orden: " + orden + ", fecha: '" + hoy + "', productos: [" + lineas + "] }");
+                string L(long producto, double total) => "{ id_producto: " + producto + ", cantidad: 1, precio: " + total + ", total: " + total + " },";
+                vender("Vendedor", 0, L(parlante, 100) + L(pantalla, 200) + L(mano_de_obra, 50));
+                vender("Propietario del Taller", a_tiempo, L(parlante, 10) + L(mano_de_obra, 5));
+                vender("Propietario del Taller", tarde, L(pantalla, 20) + L(mano_de_obra, 7));
+
+                // By scope: all, services, products, the Audio category; then the technician's
+                // orders: all, on time, their services, their services on time.
+                var esperado = new[] { 350.0, 50, 300, 100, 42, 15, 12, 5 };
+                for (int alcance = 0; alcance < esperado.Length; alcance++)
+                {
+                    comision["alcance"] = alcance;
+                    almacen.Guardar("comisiones", comision);
+                    var vista = new SP_Liquidaciones().VistaLiquidacion(vendedor, DateTime.Today.AddDays(-1), DateTime.Today);
+                    Assert.Null(vista.error);
+                    Assert.Equal((alcance, esperado[alcance], esperado[alcance] / 10), (alcance, vista.body.comisiones.total_ventas, vista.body.comisiones.comision_asignada));
+                }
             }
         }
         [Fact]

@@ -233,13 +233,14 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
-        public void PreSalesOfTheBranchAreSearchedAndSaved()
+        public void PreSalesOfTheBranchAreSearchedSavedAndDeletedUnlessTheOrderIsRepaired()
         {
             using (var servidor = new ServidorSatPlus())
             {
                 servidor.IniciarSesion();
                 long id1 = NuevoProducto("P1"), id2 = NuevoProducto("P2");
-                int orden = (int)(long)servidor.Servidor.Almacen.Insertar("ordenes", new Newtonsoft.Json.Linq.JObject { ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["n_orden"] = 7 })["id"];
+                int orden = (int)(long)servidor.Servidor.Almacen.Insertar("ordenes", new JObject { ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["n_orden"] = 7 })["id"];
+                servidor.Servidor.Almacen.Insertar("movimientos", new JObject { ["id_orden"] = orden, ["estado"] = "Reparado", ["fecha"] = "2026-01-02T10:00:00" });
                 var sp = new SP_Preventa();
                 sp.GuardarPreventa(new System.Collections.Generic.List<Body_Preventa_orden> { new Body_Preventa_orden { id_producto = id1, codigo_producto = "P1", descripcion = "Producto P1", cantidad = 1, precio = 20 } }, orden);
                 var f = new Administrador_Preventa();
@@ -260,6 +261,19 @@ namespace Tests.Inicio_Licencia
                     Assert.Equal(0, Filas(f, "dgv_preventas"));
                     f.C<TextBox>("txtbuscar").Text = "7";
                     Assert.Equal(1, Filas(f, "dgv_preventas"));
+                }
+                using (var d = new Tests.Dialogos { Respuesta = DialogResult.Yes })
+                {
+                    f.Clic("btneliminar");
+                    Formularios.Esperar(() => d.Mensajes.Count == 2, "rechazada");
+                    Assert.StartsWith("El estado actual de la orden es: Reparado, en este estado no se puede eliminar la preventa", d.Mensajes[1]);
+                    Assert.Equal(2, sp.BuscarPreventaOrden(orden).body.Count);
+
+                    servidor.Servidor.Almacen.Insertar("movimientos", new JObject { ["id_orden"] = orden, ["estado"] = "Reproceso", ["fecha"] = "2026-01-03T10:00:00" });
+                    f.Clic("btneliminar");
+                    Formularios.Esperar(() => Filas(f, "dgv_preventas") == 0 && f.C<DataGridView>("dgv_detalle").DataSource == null, "eliminada");
+                    Assert.Equal(3, d.Mensajes.Count);
+                    Assert.Empty(sp.BuscarPreventaOrden(orden).body);
                 }
                 f.Close();
             }
