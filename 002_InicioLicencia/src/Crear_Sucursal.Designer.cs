@@ -18,6 +18,9 @@ namespace Inicio_Licencia
         internal System.Windows.Forms.Button btnguardar;
         internal System.Windows.Forms.Button btneliminar;
         internal System.Windows.Forms.Button btnsalir;
+        internal System.Windows.Forms.PictureBox pblogo;
+        internal System.Windows.Forms.Button btnlogo;
+        internal System.Windows.Forms.OpenFileDialog ofdlogo;
 
         protected override void Dispose(bool disposing)
         {
@@ -103,10 +106,25 @@ namespace Inicio_Licencia
             this.btnsalir.Size = new System.Drawing.Size(100, 30);
             this.btnsalir.Text = "&Salir";
             this.btnsalir.Click += new System.EventHandler(this.btnsalir_Click);
+            this.pblogo = new System.Windows.Forms.PictureBox();
+            this.pblogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pblogo.Location = new System.Drawing.Point(364, 28);
+            this.pblogo.Name = "pblogo";
+            this.pblogo.Size = new System.Drawing.Size(120, 120);
+            this.pblogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.btnlogo = new System.Windows.Forms.Button();
+            this.btnlogo.Location = new System.Drawing.Point(364, 154);
+            this.btnlogo.Name = "btnlogo";
+            this.btnlogo.Size = new System.Drawing.Size(120, 30);
+            this.btnlogo.Text = "&Logo...";
+            this.btnlogo.Click += new System.EventHandler(this.btnlogo_Click);
+            this.ofdlogo = new System.Windows.Forms.OpenFileDialog();
+            this.ofdlogo.Filter = "Imagenes|*.jpg;*.jpeg;*.png;*.bmp";
+            this.ofdlogo.Title = "Logo de la sucursal";
             // 
             // Crear_Sucursal
             // 
-            this.ClientSize = new System.Drawing.Size(360, 326);
+            this.ClientSize = new System.Drawing.Size(496, 326);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtnombre);
             this.Controls.Add(this.label2);
@@ -122,6 +140,8 @@ namespace Inicio_Licencia
             this.Controls.Add(this.btnguardar);
             this.Controls.Add(this.btneliminar);
             this.Controls.Add(this.btnsalir);
+            this.Controls.Add(this.pblogo);
+            this.Controls.Add(this.btnlogo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.Name = "Crear_Sucursal";

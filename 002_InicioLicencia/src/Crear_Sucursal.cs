@@ -5,7 +5,7 @@ namespace Inicio_Licencia
 {
     /// <summary>
     /// Creates a branch of the company (id 0, starting from the data the server proposes for a new
-    /// branch), or edits or deletes the branch of that id. OK tells the caller that a branch was stored.
+    /// branch), or edits or deletes the branch of that id, its logo included. OK tells the caller that a branch was stored.
     /// </summary>
     public partial class Crear_Sucursal : Form
     {
@@ -62,6 +62,19 @@ namespace Inicio_Licencia
             }
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        /// <summary>
+        /// Uploads the chosen picture as the branch's logo (SP_Sucursales.SubirLogoSucursal, which shows
+        /// its own error) and shows it from the address it gets; saving the branch stores that address.
+        /// </summary>
+        private void btnlogo_Click(object sender, EventArgs e)
+        {
+            if (ofdlogo.ShowDialog(this) != DialogResult.OK) return;
+            string url = sp_sucursales.SubirLogoSucursal(ofdlogo.FileName, data_sucursal.id_sucursal);
+            if (String.IsNullOrEmpty(url)) return;
+            data_sucursal.logo = url;
+            pblogo.Load(url);
         }
 
         private void btneliminar_Click(object sender, EventArgs e)

@@ -199,6 +199,8 @@ namespace Inicio_Licencia
 
     public class SP_Sucursales
     {
+        // SERVIDOR FTP DE LOS LOGOS (ajuste LogosFTP, termina en "/")
+        public static string LogosFTP = System.Configuration.ConfigurationManager.AppSettings["LogosFTP"];
         /*
         *
         *
@@ -219,7 +221,7 @@ namespace Inicio_Licencia
                 }
 
                 // RUTA DE DESTINO EN EL FTP WEB SERVER
-                FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://ftp.images.example/" + id_sucursal.Trim() + ".jpg");
+                FtpWebRequest request = (FtpWebRequest)WebRequest.Create(LogosFTP + id_sucursal.Trim() + ".jpg");
                 // The remote file name comes from id_sucursal alone, so a new upload for the same
                 // branch overwrites the earlier logo; a null id_sucursal throws in Trim and ends
                 // in the catch below.
@@ -253,7 +255,7 @@ namespace Inicio_Licencia
                 reqStream.Close();
 
                 // DIRECCION WEB DEL SERVIDOR WEB
-                return "https://images.example/SATimagenes/" + id_sucursal.Trim() + ".jpg";
+                return Program.APIURL + "SATimagenes/" + id_sucursal.Trim() + ".jpg";
             }
             catch (Exception x)
             {

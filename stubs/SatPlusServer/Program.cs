@@ -1,4 +1,4 @@
-// Starts the SAT Plus API stand-in (SatPlusServer) and its SMTP sink with the settings of
+// Starts the SAT Plus API stand-in (SatPlusServer), its SMTP sink and its FTP receiver with the settings of
 // SatPlusServer.exe.config, until Enter is pressed (or, with no
 // console input, until the process is ended).
 using System;
@@ -18,7 +18,8 @@ namespace SatPlusServer
             using (var servidor = new SatPlusServer(archivo, int.Parse(ajustes["PuertoSmtp"])))
             {
                 servidor.Start(puerto);
-                Console.WriteLine("SAT Plus API: http://127.0.0.1:" + puerto + "/  SMTP: 127.0.0.1:" + servidor.PuertoSmtp + "  datos: " + archivo);
+                servidor.Ftp.Start(int.Parse(ajustes["PuertoFtp"]));
+                Console.WriteLine("SAT Plus API: http://127.0.0.1:" + puerto + "/  SMTP: 127.0.0.1:" + servidor.PuertoSmtp + "  FTP: 127.0.0.1:" + servidor.Ftp.Puerto + "  datos: " + archivo);
                 if (Console.IsInputRedirected)
                     Thread.Sleep(Timeout.Infinite);
                 Console.ReadLine();

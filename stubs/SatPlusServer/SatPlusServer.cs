@@ -3,7 +3,8 @@
 // only, answers in the client's { error, body } envelope and keeps its data for real in a SQLite
 // file (Almacen). Each area adds its endpoints as methods marked [Ruta] in a file of its own.
 // The first company, branch and owner user come from seed.json. The licence parts always refuse.
-// Outgoing mail goes to the SMTP sink (SmtpSink) that starts with the server.
+// Outgoing mail goes to the SMTP sink (SmtpSink) that starts with the server; a handler that answers
+// bytes (an uploaded file) is answered with them as they are.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -60,6 +61,8 @@ namespace SatPlusServer
         /// <summary>Port of the SMTP sink, handed out with 127.0.0.1 as the branches' mail host.</summary>
         public int PuertoSmtp { get; }
         public int Puerto { get; private set; }
+        /// <summary>The FTP receiver of the branch logos, started apart at the port of the logo setting.</summary>
+        public FtpReceptor Ftp { get; }
 
         readonly List<(string metodo, string[] partes, RutaAttribute ruta, MethodInfo metodoInfo)> rutas = new List<(string, string[], RutaAttribute, MethodInfo)>();
         readonly SmtpSink smtp;
@@ -74,6 +77,7 @@ namespace SatPlusServer
             Almacen = new Almacen(archivoBase);
             PuertoSmtp = puertoSmtp;
             smtp = new SmtpSink(Almacen);
+            Ftp = new FtpReceptor(Almacen);
             foreach (var m in GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
                 foreach (RutaAttribute r in m.GetCustomAttributes(typeof(RutaAttribute), false))
                     rutas.Add((r.Metodo, Partes(r.Ruta), r, m));
@@ -96,6 +100,7 @@ namespace SatPlusServer
         public void Stop()
         {
             smtp.Stop();
+            Ftp.Stop();
             if (oyente == null) return;
             oyente.Close();
             oyente = null;
@@ -135,9 +140,9 @@ namespace SatPlusServer
             }
             try
             {
-                byte[] datos = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(respuesta));
+                byte[] datos = respuesta as byte[] ?? Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(respuesta));
                 ctx.Response.StatusCode = estado;
-                ctx.Response.ContentType = "application/json; charset=utf-8";
+                ctx.Response.ContentType = respuesta is byte[] ? "application/octet-stream" : "application/json; charset=utf-8";
                 ctx.Response.ContentLength64 = datos.Length;
                 ctx.Response.OutputStream.Write(datos, 0, datos.Length);
                 ctx.Response.Close();

@@ -1,5 +1,5 @@
 // SAT Plus API stand-in, branches (client: MacLibSucursal.cs, SP_Login.ObtenerDatosSucursal,
-// Sucursales_cambiar_sesion.cs) and the print settings of a branch (SP_Imprimir.cs). A branch's
+// Sucursales_cambiar_sesion.cs), their uploaded logos (FtpReceptor) and the print settings of a branch (SP_Imprimir.cs). A branch's
 // mail host is always this machine (127.0.0.1) at the port of the server's SMTP sink.
 using System;
 using System.Collections.Generic;
@@ -89,6 +89,13 @@ namespace SatPlusServer
             respuesta["id"] = 0;
             return Ok(respuesta);
         }
+
+        /// <summary>
+        /// A branch logo uploaded to the FTP receiver, at the address SP_Sucursales.SubirLogoSucursal
+        /// hands back for it.
+        /// </summary>
+        [Ruta("GET", "SATimagenes/{x}", Sesion = false)]
+        object LogoSubido(Peticion p) => Ftp.Leer(p.Variables[0]) ?? throw new ErrorApi("El archivo no existe");
 
         // ---- Print settings of the session's branch ----
 

@@ -28,6 +28,20 @@ namespace Tests.Inicio_Licencia
                 f.Close();
             // A test that pumped no messages leaves the closing windows' messages queued on this thread.
             Application.DoEvents();
+            AppDomain.CurrentDomain.SetData("DataDirectory", null);
+        }
+
+        /// <summary>
+        /// Opens the settings hub as the start leaves the program: with the local file, which keeps
+        /// the printers too (a new one, in a folder of its own).
+        /// </summary>
+        static Configuracion AbrirConfiguracion()
+        {
+            AppDomain.CurrentDomain.SetData("DataDirectory", System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName + "/");
+            Program.CrearBaseLocal();
+            var config = new Configuracion();
+            config.Show();
+            return config;
         }
 
         static T C<T>(object f, string nombre) => (T)f.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
@@ -135,6 +149,28 @@ namespace Tests.Inicio_Licencia
                 Esperar(() => grilla.Rows.Count == 0, "pregunta eliminada");
                 Assert.Contains("Check: ¿Enciende la pantalla?, eliminado con exito...", d.Mensajes);
                 Assert.Empty(servidor.Servidor.Almacen.Buscar("checklist"));
+                admin.Close();
+            }
+        }
+
+        [Fact]
+        public void ARepairTypeTakesNoMoreThanTwentyChecklistQuestions()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                servidor.IniciarSesion();
+                long id_tipo = (long)servidor.Servidor.Almacen.Insertar("tipo_reparaciones", new JObject { ["id_empresa"] = "1", ["nombre"] = "Pantalla" })["id"];
+                for (int i = 1; i <= 20; i++)
+                    servidor.Servidor.Almacen.Insertar("checklist", new JObject { ["id_empresa"] = "1", ["id_tipo_reparacion"] = id_tipo, ["pregunta"] = "Pregunta " + i, ["respuestas"] = new JObject { ["rep1"] = "Si" } });
+                var admin = new AdministrarChecklist(id_tipo);
+                admin.Show();
+                Esperar(() => C<DataGridView>(admin, "dgvchecklist").Rows.Count == 20, "preguntas cargadas");
+                bool abierto = false;
+                d.AlAbrir = f => { if (f is Agregar_Checklist) { abierto = true; f.BeginInvoke(new Action(f.Close)); } };
+                C<Button>(admin, "btnaddtiporep").PerformClick();
+                Assert.Equal("Solo se pueden agregar 20 chequeos, el limite fue alcanzado", d.Mensajes.Last());
+                Assert.False(abierto);
                 admin.Close();
             }
         }
@@ -250,11 +286,7 @@ namespace Tests.Inicio_Licencia
             using (var d = new Dialogos())
             {
                 servidor.IniciarSesion();
-                // As the start does: the printers are kept in the local file too (a new one, in a folder of its own).
-                AppDomain.CurrentDomain.SetData("DataDirectory", System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName + "/");
-                Program.CrearBaseLocal();
-                var config = new Configuracion();
-                config.Show();
+                var config = AbrirConfiguracion();
                 config.cmbtickets.Text = "Ticketera";
                 config.cmbetiquetas.Text = "Etiquetadora";
                 config.chktyc.Checked = true;
@@ -284,7 +316,6 @@ namespace Tests.Inicio_Licencia
                 servidor.Servidor.Almacen.Guardar("sucursales", sucursal);
                 new ConfiguracionGeneral().button2_Click(null, null);
                 Assert.Equal("Casa Central Norte", Program.nombre_sucursal);
-                AppDomain.CurrentDomain.SetData("DataDirectory", null);
             }
         }
 
@@ -314,6 +345,140 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal("Estado: Suscripcion vencida, debes volver a iniciar sesion", detalles.lblestado.Text);
                 Assert.Equal("Casa Central", detalles.dgvsucursales.Rows[0].Cells[1].Value);
                 detalles.Close();
+            }
+        }
+
+        [Fact]
+        public void TheAldeRaPanelListsTheTrackingRecordsUploadedByTheCompanyOnly()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                servidor.Servidor.Almacen.Insertar("alderas", new JObject { ["idempresa"] = Program.idempresa, ["id_aldera"] = "A-15", ["orden"] = "15", ["localizador"] = "LOC15", ["nombre"] = "Ana", ["estado"] = "Recibido", ["fecha"] = "2026-03-01T10:00:00" });
+                servidor.Servidor.Almacen.Insertar("alderas", new JObject { ["idempresa"] = "otra", ["id_aldera"] = "B-9", ["orden"] = "9", ["localizador"] = "LOC9", ["fecha"] = "2026-03-01T10:00:00" });
+                var panel = new Ver_Alderas_Cargados();
+                panel.Show();
+                var grilla = C<DataGridView>(panel, "dgvalderas");
+                Assert.Equal("LOC15", Assert.Single(grilla.Rows.Cast<DataGridViewRow>()).Cells["localizador"].Value);
+                panel.Close();
+            }
+        }
+
+        [Fact]
+        public void TheCurrentBranchButtonEditsTheBranchAndItsLogoIsUploadedByFtpAndReadBackFromTheAddressStored()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                servidor.IniciarSesion();
+                servidor.IniciarFtp();
+                string imagen = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+                using (var bmp = new System.Drawing.Bitmap(7, 5)) bmp.Save(imagen, System.Drawing.Imaging.ImageFormat.Png);
+                var config = AbrirConfiguracion();
+                Crear_Sucursal sucursal = null;
+                System.Drawing.Size? leido = null;
+                Exception fallo = null;
+                d.AlAbrir = f =>
+                {
+                    if (f is Crear_Sucursal s) s.BeginInvoke(new Action(() =>
+                    {
+                        sucursal = s;
+                        s.txttelefono.Text = "555-9999";
+                        try { s.btnlogo.PerformClick(); }
+                        catch (Exception ex) { fallo = ex; }
+                        leido = s.pblogo.Image?.Size;
+                        s.btnguardar.PerformClick();
+                    }));
+                    else if (sucursal != null && f.GetType().Name == "DialogForm") f.BeginInvoke(new Action(() =>
+                    {
+                        // The user types the picture's path in the file dialog and opens it.
+                        T Campo<T>(string nombre) => (T)typeof(FileDialog).GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sucursal.ofdlogo);
+                        Campo<ComboBox>("fileNameComboBox").Text = imagen;
+                        Campo<Button>("openSaveButton").PerformClick();
+                    }));
+                };
+                config.btnsucursal.PerformClick();
+                Assert.Null(fallo);
+                Assert.Equal(new System.Drawing.Size(7, 5), leido);
+                Assert.Equal(System.IO.File.ReadAllBytes(imagen), servidor.Servidor.Ftp.Leer("1-1.jpg"));
+                var guardada = servidor.Servidor.Almacen.BuscarUno("sucursales", "id_sucursal", "1-1");
+                Assert.Equal(Program.APIURL + "SATimagenes/1-1.jpg", (string)guardada["logo"]);
+                Assert.Equal("555-9999", (string)guardada["telefono"]);
+                Assert.Empty(d.Mensajes);
+                config.Close();
+                System.IO.File.Delete(imagen);
+            }
+        }
+
+        [Fact]
+        public void TheBranchChoiceOfACompanyWithNoBranchOpensTheCreatorAndThenListsTheNewBranch()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                servidor.IniciarSesion();
+                servidor.Servidor.Almacen.Eliminar("sucursales", (long)servidor.Servidor.Almacen.BuscarUno("sucursales", "id_sucursal", "1-1")["id"]);
+                d.AlAbrir = f => { if (f is Crear_Sucursal c) c.BeginInvoke(new Action(() => { c.txtnombre.Text = "Sucursal Sur"; c.btnguardar.PerformClick(); })); };
+                var eleccion = new Sucursales_cambiar_sesion(Program.id_session, false, new Form());
+                ServidorSatPlus.Bombear(eleccion.Show, () => C<FlowLayoutPanel>(eleccion, "flp_sucursales").Controls.Count == 1);
+                Assert.Equal(new[] { "Esta empresa no tiene sucursales creadas, se abrirá el creador de sucursales...", "Sucursal creada con exito, vuelva a iniciar sesion para continuar..." }, d.Mensajes);
+                Assert.Equal("Sucursal Sur", (string)Assert.Single(servidor.Servidor.Almacen.Buscar("sucursales"))["nombre"]);
+                eleccion.Close();
+            }
+        }
+
+        [Fact]
+        public void TheOtherHubButtonsOpenTheFormsOfTheirSettings()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                servidor.IniciarSesion();
+                var config = AbrirConfiguracion();
+                void Abre<F>(Button boton, Func<F, bool> muestra) where F : Form
+                {
+                    bool visto = false;
+                    d.AlAbrir = f => { visto = f is F g && muestra(g); f.BeginInvoke(new Action(f.Close)); };
+                    boton.PerformClick();
+                    Assert.True(visto, boton.Name);
+                }
+                Abre<ConfiguracionGeneral>(config.btngeneral, f => C<Label>(f, "lblsucursal").Text == "Sucursal: 1-1 - Casa Central");
+                Abre<Crear_Sucursal>(config.btnnuevasucursal, f => f.txtnombre.Text == "" && !f.btneliminar.Visible);
+                Abre<Notificaciones_configuracion>(config.btnplantillas, f => true);
+                Abre<Admin_CargaDiaria>(config.btnhorarios, f => f.dgvdias.Rows.Count == 7);
+                Abre<Administracion_de_TallerExterno>(config.btntalleres, f => true);
+                Assert.Empty(d.Mensajes);
+                config.Close();
+            }
+        }
+
+        [Fact]
+        public void TheHelpButtonOpensTheHelpWithTheCompanysContact()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                new BotonAyuda().ayudabtn.PerformClick();
+                var ayuda = Application.OpenForms.OfType<Ayuda>().Single();
+                Assert.Contains("Sucursal: Casa Central", C<Label>(ayuda, "lblcontacto").Text);
+                ayuda.Close();
+            }
+        }
+
+        [Fact]
+        public void TheChecklistButtonWithNoRepairTypesOffersToCreateOneFirst()
+        {
+            using (var servidor = new ServidorSatPlus())
+            using (var d = new Dialogos { Respuesta = DialogResult.Yes })
+            {
+                servidor.IniciarSesion();
+                var config = AbrirConfiguracion();
+                bool tipos = false;
+                d.AlAbrir = f => { if (f is Tipos_Reparaciones) { tipos = true; f.BeginInvoke(new Action(f.Close)); } };
+                config.btnchecklist.PerformClick();
+                Assert.StartsWith("Debe crear un tipo de reparacion primero para poder continuar", Assert.Single(d.Mensajes));
+                Assert.True(tipos);
+                config.Close();
             }
         }
     }

@@ -139,5 +139,12 @@ namespace Tests.Inicio_Licencia
             Servidor.Dispose();
             File.Delete(archivo);
         }
+
+        /// <summary>Starts the server's FTP receiver on a free port and points the branch logo upload (LogosFTP) at it.</summary>
+        public void IniciarFtp()
+        {
+            Servidor.Ftp.Start(0);
+            SP_Sucursales.LogosFTP = "ftp://127.0.0.1:" + Servidor.Ftp.Puerto + "/";
+        }
     }
 }

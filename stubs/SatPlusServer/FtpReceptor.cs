@@ -1,0 +1,114 @@
+// Stand-in for the FTP server the branch logos are uploaded to (client: SP_Sucursales.SubirLogoSucursal
+// in MacLibSucursal.cs, through FtpWebRequest, at part 002's LogosFTP setting): a small FTP receiver on
+// 127.0.0.1 that takes any user and answers only the commands that client sends (USER, PASS, PWD, CWD,
+// TYPE, PASV, STOR, QUIT). Each uploaded file is stored by its name, replacing an earlier one, in the
+// collection "archivos" of the server's data file; the HTTP side serves it under SATimagenes/<name>.
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+
+namespace SatPlusServer
+{
+    public class FtpReceptor
+    {
+        readonly Almacen almacen;
+        TcpListener oyente;
+
+        public int Puerto { get; private set; }
+
+        public FtpReceptor(Almacen almacen)
+        {
+            this.almacen = almacen;
+        }
+
+        public void Start(int puerto)
+        {
+            oyente = new TcpListener(IPAddress.Loopback, puerto);
+            oyente.Start();
+            Puerto = ((IPEndPoint)oyente.LocalEndpoint).Port;
+            var o = oyente;
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    TcpClient cliente;
+                    try { cliente = o.AcceptTcpClient(); }
+                    catch (Exception) { return; }
+                    ThreadPool.QueueUserWorkItem(_ => { try { Conversar(cliente); } catch (IOException) { } });
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Stop()
+        {
+            oyente?.Stop();
+            oyente = null;
+        }
+
+        void Conversar(TcpClient cliente)
+        {
+            using (cliente)
+            using (var red = cliente.GetStream())
+            {
+                var lector = new StreamReader(red, Encoding.UTF8);
+                var escritor = new StreamWriter(red, new UTF8Encoding(false)) { NewLine = "\r\n", AutoFlush = true };
+                string directorio = "/";
+                TcpListener pasivo = null;
+                escritor.WriteLine("220 127.0.0.1 FTP");
+                string linea;
+                while ((linea = lector.ReadLine()) != null)
+                {
+                    int espacio = linea.IndexOf(' ');
+                    string orden = (espacio < 0 ? linea : linea.Substring(0, espacio)).ToUpperInvariant();
+                    string argumento = espacio < 0 ? "" : linea.Substring(espacio + 1);
+                    if (orden == "USER") escritor.WriteLine("331 Clave");
+                    else if (orden == "PASS") escritor.WriteLine("230 Sesion iniciada");
+                    else if (orden == "PWD") escritor.WriteLine("257 \"" + directorio + "\"");
+                    else if (orden == "CWD") { directorio = argumento; escritor.WriteLine("250 OK"); }
+                    else if (orden == "TYPE") escritor.WriteLine("200 OK");
+                    else if (orden == "PASV")
+                    {
+                        pasivo?.Stop();
+                        pasivo = new TcpListener(IPAddress.Loopback, 0);
+                        pasivo.Start();
+                        int p = ((IPEndPoint)pasivo.LocalEndpoint).Port;
+                        escritor.WriteLine("227 Modo pasivo (127,0,0,1," + (p / 256) + "," + (p % 256) + ")");
+                    }
+                    else if (orden == "STOR" && pasivo != null)
+                    {
+                        escritor.WriteLine("150 Enviando");
+                        var datos = new MemoryStream();
+                        using (var conexion = pasivo.AcceptTcpClient())
+                            conexion.GetStream().CopyTo(datos);
+                        pasivo.Stop();
+                        pasivo = null;
+                        Guardar(Path.GetFileName(argumento), datos.ToArray());
+                        escritor.WriteLine("226 Recibido");
+                    }
+                    else if (orden == "QUIT") { escritor.WriteLine("221 Adios"); break; }
+                    else escritor.WriteLine("502 No implementado");
+                }
+                pasivo?.Stop();
+            }
+        }
+
+        void Guardar(string nombre, byte[] datos)
+        {
+            var archivo = almacen.BuscarUno("archivos", "nombre", nombre) ?? almacen.Insertar("archivos", new JObject { ["nombre"] = nombre });
+            archivo["datos"] = Convert.ToBase64String(datos);
+            archivo["fecha"] = DateTime.UtcNow.ToString("o");
+            almacen.Guardar("archivos", archivo);
+        }
+
+        /// <summary>The bytes of the file stored under that name, or null.</summary>
+        public byte[] Leer(string nombre)
+        {
+            var archivo = almacen.BuscarUno("archivos", "nombre", nombre);
+            return archivo == null ? null : Convert.FromBase64String((string)archivo["datos"]);
+        }
+    }
+}
