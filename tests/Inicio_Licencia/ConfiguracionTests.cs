@@ -349,6 +349,19 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
+        public void TheTrackingLinkOfTheMailsIsShortenedByTheServerAndALinkItRefusesStaysLong()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                string corto = new Herramientas().AcortarURL("http://127.0.0.1/orden/1-15-3.html");
+                Assert.StartsWith(Program.APIURL + "api/SATPLUS/acortar_url/", corto);
+                Assert.Equal("http://127.0.0.1/orden/1-15-3.html", (string)servidor.Servidor.Almacen.BuscarUno("enlaces", "codigo", corto.Split('/').Last())["url"]);
+                Assert.Equal("orden 15", new Herramientas().AcortarURL("orden 15"));
+            }
+        }
+
+        [Fact]
         public void TheAldeRaPanelListsTheTrackingRecordsUploadedByTheCompanyOnly()
         {
             using (var servidor = new ServidorSatPlus())
