@@ -1,6 +1,6 @@
 // Stand-in for the FTP server the branch logos are uploaded to (client: SP_Sucursales.SubirLogoSucursal
 // in MacLibSucursal.cs, through FtpWebRequest, at part 002's LogosFTP setting): a small FTP receiver on
-// 127.0.0.1 that takes any user and answers only the commands that client sends (USER, PASS, PWD, CWD,
+// 127.0.0.1 that takes any user and answers only the commands that client sends (USER, PASS, OPTS, PWD,
 // TYPE, PASV, STOR, QUIT). Each uploaded file is stored by its name, replacing an earlier one, in the
 // collection "archivos" of the server's data file; the HTTP side serves it under SATimagenes/<name>.
 using System;
@@ -56,7 +56,6 @@ namespace SatPlusServer
             {
                 var lector = new StreamReader(red, Encoding.UTF8);
                 var escritor = new StreamWriter(red, new UTF8Encoding(false)) { NewLine = "\r\n", AutoFlush = true };
-                string directorio = "/";
                 TcpListener pasivo = null;
                 escritor.WriteLine("220 127.0.0.1 FTP");
                 string linea;
@@ -67,8 +66,8 @@ namespace SatPlusServer
                     string argumento = espacio < 0 ? "" : linea.Substring(espacio + 1);
                     if (orden == "USER") escritor.WriteLine("331 Clave");
                     else if (orden == "PASS") escritor.WriteLine("230 Sesion iniciada");
-                    else if (orden == "PWD") escritor.WriteLine("257 \"" + directorio + "\"");
-                    else if (orden == "CWD") { directorio = argumento; escritor.WriteLine("250 OK"); }
+                    else if (orden == "OPTS") escritor.WriteLine("200 OK");
+                    else if (orden == "PWD") escritor.WriteLine("257 \"/\"");
                     else if (orden == "TYPE") escritor.WriteLine("200 OK");
                     else if (orden == "PASV")
                     {
