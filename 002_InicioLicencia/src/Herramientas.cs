@@ -115,6 +115,8 @@ namespace Inicio_Licencia
                 foreach (string instalada in PrinterSettings.InstalledPrinters)
                     if (instalada == impresora)
                         return new PrinterSettings { PrinterName = impresora }.IsValid;
+                // A label printer is one the DYMO add-in has online.
+                return new Dymo.DymoAddInClass().IsPrinterOnline(impresora);
             }
             catch (Exception)
             {
@@ -297,31 +299,29 @@ namespace Inicio_Licencia
 
         #region Etiquetas
         /// <summary>
-        /// Prints the reception label on the label printer: branch, date, client, serial, device,
-        /// requested repair, order and the device password when there is one. The label type
-        /// (Program.TipoEtiquetas) is passed on by the callers; the layout is the same for all.
+        /// Prints the reception label on the label printer through the DYMO add-in, filling the
+        /// fields of the label file as MiLibreria's ImprimirEtiquetasRecepcion does, plus the device
+        /// password when there is one; one copy on the add-in's current printer. The label type
+        /// (Program.TipoEtiquetas) is passed on by the callers; the label file is the same for all.
         /// </summary>
         public static void ImprimirEtiquetasRecepcion(string impresora, DateTime fecha, string cliente, string serial, string equipo, string reparacion, string orden, string clave, int tipo)
         {
-            List<string> lineas = new List<string> { Program.nomempresa, "Orden: " + orden, fecha.ToString("dd/MM/yyyy HH:mm"), cliente, equipo, "S/N: " + serial, reparacion };
+            Dymo.DymoAddIn dymo = new Dymo.DymoAddInClass();
+            Dymo.DymoLabels etiqueta = new Dymo.DymoLabelsClass();
+            if (!dymo.Open("Etiquetas/DYMO2889.label"))
+                return;
+            etiqueta.SetField("nEmpresa", Program.nomempresa);
+            etiqueta.SetField("fRecep", fecha.ToString("dd/MM/yyyy HH:mm"));
+            etiqueta.SetField("nCliente", cliente);
+            etiqueta.SetField("nSerial", serial);
+            etiqueta.SetField("cEquipo", equipo);
+            etiqueta.SetField("rSol", reparacion);
+            etiqueta.SetField("nOrden", orden);
             if (!string.IsNullOrEmpty(clave))
-                lineas.Add("Clave: " + clave);
-            using (PrintDocument doc = new PrintDocument())
-            using (Font fuente = new Font("Arial", 8F))
-            {
-                doc.PrinterSettings.PrinterName = impresora;
-                doc.PrintController = new StandardPrintController();
-                doc.PrintPage += (s, e) =>
-                {
-                    float y = e.MarginBounds.Top > 0 ? 5 : 0;
-                    foreach (string linea in lineas)
-                    {
-                        e.Graphics.DrawString(linea ?? "", fuente, Brushes.Black, new RectangleF(5, y, e.PageBounds.Width - 10, fuente.Height));
-                        y += fuente.Height;
-                    }
-                };
-                doc.Print();
-            }
+                etiqueta.SetField("cClave", clave);
+            dymo.StartPrintJob();
+            dymo.Print2(1, false, 2);
+            dymo.EndPrintJob();
         }
         #endregion
 
@@ -394,8 +394,8 @@ namespace Inicio_Licencia
                     mensaje.Subject = asunto;
                     mensaje.Body = body;
                     mensaje.IsBodyHtml = true;
-                    if (!string.IsNullOrEmpty(adjunto) && File.Exists(adjunto))
-                        mensaje.Attachments.Add(new Attachment(adjunto));
+                    if (!string.IsNullOrEmpty(adjunto) && File.Exists(Path.Combine("Facturas", adjunto)))
+                        mensaje.Attachments.Add(new Attachment(new MemoryStream(File.ReadAllBytes(Path.Combine("Facturas", adjunto))), adjunto));
                     smtp.EnableSsl = Program.mail_ssl;
                     smtp.Credentials = new NetworkCredential(Program.mail_usuario, Program.mail_clave);
                     await smtp.SendMailAsync(mensaje);

@@ -779,7 +779,7 @@ namespace Inicio_Licencia
                     if (pregunta == DialogResult.Yes)
                     {
                         Herramientas.ImprimirEtiquetasRecepcion(Program.ImpEtiquetas, DateTime.Now, respuesta.body.cliente.nombre,
-                                                                respuesta.body.equipo.serial, respuesta.body.equipo.clave, motivo,
+                                                                respuesta.body.equipo.serial, respuesta.body.equipo.modelo, motivo,
                                                                 respuesta.body.orden.n_orden.ToString(), respuesta.body.equipo.clave, Program.TipoEtiquetas);
 
                         Program.msgsplash = "Listo...";

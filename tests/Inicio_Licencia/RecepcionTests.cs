@@ -30,7 +30,17 @@ namespace Tests.Inicio_Licencia
             }
         }
 
+        /// <summary>Runs accion once condicion holds, from a timer of its own, which also ticks while the dialog's caller waits in a modal loop.</summary>
+        static void Cuando(Func<bool> condicion, Action accion)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 20 };
+            t.Tick += (s, e) => { if (condicion()) { t.Dispose(); accion(); } };
+            t.Start();
+        }
+
         static ServidorSatPlus Srv;
+        /// <summary>The dialogs opened, disposed at the end of a test that opens the sales screen (Mono's finalizer of an undisposed one fails).</summary>
+        static readonly System.Collections.Generic.List<Form> Abiertos = new System.Collections.Generic.List<Form>();
         /// <summary>The queue's answer: "Recibir otra" (btnotra) or "Finalizar/Imprimir" (btnimprimir).</summary>
         static string Cola = "btnotra";
 
@@ -66,6 +76,32 @@ namespace Tests.Inicio_Licencia
         static void Responder(Form d)
         {
             if (d is Ordenes_recepcion_nueva) return;
+            Abiertos.Add(d);
+            if (d is Facturacion caja)
+            {
+                // The advance receipt clicks Facturar itself while its number is still loading; the cashier clicks it again, with no mail.
+                Cuando(() => C<TextBox>(caja, "txtultrec").Text == "00000001" && C<DataGridView>(caja, "dataGridView2").Rows.Count == 1, () =>
+                {
+                    C<CheckBox>(caja, "chkEnviaralmail").Checked = false;
+                    Pulsar(caja, "btn_facturar");
+                });
+            }
+            else if (d is Monto_Apertura apertura)
+            {
+                apertura.txtmonto.Text = "1000";
+                apertura.btniniciar.PerformClick();
+            }
+            else if (d is Pagar pagar)
+            {
+                // The cashier takes the advance in cash: the amount, then Cobrar.
+                Cuando(() => C<ComboBox>(pagar, "cmbformapago").Items.Count > 0, () =>
+                {
+                    pagar.txtmontometodo2.Text = C<TextBox>(pagar, "txtresta").Text;
+                    Pulsar(pagar, "btngenfac");
+                    Pulsar(pagar, "btngenfac");
+                });
+            }
+            else
             if (d is CheckList chk) Pulsar(chk, "btnaceptar");
             else if (d is SeleccioneTurno turno)
             {
@@ -126,6 +162,7 @@ namespace Tests.Inicio_Licencia
             Srv.IniciarSesion();
             Sembrar(Srv);
             Cola = "btnotra";
+            Abiertos.Clear();
             return Srv;
         }
 
@@ -174,13 +211,25 @@ namespace Tests.Inicio_Licencia
             using (var servidor = Iniciar())
             using (var d = new Tests.Dialogos { AlAbrir = Responder })
             {
+                // The advance is taken at the branch's register, open for this employee, in cash.
+                Assert.Null(new SP_Puntos_Venta().GuardarCaja("Caja Mostrador", 1, 0, 12).error);
+                new SP_Puntos_Venta().AsignarCaja((int)(long)servidor.Servidor.Almacen.BuscarUno("cajas")["id"]);
+                new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = "Efectivo", habilitado = true });
                 var f = Abrir();
                 ClienteYEquipoNuevos(f);
                 CompletarOrden(f);
                 Generar(f);
 
                 Assert.Contains("La Orden: 1, Tiene un adelanto asignado, se debe procesar", d.Mensajes);
+                Assert.Contains("Comprobante generado y guardado con exito", d.Mensajes);
+                Assert.DoesNotContain("No se pudo realizar el adelanto / seña, debe ingresarlo nuevamente en Detalles de Orden > Adelantos / Señas.", d.Mensajes);
                 var orden = Assert.Single(servidor.Servidor.Almacen.Buscar("ordenes"));
+                // The advance receipt (RECIBO X) for the order, and the order's advances list it.
+                var recibo = Assert.Single(servidor.Servidor.Almacen.Buscar("facturas"));
+                Assert.Equal(1001, (int)recibo["tipo_comprobante"]);
+                Assert.Equal(500.0, (double)recibo["total"]);
+                Assert.Equal((long)orden["id"], (long)recibo["id_orden"]);
+                Assert.Equal("Adelanto asociado a la orden: 1 a nombre de: Ana Perez", (string)recibo["notas"]);
                 Assert.Equal(1, (int)orden["n_orden"]);
                 Assert.Equal("Ana Perez", (string)orden["cliente"]["nombre"]);
                 Assert.Equal("Ana Perez", (string)Assert.Single(servidor.Servidor.Almacen.Buscar("clientes"))["nombre"]);
@@ -197,6 +246,7 @@ namespace Tests.Inicio_Licencia
                 Esperar(() => C<TextBox>(f, "txt_reparacion_solicitada").Text == "", "recepcion reiniciada");
                 Assert.Equal("Ana Perez", C<TextBox>(f, "txt_cliente_nombre").Text);
                 f.Dispose();
+                Abiertos.ForEach(x => x.Dispose());
             }
         }
 
@@ -262,13 +312,18 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
-        public void FinishingThePrintsTheReceiptAndMailsItToTheClient()
+        public void FinishingPrintsTheReceiptAndLabelAndMailsTheReceiptToTheClient()
         {
             using (var servidor = Iniciar())
-            using (var d = new Tests.Dialogos { AlAbrir = Responder })
+            using (var d = new Tests.Dialogos { AlAbrir = Responder, Respuesta = DialogResult.Yes })
             {
                 Directory.CreateDirectory("Facturas");
                 Cola = "btnimprimir";
+                // The branch's label printer, saved as the settings screen saves it (local file in a folder of its own) and read as Principal reads it at start.
+                AppDomain.CurrentDomain.SetData("DataDirectory", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName + "/");
+                Program.CrearBaseLocal();
+                Assert.Null(new SP_Imprimir_reportes().GuardarConfiguracion(new Configuracion_Impresiones { impresora_etiquetas = Dymo.DymoAddInClass.Impresora }).error);
+                Program.ImpEtiquetas = new SP_Imprimir_reportes().CargarConfiguracion().body.impresora_etiquetas;
                 var f = Abrir();
                 ClienteYEquipoNuevos(f);
                 CompletarOrden(f, "0");
@@ -279,9 +334,17 @@ namespace Tests.Inicio_Licencia
                 var correo = servidor.Servidor.Almacen.Buscar("correos")[0];
                 Assert.Equal("ana@correo.local", (string)correo["para"][0]);
                 Assert.Contains("Su orden de servicio", (string)correo["datos"]);
+                // The receipt written into Facturas\ goes with the mail.
+                Assert.Contains("ORD-1-1-1.pdf", (string)correo["datos"]);
                 Assert.True(File.Exists(Path.Combine("Facturas", "ORD-1-1-1.pdf")));
                 // Finishing starts over with no client.
                 Assert.Equal("", C<TextBox>(f, "txt_cliente_nombre").Text);
+                Assert.Contains("Hay una impresora de etiquetas disponible...\r\n\r\n¿Desea imprimir Etiquetas?", d.Mensajes);
+                var etiqueta = Assert.Single(Dymo.DymoAddInClass.Impresas);
+                Assert.Equal(new[] { "1", "Ana Perez", "A10", "Cambio de pantalla" }, new[] { etiqueta["nOrden"], etiqueta["nCliente"], etiqueta["cEquipo"], etiqueta["rSol"] });
+                Assert.StartsWith("SN", etiqueta["nSerial"]);
+                Program.ImpEtiquetas = null;
+                AppDomain.CurrentDomain.SetData("DataDirectory", null);
                 f.Dispose();
             }
         }
