@@ -30,11 +30,19 @@ namespace Tests.Inicio_Licencia
             }
         }
 
-        /// <summary>Runs accion once condicion holds, from a timer of its own, which also ticks while the dialog's caller waits in a modal loop.</summary>
-        static void Cuando(Func<bool> condicion, Action accion)
+        /// <summary>
+        /// Runs accion once condicion holds, from a timer of its own, which also ticks while the dialog's
+        /// caller waits in a modal loop; after 30 s the dialog is closed instead, so the test fails rather than hangs.
+        /// </summary>
+        static void Cuando(Func<bool> condicion, Action accion, Form dialogo)
         {
+            var limite = DateTime.Now.AddSeconds(30);
             var t = new System.Windows.Forms.Timer { Interval = 20 };
-            t.Tick += (s, e) => { if (condicion()) { t.Dispose(); accion(); } };
+            t.Tick += (s, e) =>
+            {
+                if (condicion()) { t.Dispose(); accion(); }
+                else if (DateTime.Now > limite) { t.Dispose(); dialogo.Close(); }
+            };
             t.Start();
         }
 
@@ -80,11 +88,13 @@ namespace Tests.Inicio_Licencia
             if (d is Facturacion caja)
             {
                 // The advance receipt clicks Facturar itself while its number is still loading; the cashier clicks it again, with no mail.
-                Cuando(() => C<TextBox>(caja, "txtultrec").Text == "00000001" && C<DataGridView>(caja, "dataGridView2").Rows.Count == 1, () =>
+                Cuando(() => caja.DialogResult == DialogResult.Yes || (C<TextBox>(caja, "txtultrec").Text == "00000001" && C<DataGridView>(caja, "dataGridView2").Rows.Count == 1
+                    && C<Button>(caja, "btn_facturar").Enabled && !Application.OpenForms.OfType<Pagar>().Any()), () =>
                 {
+                    if (caja.DialogResult == DialogResult.Yes) return;
                     C<CheckBox>(caja, "chkEnviaralmail").Checked = false;
                     Pulsar(caja, "btn_facturar");
-                });
+                }, caja);
             }
             else if (d is Monto_Apertura apertura)
             {
@@ -99,7 +109,7 @@ namespace Tests.Inicio_Licencia
                     pagar.txtmontometodo2.Text = C<TextBox>(pagar, "txtresta").Text;
                     Pulsar(pagar, "btngenfac");
                     Pulsar(pagar, "btngenfac");
-                });
+                }, pagar);
             }
             else
             if (d is CheckList chk) Pulsar(chk, "btnaceptar");
@@ -229,6 +239,7 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal(1001, (int)recibo["tipo_comprobante"]);
                 Assert.Equal(500.0, (double)recibo["total"]);
                 Assert.Equal((long)orden["id"], (long)recibo["id_orden"]);
+                Assert.Equal(500.0, Assert.Single(new SP_Ordenes().ObtenerComprobantesOrden((long)orden["id"]).body.comprobantes).total);
                 Assert.Equal("Adelanto asociado a la orden: 1 a nombre de: Ana Perez", (string)recibo["notas"]);
                 Assert.Equal(1, (int)orden["n_orden"]);
                 Assert.Equal("Ana Perez", (string)orden["cliente"]["nombre"]);
