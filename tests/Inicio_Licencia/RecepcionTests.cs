@@ -346,7 +346,7 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal("ana@correo.local", (string)correo["para"][0]);
                 Assert.Contains("Su orden de servicio", (string)correo["datos"]);
                 // The receipt written into Facturas\ goes with the mail.
-                Assert.Contains("ORD-1-1-1.pdf", (string)correo["datos"]);
+                Assert.Contains("filename=ORD-1-1-1.pdf", (string)correo["datos"]);
                 Assert.True(File.Exists(Path.Combine("Facturas", "ORD-1-1-1.pdf")));
                 // Finishing starts over with no client.
                 Assert.Equal("", C<TextBox>(f, "txt_cliente_nombre").Text);
