@@ -67,6 +67,7 @@ namespace Inicio_Licencia
             this.lbltitulo.Location = new Point(12, 9);
             this.lbltitulo.Size = new Size(400, 30);
             this.lbltitulo.Text = "Reportes";
+            this.txtdescripcionreporte.Name = "txtdescripcionreporte";
             this.txtdescripcionreporte.Location = new Point(420, 14);
             this.txtdescripcionreporte.Size = new Size(660, 20);
             this.txtdescripcionreporte.ReadOnly = true;

@@ -66,7 +66,7 @@ namespace Tests.Inicio_Licencia
             {
                 var r = new Reportes();
                 r.Show();
-                Esperar(() => C<Panel>(r, "panel1").Visible);
+                Esperar(() => C<Panel>(r, "panel1").Visible && C<ComboBox>(r, "mcbtecnico").Items.Count > 0);
                 return r;
             }
         }
@@ -104,12 +104,157 @@ namespace Tests.Inicio_Licencia
             Assert.Equal(new[] { "2", "0", "1", "1", "1", "2", "1" }, Tarjetas(r, 7).Take(7));
         }
 
+        long Orden(string n_orden, DateTime fecha, DateTime? pactada, string condicion = "", string asociada = "") => (long)A.Insertar("ordenes", new JObject
+        {
+            ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["n_orden"] = n_orden, ["fecha"] = fecha.ToString("o"), ["fecha_pactada"] = pactada?.ToString("o"), ["estado"] = "Recibido",
+            ["condicion"] = condicion, ["ordenes_asociadas"] = asociada, ["cliente"] = new JObject { ["id"] = 7, ["nombre"] = "Ana Perez" }, ["equipo"] = new JObject { ["id"] = 3, ["marca"] = "Moto", ["modelo"] = "G5" }
+        })["id"];
+
+        void Movimiento(long orden, DateTime fecha, string estado, long empleado) => A.Insertar("movimientos", new JObject { ["id_orden"] = orden, ["fecha"] = fecha.ToString("o"), ["estado"] = estado, ["id_empleado"] = empleado });
+
+        long Usuario(string nombre, string cargo, long id_comision = 0) => (long)A.Insertar("usuarios", new JObject { ["id_empresa"] = "1", ["usuario"] = nombre.ToLower(), ["nombre"] = nombre, ["documento"] = "1", ["cargo"] = cargo, ["id_comision"] = id_comision })["id"];
+
+        /// <summary>Picks the dashboard and then the person in its list, as a user does, and answers the cards' values.</summary>
+        static string[] TarjetasDe(Reportes r, string tablero, long persona)
+        {
+            C<ComboBox>(r, "mcbtipo").Elegir(tablero);
+            Esperar(() => C<TextBox>(r, "txtdescripcionreporte").Text.Contains(tablero.ToLower()));
+            var lista = C<ComboBox>(r, "mcbtecnico");
+            lista.SelectedValue = persona.ToString();
+            C<Button>(r, "btngen").PerformClick();
+            Esperar(() => C<Panel>(r, "panel1").Visible);
+            return Enumerable.Range(1, 10).Select(i => C<Panel>(r, "panel" + i).Visible ? C<TextBox>(r, "label" + i).Text : null).ToArray();
+        }
+
+        [Fact]
+        public void El_tablero_del_tecnico_cuenta_lo_que_el_termino_en_el_periodo()
+        {
+            long tecnico = Usuario("Luis", "Tecnico"), otro = Usuario("Pedro", "Tecnico");
+            var ahora = DateTime.UtcNow;
+            long a = Orden("1", ahora.AddHours(-10), ahora.AddDays(2));
+            Movimiento(a, ahora.AddHours(-10), "Recibido", 1);
+            Movimiento(a, ahora, "Reparado", tecnico);
+            long b = Orden("2", ahora.AddHours(-30), ahora.AddDays(-2));
+            Movimiento(b, ahora.AddHours(-30), "Recibido", 1);
+            Movimiento(b, ahora.AddHours(-20), "Autorizacion", tecnico);
+            Movimiento(b, ahora, "Sin Reparacion", tecnico);
+            long c = Orden("3", ahora, null);
+            Movimiento(c, ahora, "Reparado", otro);
+            Movimiento(Orden("4", ahora, null, "G", "1"), ahora, "Recibido", 1);
+            Movimiento(Orden("5", ahora, null, "G", "3"), ahora, "Recibido", 1);
+
+            var r = AbrirReportes();
+            var tarjetas = TarjetasDe(r, "Tecnico", tecnico);
+            Assert.Equal(new[] { "1", "1", "1", "1", "1", "0", 2.5.ToString("N2") + " Movimientos", 20.0.ToString("N2") + " Horas" }, tarjetas.Take(8));
+            using (var d = new Dialogos())
+            {
+                var garantia = Imprimir(r, 5, d).Split('\n').Single(l => l.StartsWith("id: "));
+                Assert.Contains("orden_garantia: 4 |", garantia);
+                Assert.Contains("orden_reparacion_anterior: 1 |", garantia);
+            }
+        }
+
+        [Fact]
+        public void El_tablero_del_ejecutivo_suma_sus_ventas_y_su_comision()
+        {
+            Datos();
+            long plan = (long)A.Insertar("comisiones", new JObject { ["id_empresa"] = "1", ["nombre"] = "Escalonada", ["escalas"] = new JArray(new JObject { ["limite"] = 0, ["porcentaje"] = 5 }, new JObject { ["limite"] = 1000, ["porcentaje"] = 10 }) })["id"];
+            long vendedor = Usuario("Carla", "Ventas", plan);
+            long pantalla = (long)A.BuscarUno("productos", "codigo", "P1")["id"], servicio = (long)A.BuscarUno("productos", "codigo", "S1")["id"];
+            string hoy = DateTime.UtcNow.ToString("o");
+            JObject Linea(long producto, double total) => new JObject { ["id_producto"] = producto, ["cantidad"] = 1, ["total"] = total };
+            void Factura(int tipo, double total, string n_orden, params JObject[] lineas) => A.Insertar("facturas", new JObject
+            {
+                ["id_empresa"] = "1", ["id_sucursal"] = "1-1", ["id_caja"] = 0, ["fecha"] = hoy, ["tipo_comprobante"] = tipo, ["id_empleado"] = vendedor, ["n_orden"] = n_orden, ["total"] = total, ["productos"] = new JArray(lineas)
+            });
+            Factura(1000, 750, "2", Linea(pantalla, 500), Linea(servicio, 250));
+            Factura(1000, 400, "", Linea(pantalla, 400));
+            Factura(1002, 80, "", Linea(pantalla, 80));
+
+            var tarjetas = TarjetasDe(AbrirReportes(), "Ejecutivo", vendedor);
+            Assert.Equal(new[] { Pesos(1150), Pesos(115), Pesos(900), Pesos(250), Pesos(80), Pesos(750) }, tarjetas.Take(6));
+            Assert.Null(tarjetas[6]);
+        }
+
+        /// <summary>
+        /// Clicks the card's title as a user does and answers what the report viewer it opens shows;
+        /// en_visor runs in the viewer before it is closed. Other new forms go to d's AlAbrir.
+        /// </summary>
+        static string Imprimir(Reportes r, int tarjeta, Dialogos d, Action<Imprimir_Reportes> en_visor = null)
+        {
+            string texto = null;
+            var otros = d.AlAbrir;
+            d.AlAbrir = f =>
+            {
+                if (f is Imprimir_Reportes imp) imp.BeginInvoke(new Action(() => { texto = imp.reportViewer1.Controls[0].Text; en_visor?.Invoke(imp); imp.Close(); }));
+                else otros?.Invoke(f);
+            };
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C<TextBox>(r, "textBox" + tarjeta), new object[] { EventArgs.Empty });
+            Esperar(() => texto != null && !Application.OpenForms.OfType<Imprimir_Reportes>().Any());
+            return texto;
+        }
+
+        [Fact]
+        public void La_tarjeta_se_imprime_en_el_visor_con_sus_comprobantes()
+        {
+            Datos();
+            var r = AbrirReportes();
+            Tarjetas(r, 1);
+            using (var d = new Dialogos())
+            {
+                var ventas = Imprimir(r, 1, d);
+                Assert.Contains("Inicio_Licencia.reportes.imprimir_vista.Reporte_Ventas_1.rdlc", ventas);
+                Assert.Contains("comprobante: Remito X 0001-00000001 | ejecutivo_venta: ", ventas);
+                Assert.DoesNotContain("Nota de Credito", ventas);
+                var devoluciones = Imprimir(r, 5, d);
+                Assert.Contains("comprobante: Nota de Credito X 0001-00000001 | ejecutivo_venta: ", devoluciones);
+                Assert.DoesNotContain("Remito", devoluciones);
+                Assert.Empty(d.Mensajes);
+            }
+        }
+
+        /// <summary>Mono's save dialog (a form of its own, of the FileDialog that shows it): types the file's path and clicks its Save button.</summary>
+        static void GuardarComo(Form dialogo, string archivo)
+        {
+            object Campo(Type t, object o, string nombre) => t.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            var tipo = dialogo.GetType();
+            while (tipo.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance) == null) tipo = tipo.BaseType;
+            var guardar = (FileDialog)Campo(tipo, dialogo, "owner");
+            dialogo.BeginInvoke(new Action(() =>
+            {
+                ((ComboBox)Campo(typeof(FileDialog), guardar, "fileNameComboBox")).Text = archivo;
+                ((Button)Campo(typeof(FileDialog), guardar, "openSaveButton")).PerformClick();
+            }));
+        }
+
+        [Fact]
+        public void El_reporte_impreso_se_guarda_en_el_archivo_elegido()
+        {
+            Datos();
+            var r = AbrirReportes();
+            Tarjetas(r, 6);
+            string archivo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf"), mostrado;
+            using (var d = new Dialogos { AlAbrir = f => GuardarComo(f, archivo) })
+            {
+                mostrado = Imprimir(r, 1, d, imp =>
+                {
+                    C<ComboBox>(imp, "cmbformatoguardar").SelectedItem = "PDF (.pdf)";
+                    C<Button>(imp, "btnFormato").PerformClick();
+                });
+                Assert.Equal(new[] { "Reporte generado y guardado con exito" }, d.Mensajes);
+            }
+            Assert.Contains("razon_social: Repuestos SA", mostrado);
+            Assert.Equal(mostrado, File.ReadAllText(archivo).Replace("\r\n", Environment.NewLine));
+            File.Delete(archivo);
+        }
+
         [Fact]
         public void El_reporte_se_envia_por_email_al_usuario_elegido()
         {
             Directory.CreateDirectory("Facturas");
             var imp = new Imprimir_Reportes("Reporte de prueba");
             imp.Show();
+            Esperar(() => C<ComboBox>(imp, "cmbempleado").Items.Count > 0);
             using (var d = new Dialogos())
             {
                 C<TextBox>(imp, "txtemail").Text = "admin@correo.local";
@@ -128,6 +273,7 @@ namespace Tests.Inicio_Licencia
             {
                 var imp = new Imprimir_Reportes("reportes");
                 imp.Show();
+                Esperar(() => C<ComboBox>(imp, "cmbempleado").Items.Count > 0);
                 C<TextBox>(imp, "txtemail").Text = "";
                 imp.Luego(() => C<Button>(imp, "btn_enviar_email").PerformClick());
                 Esperar(() => d.Mensajes.Count == 1);
@@ -164,11 +310,15 @@ namespace Tests.Inicio_Licencia
         public void La_plantilla_y_el_canal_movil_guardados_son_los_que_usan_los_correos_de_las_ordenes()
         {
             var n = new Notificaciones_configuracion();
+            var contenido = C<TextBox>(n, "txtcontenido");
+            // The form fetches the stored template twice as it opens (its Load and its combo's first selection): the
+            // text typed (in the text box, where the user clicks to type) replaces it each time it comes.
+            contenido.TextChanged += (s, e) => { if (contenido.Text.StartsWith("Hola {@cliente}, recibimos")) contenido.Text = "Bienvenido {@cliente}, su orden es {@orden}"; };
             n.Show();
-            Esperar(() => C<TextBox>(n, "txtcontenido").Text.StartsWith("Hola {@cliente}, recibimos"));
+            contenido.Focus();
+            Esperar(() => contenido.Text.StartsWith("Bienvenido"));
             using (var d = new Dialogos())
             {
-                C<TextBox>(n, "txtcontenido").Text = "Bienvenido {@cliente}, su orden es {@orden}";
                 C<RadioButton>(n, "rb_whatsapp_api").Checked = true;
                 n.Luego(() => C<Button>(n, "button2").PerformClick());
                 Esperar(() => d.Mensajes.Count == 1);
