@@ -97,6 +97,7 @@ namespace SatPlusServer
             long id = long.Parse(p.Q("id_tecnico") ?? "0");
             var suyos = d.De(id).ToList();
             var terminados = suyos.Where(Terminado).ToList();
+            var entregados = d.TerminadosEntregados(id).ToList();
             return Ok(new
             {
                 equipos_reparados = suyos.Count(m => Es(m["estado"], "reparado")),
@@ -105,8 +106,8 @@ namespace SatPlusServer
                 equipos_reparados_a_tiempo = terminados.Count(m => d.ATiempo(m) == true),
                 equipos_devueltos_en_garantia = d.Garantias(id).Count(),
                 equipos_garantia_efectiva = suyos.Count(m => Es(m["estado"], "garantia")),
-                promedio_movimientos_reparaciones = terminados.Select(m => (double)d.MovimientosHasta(m)).DefaultIfEmpty(0).Average(),
-                promedio_horas_reparacion = Math.Round(terminados.Select(d.HorasHasta).DefaultIfEmpty(0).Average(), 2)
+                promedio_movimientos_reparaciones = entregados.Select(m => (double)d.MovimientosHasta(m)).DefaultIfEmpty(0).Average(),
+                promedio_horas_reparacion = Math.Round(entregados.Select(d.HorasHasta).DefaultIfEmpty(0).Average(), 2)
             });
         }
 
@@ -265,8 +266,8 @@ namespace SatPlusServer
                 }));
                 case 33: return ("reporte_tecnico_2", "Equipos Reparados por Garantia", suyos.Where(m => Es(m["estado"], "garantia")).Select(m => FilaGarantia(d, m)));
                 case 47: return ("reporte_tecnico_2", "Ordenes con Garantia Efectiva", d.Movimientos("garantia").Where(m => DelCliente(d.Orden(m))).Select(m => FilaGarantia(d, m)));
-                case 34: return ("reporte_tecnico_3", "Movimientos hasta reparar", suyos.Where(Terminado).Select(m => FilaOrden(d.Orden(m), m, null, "numero_movimientos", d.MovimientosHasta(m))));
-                case 35: return ("reporte_tecnico_4", "Horas desde recepcion hasta reparacion", suyos.Where(Terminado).Select(m => FilaOrden(d.Orden(m), m, null, "horas_invertidas", (int)Math.Round(d.HorasHasta(m)))));
+                case 34: return ("reporte_tecnico_3", "Movimientos hasta reparar", d.TerminadosEntregados(id_usuario).Select(m => FilaOrden(d.Orden(m), m, null, "numero_movimientos", d.MovimientosHasta(m))));
+                case 35: return ("reporte_tecnico_4", "Horas desde recepcion hasta reparacion", d.TerminadosEntregados(id_usuario).Select(m => FilaOrden(d.Orden(m), m, null, "horas_invertidas", (int)Math.Round(d.HorasHasta(m)))));
                 case 36: return ("reporte_ventas_1", "Ventas del Ejecutivo", ventas_suyas.Select(f => FilaComprobante(f)));
                 case 37: return ("reporte_ejecutivo_1", "Comision por Ventas", ventas_suyas.Select(f =>
                 {
@@ -500,6 +501,9 @@ namespace SatPlusServer
             public IEnumerable<JObject> De(long id_empleado) => Movimientos(null).Where(m => (long?)m["id_empleado"] == id_empleado);
             /// <summary>Whether a finishing movement came by the agreed date (null: the order has none).</summary>
             public bool? ATiempo(JObject terminado) => Pactada(Orden(terminado)) is DateTime f ? Dia(terminado["fecha"]) <= f : (bool?)null;
+            /// <summary>On each order delivered in the period, its last Reparado or Sin Reparacion movement when the technician made it (what his averages are based on).</summary>
+            public IEnumerable<JObject> TerminadosEntregados(long id_tecnico) => Movimientos("entregado").Select(m => (long)m["id_orden"]).Distinct()
+                .Select(o => s.Almacen.Buscar("movimientos", "id_orden", o).LastOrDefault(Terminado)).Where(m => m != null && (long?)m["id_empleado"] == id_tecnico);
             public int MovimientosHasta(JObject m) => MovimientosDe(Orden(m)).Count(x => (long)x["id"] <= (long)m["id"]);
             public double HorasHasta(JObject m) => (Fecha(m["fecha"]) - Fecha(Orden(m)["fecha"])).TotalHours;
             public int Stock(JObject producto) => sucursales.Sum(k => (int?)producto["stock"]?[k] ?? 0);

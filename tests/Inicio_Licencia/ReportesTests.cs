@@ -138,6 +138,9 @@ namespace Tests.Inicio_Licencia
             Movimiento(b, ahora.AddHours(-30), "Recibido", 1);
             Movimiento(b, ahora.AddHours(-20), "Autorizacion", tecnico);
             Movimiento(b, ahora, "Sin Reparacion", tecnico);
+            Movimiento(a, ahora, "Entregado", 1);
+            Movimiento(b, ahora, "Entregado", 1);
+            Movimiento(Orden("6", ahora.AddHours(-5), null), ahora, "Reparado", tecnico);
             long c = Orden("3", ahora, null);
             Movimiento(c, ahora, "Reparado", otro);
             Movimiento(Orden("4", ahora, null, "G", "1"), ahora, "Recibido", 1);
@@ -145,7 +148,7 @@ namespace Tests.Inicio_Licencia
 
             var r = AbrirReportes();
             var tarjetas = TarjetasDe(r, "Tecnico", tecnico);
-            Assert.Equal(new[] { "1", "1", "1", "1", "1", "0", 2.5.ToString("N2") + " Movimientos", 20.0.ToString("N2") + " Horas" }, tarjetas.Take(8));
+            Assert.Equal(new[] { "2", "1", "1", "1", "1", "0", 2.5.ToString("N2") + " Movimientos", 20.0.ToString("N2") + " Horas" }, tarjetas.Take(8));
             using (var d = new Dialogos())
             {
                 var garantia = Imprimir(r, 5, d).Split('\n').Single(l => l.StartsWith("id: "));
