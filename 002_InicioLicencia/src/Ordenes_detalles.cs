@@ -173,6 +173,8 @@ namespace Inicio_Licencia
             if (mov.estado == "Externo")
                 mov.taller_externo = cmb_taller.SelectedItem as Taller_Externo_Typo;
             orden.movimientos = new List<Movimientos_Orden> { mov };
+            if (mov.estado == "Entregado" && !await FacturarEntrega(orden.id))
+                return;
             Guardar_Movimiento_API resp = await Task.Run(() => sp_ordenes.GuardarMovimiento(orden));
             if (!string.IsNullOrEmpty(resp.error))
             {
@@ -184,6 +186,31 @@ namespace Inicio_Licencia
                 await EnviarExterno(orden.id);
             txt_movimiento_descripcion.Text = "";
             await CargarOrden(data_orden.id, true);
+        }
+
+        /// <summary>
+        /// Before a delivery: an order not billed yet (no invoice in the pre-delivery check) is
+        /// handed to invoicing, and is delivered only once its voucher is issued there.
+        /// </summary>
+        private async Task<bool> FacturarEntrega(long id_orden_)
+        {
+            Pre_entrega_API previa = await Task.Run(() => sp_ordenes.VerificarEntregaPrevia(id_orden_));
+            if (!string.IsNullOrEmpty(previa.error))
+            {
+                MessageBox.Show(previa.error, "SAT - Error verificando entrega", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            if (previa.body.Count > 0)
+                return MessageBox.Show("La orden N°: " + data_orden.n_orden + " ya fue facturada con: " + string.Join(", ", previa.body.Select(f => f.factura_tipo + " " + f.factura_punto_venta + "-" + f.factura_numero))
+                    + "\n\r\n\r¿Registrar la entrega sin volver a facturar?", "SAT - Entrega", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            Detalle_Movimientos_API detalle = await Task.Run(() => sp_ordenes.ObtenerMovimientosOrden(id_orden_));
+            if (!string.IsNullOrEmpty(detalle.error))
+            {
+                MessageBox.Show(detalle.error, "SAT - Error cargando orden", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            using (Facturacion facturacion = new Facturacion { entregar_orden = true, orden_entrega = detalle.body.orden })
+                return facturacion.ShowDialog() == DialogResult.Yes;
         }
 
         private async Task EnviarExterno(long id_orden_)

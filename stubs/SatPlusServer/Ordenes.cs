@@ -5,7 +5,10 @@
 // have collections of their own.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -23,7 +26,8 @@ namespace SatPlusServer
             switch (p.Variables[0])
             {
                 case "detalles": return DetallesLoad(p);
-                case "preentrega": return Ok(ComprobantesOrden(p, long.Parse(p.Q("id_orden") ?? "0")).Select(f => new
+                // The order's billing before a delivery: its invoices and remitos (not its advance receipts, credit notes or quotes).
+                case "preentrega": return Ok(ComprobantesOrden(p, long.Parse(p.Q("id_orden") ?? "0")).Where(f => EsFacturaEntrega((int)f["tipo_comprobante"])).Select(f => new
                 {
                     id = f["id"], factura_tipo = f["tipo_titulo"], factura_punto_venta = f["punto_venta"], factura_numero = f["numero"], afip_codigo_comprobante = f["tipo_comprobante"]
                 }).ToList());
@@ -99,6 +103,8 @@ namespace SatPlusServer
         List<JObject> ComprobantesOrden(Peticion p, long id_orden) =>
             Almacen.Buscar("facturas", "id_orden", (long)OrdenDeSesion(p, id_orden)["id"]);
 
+        static bool EsFacturaEntrega(int tipo) => !EsRecibo(tipo) && !EsNotaCredito(tipo) && tipo != 1003;
+
         [Ruta("GET", "api/SATPLUS/ordenes/{x}/facturacion")]
         object FacturacionOrden(Peticion p) => Ok(Facturacion(OrdenDeSesion(p, long.Parse(p.Variables[0]))));
 
@@ -117,8 +123,32 @@ namespace SatPlusServer
             return Ok(detalle);
         }
 
+        /// <summary>The step's events, each with the address of its icon on this server.</summary>
         [Ruta("GET", "api/SATPLUS/ordenes/eventos/{x}")]
-        object Eventos(Peticion p) => Ok(Almacen.Buscar("eventos", "id_movimiento", long.Parse(p.Variables[0])));
+        object Eventos(Peticion p) => Ok(Almacen.Buscar("eventos", "id_movimiento", long.Parse(p.Variables[0])).Select(e =>
+        {
+            e["image_url"] = "http://127.0.0.1:" + Puerto + "/api/SATPLUS/ordenes/eventos/icono/" + Uri.EscapeDataString(Texto(e["titulo"]));
+            return e;
+        }).ToList());
+
+        /// <summary>
+        /// An event's icon (PNG): the service's own icons can't be had, so a plain round badge in a
+        /// colour taken from the step's name.
+        /// </summary>
+        [Ruta("GET", "api/SATPLUS/ordenes/eventos/icono/{x}", Sesion = false)]
+        object IconoEvento(Peticion p)
+        {
+            int h = p.Variables[0].Sum(c => c);
+            using (var imagen = new Bitmap(32, 32))
+            using (var g = Graphics.FromImage(imagen))
+            using (var pincel = new SolidBrush(Color.FromArgb(60 + h * 37 % 160, 60 + h * 67 % 160, 60 + h * 97 % 160)))
+            using (var datos = new MemoryStream())
+            {
+                g.FillEllipse(pincel, 2, 2, 28, 28);
+                imagen.Save(datos, ImageFormat.Png);
+                return datos.ToArray();
+            }
+        }
 
         /// <summary>The customer's answer to a budget: approved or rejected, with the agreed date.</summary>
         [Ruta("POST", "api/SATPLUS/ordenes/{x}/autorizar")]
@@ -367,6 +397,7 @@ namespace SatPlusServer
         object MovimientosDetalles(Peticion p)
         {
             var orden = (JObject)OrdenDeSesion(p, long.Parse(p.Q("id_orden") ?? "0")).DeepClone();
+            orden["preventa"] = orden["preventa"] ?? new JArray();
             orden["movimientos"] = new JArray(Movimientos((long)orden["id"]).Select(m =>
             {
                 var mov = (JObject)m.DeepClone();
@@ -461,10 +492,7 @@ namespace SatPlusServer
                 ["id_movimiento"] = mov["id"],
                 ["fecha"] = mov["fecha"],
                 ["titulo"] = estado,
-                ["descripcion"] = Texto(mov["ejecutor"]) + ": " + Texto(mov["descripcion"]),
-                // The client loads an icon for each event from this address; this server has no icons
-                // (it answers them as not found), so the timeline shows the text alone.
-                ["image_url"] = "http://127.0.0.1:" + Puerto + "/imagenes/eventos/" + Uri.EscapeDataString(estado)
+                ["descripcion"] = Texto(mov["ejecutor"]) + ": " + Texto(mov["descripcion"])
             });
             return mov;
         }

@@ -291,6 +291,8 @@ namespace SatPlusServer
             var sucursal = Almacen.BuscarUno("sucursales", "id_sucursal", Texto(orden["id_sucursal"]));
             var empresa = Almacen.BuscarUno("empresas", "id_empresa", Empresa(p));
             var movimiento = (JObject)orden["movimientos"][0];
+            // The external workshop's paper (tipo 3) names the order's last shipment.
+            var externo = p.Q("tipo") == "3" ? Movimientos(id).LastOrDefault(m => m["taller_externo"] is JObject) : null;
             var empleado = Almacen.Obtener("usuarios", (long?)orden["id_empleado"] ?? 0);
             var tipo = Almacen.Obtener("tipo_reparaciones", (long?)orden["id_tipo_reparacion"] ?? 0);
             var lineas = orden["preventa"] as JArray ?? new JArray();
@@ -306,7 +308,7 @@ namespace SatPlusServer
                     n_orden = Texto(orden["n_orden"]), nombre_tipo_reparacion = orden["nombre_tipo_reparacion"], condicion = movimiento["condicion"],
                     empleado = empleado?["nombre"], reparacion_solicitada = orden["reparacion_solicitada"], reparacion_observaciones = orden["reparacion_observaciones"],
                     total = lineas.Sum(l => (double?)l["total"] ?? 0), adelanto = orden["adelanto"], terminos_condiciones = tipo?["terminos_condiciones"],
-                    localizador_zendatia = movimiento["localizador"], fecha = orden["fecha"], firma_url = orden["firma_url"]
+                    localizador_zendatia = (externo ?? movimiento)["localizador"], taller_externo_nombre = externo?["taller_externo"]["nombre"], fecha = orden["fecha"], firma_url = orden["firma_url"]
                 },
                 cliente = orden["cliente"],
                 equipo = orden["equipo"],

@@ -135,9 +135,10 @@ namespace SatPlusServer
             }
             try
             {
-                byte[] datos = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(respuesta));
+                // A handler's bytes are an image (PNG); anything else goes in the JSON envelope.
+                byte[] datos = respuesta as byte[] ?? Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(respuesta));
                 ctx.Response.StatusCode = estado;
-                ctx.Response.ContentType = "application/json; charset=utf-8";
+                ctx.Response.ContentType = respuesta is byte[] ? "image/png" : "application/json; charset=utf-8";
                 ctx.Response.ContentLength64 = datos.Length;
                 ctx.Response.OutputStream.Write(datos, 0, datos.Length);
                 ctx.Response.Close();

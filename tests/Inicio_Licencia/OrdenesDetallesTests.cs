@@ -106,6 +106,10 @@ namespace Tests.Inicio_Licencia
                     // The panel's timeline shows the movement's event.
                     var eventos = (FlowLayoutPanel)f.pnl_movimiento.Controls.Find("flpnl_eventos", true)[0];
                     Esperar(() => eventos.Controls.Cast<Control>().Any(c => c.Name.StartsWith("pnl_item_evento_") && c.Visible));
+                    // Its icon comes from the address the server handed out: the server's round badge, not the loading image.
+                    var icono = (PictureBox)eventos.Controls.Find("pb_evento", true)[0];
+                    Assert.StartsWith(Program.APIURL, icono.ImageLocation);
+                    Esperar(() => icono.Image is System.Drawing.Bitmap b && b.Width == 32 && b.GetPixel(0, 0).A == 0 && b.GetPixel(16, 16).A == 255, () => icono.ImageLocation);
                 }
                 Assert.Equal(new[] { "Recibido", "Reparado" }, Estados(s, id));
                 var mov = s.Servidor.Almacen.Buscar("movimientos", "estado", "Reparado").Single();
@@ -242,11 +246,15 @@ namespace Tests.Inicio_Licencia
                     Esperar(() => f.txt_facturacion_total.Text != antes);
                     Assert.Equal(0, ((JArray)s.Servidor.Almacen.Obtener("ordenes", id)["preventa"]).Count);
 
-                    panel.btn_fecha_pactada.PerformClick();
+                    // Without an agreed date nothing is saved: it says so and opens the date picker.
+                    panel.btn_confirmar_ingreso.PerformClick();
                     Esperar(() => panel.btn_fecha_pactada.Text.StartsWith("Fecha Sel"));
+                    Assert.Equal("Debe seleccionar la fecha pactada para entrega del equipo", d.Mensajes.Single());
+                    Assert.Single(Estados(s, id));
+
                     panel.btn_confirmar_ingreso.PerformClick();
                     Esperar(() => f.dgv_movimientos.Rows.Count == 2 && f.pnl_movimiento.Controls[0] is PanelMovimientoRepuestoAsignado);
-                    Assert.StartsWith("Confirmas la asignación del ingreso de: \n\r\n\r0 productos y 0 servicios", d.Mensajes[0]);
+                    Assert.StartsWith("Confirmas la asignación del ingreso de: \n\r\n\r0 productos y 0 servicios", d.Mensajes[1]);
                 }
                 Assert.Equal(new[] { "Espera Ingreso", "Repuesto Asignado" }, Estados(s, id));
             }
@@ -336,6 +344,89 @@ namespace Tests.Inicio_Licencia
                     Assert.Equal("https://proveedor.local/pedido/7", ((Ver_Links)links).lst_links.Items[0]);
                 }
                 Assert.Equal("Reparado", (string)s.Servidor.Almacen.Buscar("notas_internas", "id_orden", id).Single()["estado"]);
+            }
+        }
+
+        /// <summary>
+        /// Runs accion once condicion holds, from a timer that also ticks inside modal dialogs; after
+        /// 30 s the dialog is closed instead, so the test fails rather than hangs.
+        /// </summary>
+        static void Cuando(Form dialogo, Func<bool> condicion, Action accion)
+        {
+            var reloj = Stopwatch.StartNew();
+            var t = new Timer { Interval = 20 };
+            t.Tick += (o, e) =>
+            {
+                if (condicion()) { t.Dispose(); accion(); }
+                else if (reloj.ElapsedMilliseconds > 30000) { t.Dispose(); dialogo.Close(); }
+            };
+            t.Start();
+        }
+
+        static T C<T>(Control f, string nombre) where T : Control => (T)f.Controls.Find(nombre, true).Single();
+
+        [Fact]
+        public void ADeliveryIsBilledFirstAndAnOrderAlreadyBilledIsDeliveredOnlyIfConfirmed()
+        {
+            using (var s = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                s.IniciarSesion();
+                System.IO.Directory.CreateDirectory("Facturas");
+                new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = "Efectivo", habilitado = true });
+                new SP_Puntos_Venta().GuardarCaja("Caja Mostrador", 1, 0, 12);
+                int caja = (int)(long)s.Servidor.Almacen.Buscar("cajas").Single()["id"];
+                new SP_Puntos_Venta().AsignarCaja(caja);
+                new SP_Puntos_Venta().IniciarPuntoVenta(caja, 0);
+                var cliente = new SP_Clientes().AgregarClientes(new Clientes_Typo { tipo_doc = "DNI", documento = "30111222", nombre = "Ana Gomez", email = "ana@correo.local", codigo_pais = "+54", telefono = "1155556666", direccion = "Calle 1", responsable_iva = "CONSUMIDOR FINAL" }).body;
+                long id = CrearOrden(s, "SER-16", ("Recibido", 0), ("Reparado", 0));
+                var orden = s.Servidor.Almacen.Obtener("ordenes", id);
+                orden["cliente"] = JObject.FromObject(cliente);
+                s.Servidor.Almacen.Guardar("ordenes", orden);
+
+                // The cashier bills the order's lines in the sales screen and pays them in cash.
+                var abiertos = new System.Collections.Generic.List<Form>();
+                d.AlAbrir = dialogo =>
+                {
+                    abiertos.Add(dialogo);
+                    if (dialogo is Facturacion fac)
+                        Cuando(fac, () => C<DataGridView>(fac, "dgv_productos").Rows.Count == 1 && C<TextBox>(fac, "txtrazonsoc").Text == "Ana Gomez" && C<TextBox>(fac, "txtultrec").Text == "00000001", () =>
+                        {
+                            C<CheckBox>(fac, "chkEnviaralmail").Checked = false;
+                            C<CheckBox>(fac, "chkImprimir").Checked = false;
+                            C<Button>(fac, "btn_facturar").PerformClick();
+                        });
+                    else if (dialogo is Pagar pagar)
+                        Cuando(pagar, () => C<ComboBox>(pagar, "cmbformapago").Items.Count > 0, () =>
+                        {
+                            pagar.txtmontometodo2.Text = "200";
+                            C<Button>(pagar, "btngenfac").PerformClick();
+                            C<Button>(pagar, "btngenfac").PerformClick();
+                        });
+                };
+                using (var f = Abrir(id, 2))
+                {
+                    f.cmb_movimiento.Text = "Entregado";
+                    f.btn_guardar_movimiento.PerformClick();
+                    Esperar(() => f.dgv_movimientos.Rows.Count == 3 && f.pnl_movimiento.Controls[0] is PanelMovimientoEntregado, () => string.Join(" | ", d.Mensajes));
+                    Assert.Contains("Comprobante generado y guardado con exito", d.Mensajes);
+
+                    // Delivered again (as after a reprocess), the order is not billed twice: it asks, and No stores nothing.
+                    d.Respuesta = DialogResult.No;
+                    int mensajes = d.Mensajes.Count;
+                    f.btn_guardar_movimiento.PerformClick();
+                    Esperar(() => d.Mensajes.Count > mensajes);
+                    Assert.StartsWith("La orden N°: " + orden["n_orden"] + " ya fue facturada con: REMITO X 1-1", d.Mensajes.Last());
+                }
+                // Disposed here, as Mono's finalizer of an undisposed form fails.
+                abiertos.ForEach(a => a.Dispose());
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Equal(new[] { "Recibido", "Reparado", "Entregado" }, Estados(s, id));
+                var remito = s.Servidor.Almacen.Buscar("facturas").Single();
+                Assert.Equal(1000, (int)remito["tipo_comprobante"]);
+                Assert.Equal(id, (long)remito["id_orden"]);
+                Assert.Equal(150.5, (double)remito["total"]);
             }
         }
     }

@@ -124,5 +124,67 @@ namespace Tests.Inicio_Licencia
                 }
             }
         }
+
+        static Microsoft.Reporting.WinForms.ReportViewer Visor(PanelOrdenesReimprimir panel) => (Microsoft.Reporting.WinForms.ReportViewer)panel.Controls.Find("ReportRecepcion", true)[0];
+
+        static void Clic(PanelOrdenesReimprimir panel, string boton) => panel.Controls.Find(boton, true).OfType<Button>().First().PerformClick();
+
+        [Fact]
+        public void TheTechnicianExternalAndDeliveryPapersAreReprintedWithTheirLayouts()
+        {
+            using (var s = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                s.IniciarSesion();
+                long id = CrearOrden(s, "SER-17", new JObject { ["taller_externo"] = new JObject { ["nombre"] = "Taller Norte" } }, ("Recibido", 0), ("En Transito", 7));
+                var panel = new PanelOrdenesReimprimir(id);
+                using (var host = new Form())
+                {
+                    host.Controls.Add(panel);
+                    host.Show();
+                    var visor = Visor(panel);
+                    foreach (var (boton, layout) in new[] { ("btn_reimprimir_tecnico", "ReporteTecnicoA4Doble"), ("btn_reimprimir_externo", "Reporte Externo"), ("btn_reporte_entrega", "ReporteEntregaA4") })
+                    {
+                        Clic(panel, boton);
+                        Esperar(() => visor.Visible || d.Mensajes.Count > 0);
+                        Assert.True(d.Mensajes.Count == 0, string.Join("|", d.Mensajes));
+                        Assert.Equal("Inicio_Licencia." + layout + ".rdlc", visor.LocalReport.ReportEmbeddedResource);
+                        var orden = (System.Data.DataTable)visor.LocalReport.DataSources.First(ds => ds.Name == "DSorden").Value;
+                        Assert.Equal(s.Servidor.Almacen.Obtener("ordenes", id)["n_orden"].ToString(), orden.Rows[0]["n_orden"].ToString());
+                        // The external workshop's paper names the workshop and the shipment's locator.
+                        if (boton == "btn_reimprimir_externo")
+                        {
+                            Assert.Equal("Taller Norte", orden.Rows[0]["taller_externo_nombre"]);
+                            Assert.Equal("LOC-7", orden.Rows[0]["localizador_zendatia"]);
+                        }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void LabelsNeedALabelPrinterAndAMissingOrderShowsItsError()
+        {
+            using (var s = new ServidorSatPlus())
+            using (var d = new Dialogos())
+            {
+                s.IniciarSesion();
+                Program.ImpEtiquetas = "";
+                var panel = new PanelOrdenesReimprimir(999);
+                using (var host = new Form())
+                {
+                    host.Controls.Add(panel);
+                    host.Show();
+                    var estado = panel.Controls.Find("txt_cargando", true)[0];
+                    // No label printer here (the stand-in finds none): the panel says so and asks the server nothing.
+                    Clic(panel, "btn_reimprimir_etiquetas");
+                    Assert.StartsWith("No hay impresora de etiquetas compatible", estado.Text);
+
+                    Clic(panel, "btn_reimprimir_tecnico");
+                    Esperar(() => d.Mensajes.Contains("La orden no existe"));
+                    Assert.False(Visor(panel).Visible);
+                }
+            }
+        }
     }
 }
