@@ -92,12 +92,18 @@ namespace Tests.Inicio_Licencia
         public void ANewMovementIsSavedAndShownOnReloadWithItsEvent()
         {
             using (var s = new ServidorSatPlus())
+            using (var d = new Dialogos())
             {
                 s.IniciarSesion();
                 long id = CrearOrden(s, "SER-1", ("Recibido", 0));
                 using (var f = Abrir(id, 1))
                 {
                     Assert.Contains("150", f.txt_facturacion_total.Text);
+                    // A movement with no state is refused and nothing is stored.
+                    f.btn_guardar_movimiento.PerformClick();
+                    Esperar(() => d.Mensajes.Contains("Falta el estado del movimiento"));
+                    Assert.Single(Estados(s, id));
+
                     f.cmb_movimiento.Text = "Reparado";
                     f.txt_movimiento_descripcion.Text = "Cambio de modulo";
                     f.btn_guardar_movimiento.PerformClick();
