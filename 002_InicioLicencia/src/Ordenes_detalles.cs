@@ -184,6 +184,8 @@ namespace Inicio_Licencia
             // A workshop that also works with SAT receives the order, which is then in transit to it.
             if (mov.estado == "Externo" && mov.taller_externo != null && mov.taller_externo.aldera)
                 await EnviarExterno(orden.id);
+            if (mov.estado == "Entregado")
+                EnviarEmailEntrega(orden.id);
             txt_movimiento_descripcion.Text = "";
             await CargarOrden(data_orden.id, true);
         }
@@ -211,6 +213,14 @@ namespace Inicio_Licencia
             }
             using (Facturacion facturacion = new Facturacion { entregar_orden = true, orden_entrega = detalle.body.orden })
                 return facturacion.ShowDialog() == DialogResult.Yes;
+        }
+
+        /// <summary>Mails the delivery receipt to the customer.</summary>
+        private async void EnviarEmailEntrega(long id_orden_)
+        {
+            Respuesta_Notificacion body = await new SP_Notificaciones().EnviarEntregaMAIL(id_orden_);
+            if (!string.IsNullOrEmpty(body.error))
+                new Herramientas().BarraNotificacion(body.error, "Error en envio de entrega", ToolTipIcon.Warning);
         }
 
         private async Task EnviarExterno(long id_orden_)

@@ -416,6 +416,8 @@ namespace Tests.Inicio_Licencia
                     f.btn_guardar_movimiento.PerformClick();
                     Esperar(() => f.dgv_movimientos.Rows.Count == 3 && f.pnl_movimiento.Controls[0] is PanelMovimientoEntregado, () => string.Join(" | ", d.Mensajes));
                     Assert.Contains("Comprobante generado y guardado con exito", d.Mensajes);
+                    // The delivery receipt is mailed to the customer (the SMTP sink keeps it).
+                    Esperar(() => s.Servidor.Almacen.Buscar("correos").Any(c => c.ToString().Contains("Su recibo de entrega")), () => string.Join(" | ", s.Servidor.Almacen.Buscar("correos")));
 
                     // Delivered again (as after a reprocess), the order is not billed twice: it asks, and No stores nothing.
                     d.Respuesta = DialogResult.No;
