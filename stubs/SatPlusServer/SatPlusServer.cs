@@ -140,6 +140,7 @@ namespace SatPlusServer
             }
             try
             {
+                // A handler's bytes are a file (a logo, an icon); anything else goes in the JSON envelope.
                 byte[] datos = respuesta as byte[] ?? Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(respuesta));
                 ctx.Response.StatusCode = estado;
                 ctx.Response.ContentType = respuesta is byte[] ? "application/octet-stream" : "application/json; charset=utf-8";
