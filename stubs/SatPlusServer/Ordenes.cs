@@ -150,6 +150,33 @@ namespace SatPlusServer
             }
         }
 
+        /// <summary>A token for a mail about a step, which the mail carries in its tracking image.</summary>
+        [Ruta("POST", "api/SATPLUS/eventos/mailchecker")]
+        object MailChecker(Peticion p)
+        {
+            var mail = Almacen.Insertar("mails", new JObject { ["token"] = Guid.NewGuid().ToString("N"), ["id_movimiento"] = long.Parse(p.Q("id_movimiento")), ["asunto"] = p.Objeto["asunto"], ["leido"] = false });
+            return Ok(new { mail_token = mail["token"] });
+        }
+
+        /// <summary>The tracking image of a mail (a blank PNG): its first load is the step's "Email leido" event.</summary>
+        [Ruta("GET", "api/SATPLUS/eventos/mail/check.png", Sesion = false)]
+        object MailLeido(Peticion p)
+        {
+            var mail = Almacen.BuscarUno("mails", "token", p.Q("mail_token") ?? "");
+            if (mail != null && !(bool)mail["leido"])
+            {
+                mail["leido"] = true;
+                Almacen.Guardar("mails", mail);
+                Almacen.Insertar("eventos", new JObject { ["id_movimiento"] = mail["id_movimiento"], ["fecha"] = DateTime.UtcNow.ToString("o"), ["titulo"] = "Email leido", ["descripcion"] = mail["asunto"] });
+            }
+            using (var imagen = new Bitmap(1, 1))
+            using (var datos = new MemoryStream())
+            {
+                imagen.Save(datos, ImageFormat.Png);
+                return datos.ToArray();
+            }
+        }
+
         /// <summary>The customer's answer to a budget: approved or rejected, with the agreed date.</summary>
         [Ruta("POST", "api/SATPLUS/ordenes/{x}/autorizar")]
         object Autorizar(Peticion p)

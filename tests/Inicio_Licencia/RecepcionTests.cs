@@ -341,8 +341,12 @@ namespace Tests.Inicio_Licencia
                 Pulsar(f, "btn_confirmacion_generar");
                 Esperar(() => d.Mensajes.Contains("Las ordenes: ( 1 ) fueron generadas con exito..."), "ordenes impresas");
                 Assert.Contains("Orden impresa con Exito", d.Mensajes);
-                Esperar(() => servidor.Servidor.Almacen.Buscar("correos").Count == 1, "correo de la orden");
-                var correo = servidor.Servidor.Almacen.Buscar("correos")[0];
+                Esperar(() => servidor.Servidor.Almacen.Buscar("correos").Count == 2, "correos de la orden y de bienvenida");
+                var correo = servidor.Servidor.Almacen.Buscar("correos").Single(c => ((string)c["datos"]).Contains("Su orden de servicio"));
+                // The welcome mail's tracking image, once loaded, is the intake step's "Email leido" event.
+                var mail = servidor.Servidor.Almacen.BuscarUno("mails");
+                new System.Net.WebClient().DownloadData(Program.APIURL + "api/SATPLUS/eventos/mail/check.png?mail_token=" + mail["token"]);
+                Assert.Contains(new SP_Ordenes().ObtenerEventos((long)mail["id_movimiento"]).body, e => e.titulo == "Email leido");
                 Assert.Equal("ana@correo.local", (string)correo["para"][0]);
                 Assert.Contains("Su orden de servicio", (string)correo["datos"]);
                 // The receipt written into Facturas\ goes with the mail.
