@@ -143,12 +143,13 @@ namespace Inicio_Licencia
 
         /// <summary>
         /// Creates the local SQLite file of the "RenraliaDB" connection string with schema.sql
-        /// (beside the program) when the file does not exist yet.
+        /// (beside the program) when the file does not exist yet. |DataDirectory| is the
+        /// program's folder unless the application domain names another, as SQLite reads it.
         /// </summary>
         public static void CrearBaseLocal()
         {
             var conexion = new SQLiteConnectionStringBuilder(ConfigurationManager.ConnectionStrings["RenraliaDB"].ConnectionString);
-            string archivo = conexion.DataSource.Replace("|DataDirectory|", AppDomain.CurrentDomain.BaseDirectory);
+            string archivo = conexion.DataSource.Replace("|DataDirectory|", AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory);
             if (File.Exists(archivo)) return;
             using (var con = new SQLiteConnection(conexion.ConnectionString))
             {

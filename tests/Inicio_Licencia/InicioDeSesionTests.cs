@@ -10,8 +10,8 @@ namespace Tests.Inicio_Licencia
 {
     /// <summary>
     /// The start chain against the replacement server: the Login form up to the device licence,
-    /// which refuses; behind it sign-in, branch choice, the subscription poll, and password and
-    /// user-name recovery.
+    /// which refuses; behind it sign-in, branch choice, and password and user-name recovery
+    /// (Principal and its subscription poll: PrincipalTests).
     /// </summary>
     [Collection("Program")]
     public class InicioDeSesionTests
@@ -130,16 +130,6 @@ namespace Tests.Inicio_Licencia
                 Assert.Null(sp.EliminarSucursal(nueva.id).error);
                 Assert.Equal("1-1", Assert.Single(sp.ObtenerSucursales().body).id_sucursal);
                 Assert.Equal("La sucursal no existe o no pertenece a tu empresa", sp.ObtenerDatosSucursalID(nueva.id).error);
-            }
-        }
-
-        [Fact]
-        public void TheSubscriptionPollIsRefused()
-        {
-            using (var servidor = new ServidorSatPlus())
-            {
-                servidor.IniciarSesion();
-                Assert.Equal("Suscripcion vencida, debes volver a iniciar sesion", new SP_Notificaciones().ObtenerNotificacionesPanel().error);
             }
         }
 
