@@ -540,7 +540,7 @@ namespace Inicio_Licencia
 
         /// <summary>
         /// Uploads the file by FTP, with the slot's user and password, under the uuid the server
-        /// assigned, to the host of Program.APIURL.
+        /// assigned, to the FTP server of the setting LogosFTP (the one the branch logos go to).
         /// </summary>
         public bool subirftp(string archivo, string nombre, string user, string pass)
         {
@@ -549,7 +549,7 @@ namespace Inicio_Licencia
                 using (WebClient ftp = new WebClient())
                 {
                     ftp.Credentials = new NetworkCredential(user, pass);
-                    ftp.UploadFile("ftp://" + new Uri(Program.APIURL).Host + "/" + nombre + Path.GetExtension(archivo), WebRequestMethods.Ftp.UploadFile, archivo);
+                    ftp.UploadFile(SP_Sucursales.LogosFTP + nombre + Path.GetExtension(archivo), WebRequestMethods.Ftp.UploadFile, archivo);
                 }
                 return true;
             }

@@ -1,5 +1,6 @@
-// Stand-in for the FTP server the branch logos are uploaded to (client: SP_Sucursales.SubirLogoSucursal
-// in MacLibSucursal.cs, through FtpWebRequest, at part 002's LogosFTP setting): a small FTP receiver on
+// Stand-in for the FTP server the branch logos and the images chosen on the PC are uploaded to (clients:
+// SP_Sucursales.SubirLogoSucursal in MacLibSucursal.cs and Herramientas.subirftp, through FtpWebRequest, at
+// part 002's LogosFTP setting): a small FTP receiver on
 // 127.0.0.1 that takes any user and answers only the commands that client sends (USER, PASS, OPTS, PWD,
 // TYPE, PASV, STOR, QUIT). Each uploaded file is stored by its name, replacing an earlier one, in the
 // collection "archivos" of the server's data file; the HTTP side serves it under SATimagenes/<name>.

@@ -429,6 +429,7 @@ namespace SatPlusServer
             string uuid = Guid.NewGuid().ToString("N");
             string codigo = uuid.Substring(0, 6);
             string baseUrl = "http://127.0.0.1:" + Puerto + "/";
+            Almacen.Insertar("subidas", new JObject { ["id_empresa"] = Empresa(p), ["uuid"] = uuid, ["url"] = baseUrl + "imagenes/" + uuid, ["nombre"] = p.Objeto["nombre"] });
             return Ok(new
             {
                 uuid_asignado = uuid, fecha = DateTime.Now.ToString("s"), url_asignado = baseUrl + "imagenes/" + uuid, nombre = p.Objeto["nombre"],
@@ -443,6 +444,10 @@ namespace SatPlusServer
         object ActualizarImagen(Peticion p)
         {
             var imagen = Almacen.BuscarUno("imagenes", "id_empresa", Empresa(p), "url", Texto(p.Objeto["url"]));
+            // An image sent to the FTP receiver under its slot's uuid is listed once described.
+            var subida = Almacen.BuscarUno("subidas", "id_empresa", Empresa(p), "url", Texto(p.Objeto["url"]));
+            if (imagen == null && subida != null && Almacen.Buscar("archivos").Any(a => Texto(a["nombre"]).StartsWith((string)subida["uuid"] + ".")))
+                imagen = Almacen.Insertar("imagenes", new JObject { ["id_empresa"] = Empresa(p), ["uuid"] = subida["uuid"], ["url"] = subida["url"], ["nombre"] = subida["nombre"], ["fecha"] = DateTime.Now.ToString("s") });
             if (imagen == null)
                 return Error("La imagen no existe");
             Copiar(p.Objeto, imagen, "descripcion", "id_mov");

@@ -323,6 +323,36 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
+        public void APhotoChosenOnThePcIsUploadedByFtpAndListedWithItsDescription()
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+            using (var imagen = new System.Drawing.Bitmap(4, 3)) imagen.Save(archivo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                servidor.IniciarFtp();
+                var subir = new Subir_Imagen("Pre-Recepción", "RCEP-1");
+                subir.Show();
+                C<ComboBox>(subir, "cmbfuente").SelectedItem = "Desde Archivo";
+                Evento(subir, "cmbfuente_SelectionChangeCommitted");
+                using (new Tests.Dialogos { AlAbrir = dialogo => ReportesTests.GuardarComo(dialogo, archivo) })
+                    Pulsar(subir, "btnbuscar");
+                C<TextBox>(subir, "txtdescripcionupload").Text = "Frente";
+                using (var d = new Tests.Dialogos())
+                {
+                    Pulsar(subir, "btnsubir");
+                    Esperar(() => d.Mensajes.Count > 0, "imagen subida");
+                    Assert.Equal("Imagen subida con exito", d.Mensajes[0]);
+                }
+                var subida = Assert.Single(servidor.Servidor.Almacen.Buscar("imagenes"));
+                Assert.Equal(new[] { "RCEP-1", "Frente" }, new[] { (string)subida["id_mov"], (string)subida["descripcion"] });
+                Assert.Equal(File.ReadAllBytes(archivo), servidor.Servidor.Ftp.Leer(subida["uuid"] + ".jpg"));
+                subir.Dispose();
+            }
+            File.Delete(archivo);
+        }
+
+        [Fact]
         public void FinishingPrintsTheReceiptAndLabelAndMailsTheReceiptToTheClient()
         {
             using (var servidor = Iniciar())

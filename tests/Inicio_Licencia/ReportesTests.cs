@@ -217,7 +217,7 @@ namespace Tests.Inicio_Licencia
         }
 
         /// <summary>Mono's save dialog (a form of its own, of the FileDialog that shows it): types the file's path and clicks its Save button.</summary>
-        static void GuardarComo(Form dialogo, string archivo)
+        internal static void GuardarComo(Form dialogo, string archivo)
         {
             object Campo(Type t, object o, string nombre) => t.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
             var tipo = dialogo.GetType();
