@@ -130,7 +130,7 @@ namespace Tests.Inicio_Licencia
         static void Clic(PanelOrdenesReimprimir panel, string boton) => panel.Controls.Find(boton, true).OfType<Button>().First().PerformClick();
 
         [Fact]
-        public void TheTechnicianExternalAndDeliveryPapersAreReprintedWithTheirLayouts()
+        public void TheTechnicianExternalAndDeliveryPapersAndTheLabelsAreReprinted()
         {
             using (var s = new ServidorSatPlus())
             using (var d = new Dialogos())
@@ -158,6 +158,13 @@ namespace Tests.Inicio_Licencia
                             Assert.Equal("LOC-7", orden.Rows[0]["localizador_zendatia"]);
                         }
                     }
+                    // The labels go to the branch's label printer (the DYMO stand-in).
+                    Program.ImpEtiquetas = Dymo.DymoAddInClass.Impresora;
+                    Dymo.DymoAddInClass.Impresas.Clear();
+                    Clic(panel, "btn_reimprimir_etiquetas");
+                    Esperar(() => Dymo.DymoAddInClass.Impresas.Count > 0);
+                    Program.ImpEtiquetas = null;
+                    Assert.Equal(new[] { s.Servidor.Almacen.Obtener("ordenes", id)["n_orden"].ToString(), "SER-17" }, new[] { Dymo.DymoAddInClass.Impresas[0]["nOrden"], Dymo.DymoAddInClass.Impresas[0]["nSerial"] });
                 }
             }
         }
