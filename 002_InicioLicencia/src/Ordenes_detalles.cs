@@ -186,6 +186,10 @@ namespace Inicio_Licencia
                 await EnviarExterno(orden.id);
             if (mov.estado == "Entregado")
                 EnviarEmailEntrega(orden.id);
+            // The customer is told of an authorisation needed (2), repaired (3), not repaired (4) or sent out (5).
+            int tipo = cmb_movimiento.Items.IndexOf(mov.estado) + 2;
+            if (tipo >= 2 && tipo <= 5)
+                EnviarNotificaciones(orden.id, resp.body.id, tipo);
             txt_movimiento_descripcion.Text = "";
             await CargarOrden(data_orden.id, true);
         }
@@ -213,6 +217,16 @@ namespace Inicio_Licencia
             }
             using (Facturacion facturacion = new Facturacion { entregar_orden = true, orden_entrega = detalle.body.orden })
                 return facturacion.ShowDialog() == DialogResult.Yes;
+        }
+
+        /// <summary>The step's notification to the customer, through the channels chosen at intake.</summary>
+        private async void EnviarNotificaciones(long id_orden_, long id_movimiento, int tipo)
+        {
+            Detalle_Movimientos_API detalle = await Task.Run(() => sp_ordenes.ObtenerMovimientosOrden(id_orden_));
+            Respuesta_Notificacion body = detalle.error != null ? new Respuesta_Notificacion { error = detalle.error }
+                : await Task.Run(() => new SP_Notificaciones().EnviarNotificacion(detalle.body.orden, id_orden_, id_movimiento, tipo, detalle.body.orden.notificacion_movil_enviar == 1, detalle.body.orden.notificacion_email_enviar == 1));
+            if (!string.IsNullOrEmpty(body.error))
+                new Herramientas().BarraNotificacion(body.error, "Error en notificaciones", ToolTipIcon.Warning);
         }
 
         /// <summary>Mails the delivery receipt to the customer.</summary>

@@ -96,6 +96,11 @@ namespace Tests.Inicio_Licencia
             {
                 s.IniciarSesion();
                 long id = CrearOrden(s, "SER-1", ("Recibido", 0));
+                var registro = s.Servidor.Almacen.Obtener("ordenes", id);
+                registro["notificacion_email_enviar"] = 1;
+                registro["cliente"]["email"] = "ana@correo.local";
+                s.Servidor.Almacen.Guardar("ordenes", registro);
+                Program.plntreparado = "Listo para retirar: {@orden}";
                 using (var f = Abrir(id, 1))
                 {
                     Assert.Contains("150", f.txt_facturacion_total.Text);
@@ -118,6 +123,10 @@ namespace Tests.Inicio_Licencia
                     Esperar(() => icono.Image is System.Drawing.Bitmap b && b.Width == 32 && b.GetPixel(0, 0).A == 0 && b.GetPixel(16, 16).A == 255, () => icono.ImageLocation);
                 }
                 Assert.Equal(new[] { "Recibido", "Reparado" }, Estados(s, id));
+                // The customer, who asked for mail at intake, is told with the branch's template.
+                Esperar(() => s.Servidor.Almacen.Buscar("correos").Any(), () => string.Join("|", d.Mensajes));
+                Assert.Contains("Listo para retirar", (string)Assert.Single(s.Servidor.Almacen.Buscar("correos"))["datos"]);
+                Program.plntreparado = null;
                 var mov = s.Servidor.Almacen.Buscar("movimientos", "estado", "Reparado").Single();
                 Assert.Equal("Propietario del Taller", (string)mov["ejecutor"]);
                 Assert.Equal("Reparado", (string)new SP_Ordenes().ObtenerEventos((long)mov["id"]).body.Single().titulo);
