@@ -9,91 +9,54 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json.Linq;
 
 namespace SatPlusServer
 {
-    public class FtpReceptor
+    public class FtpReceptor : ReceptorTcp
     {
-        readonly Almacen almacen;
-        TcpListener oyente;
-
-        public int Puerto { get; private set; }
-
-        public FtpReceptor(Almacen almacen)
+        public FtpReceptor(Almacen almacen) : base(almacen)
         {
-            this.almacen = almacen;
         }
 
-        public void Start(int puerto)
+        protected override void Conversar(StreamReader lector, StreamWriter escritor)
         {
-            oyente = new TcpListener(IPAddress.Loopback, puerto);
-            oyente.Start();
-            Puerto = ((IPEndPoint)oyente.LocalEndpoint).Port;
-            var o = oyente;
-            new Thread(() =>
+            TcpListener pasivo = null;
+            escritor.WriteLine("220 127.0.0.1 FTP");
+            string linea;
+            while ((linea = lector.ReadLine()) != null)
             {
-                while (true)
+                int espacio = linea.IndexOf(' ');
+                string orden = (espacio < 0 ? linea : linea.Substring(0, espacio)).ToUpperInvariant();
+                string argumento = espacio < 0 ? "" : linea.Substring(espacio + 1);
+                if (orden == "USER") escritor.WriteLine("331 Clave");
+                else if (orden == "PASS") escritor.WriteLine("230 Sesion iniciada");
+                else if (orden == "OPTS") escritor.WriteLine("200 OK");
+                else if (orden == "PWD") escritor.WriteLine("257 \"/\"");
+                else if (orden == "TYPE") escritor.WriteLine("200 OK");
+                else if (orden == "PASV")
                 {
-                    TcpClient cliente;
-                    try { cliente = o.AcceptTcpClient(); }
-                    catch (Exception) { return; }
-                    ThreadPool.QueueUserWorkItem(_ => { try { Conversar(cliente); } catch (IOException) { } });
+                    pasivo?.Stop();
+                    pasivo = new TcpListener(IPAddress.Loopback, 0);
+                    pasivo.Start();
+                    int p = ((IPEndPoint)pasivo.LocalEndpoint).Port;
+                    escritor.WriteLine("227 Modo pasivo (127,0,0,1," + (p / 256) + "," + (p % 256) + ")");
                 }
-            }) { IsBackground = true }.Start();
-        }
-
-        public void Stop()
-        {
-            oyente?.Stop();
-            oyente = null;
-        }
-
-        void Conversar(TcpClient cliente)
-        {
-            using (cliente)
-            using (var red = cliente.GetStream())
-            {
-                var lector = new StreamReader(red, Encoding.UTF8);
-                var escritor = new StreamWriter(red, new UTF8Encoding(false)) { NewLine = "\r\n", AutoFlush = true };
-                TcpListener pasivo = null;
-                escritor.WriteLine("220 127.0.0.1 FTP");
-                string linea;
-                while ((linea = lector.ReadLine()) != null)
+                else if (orden == "STOR" && pasivo != null)
                 {
-                    int espacio = linea.IndexOf(' ');
-                    string orden = (espacio < 0 ? linea : linea.Substring(0, espacio)).ToUpperInvariant();
-                    string argumento = espacio < 0 ? "" : linea.Substring(espacio + 1);
-                    if (orden == "USER") escritor.WriteLine("331 Clave");
-                    else if (orden == "PASS") escritor.WriteLine("230 Sesion iniciada");
-                    else if (orden == "OPTS") escritor.WriteLine("200 OK");
-                    else if (orden == "PWD") escritor.WriteLine("257 \"/\"");
-                    else if (orden == "TYPE") escritor.WriteLine("200 OK");
-                    else if (orden == "PASV")
-                    {
-                        pasivo?.Stop();
-                        pasivo = new TcpListener(IPAddress.Loopback, 0);
-                        pasivo.Start();
-                        int p = ((IPEndPoint)pasivo.LocalEndpoint).Port;
-                        escritor.WriteLine("227 Modo pasivo (127,0,0,1," + (p / 256) + "," + (p % 256) + ")");
-                    }
-                    else if (orden == "STOR" && pasivo != null)
-                    {
-                        escritor.WriteLine("150 Enviando");
-                        var datos = new MemoryStream();
-                        using (var conexion = pasivo.AcceptTcpClient())
-                            conexion.GetStream().CopyTo(datos);
-                        pasivo.Stop();
-                        pasivo = null;
-                        Guardar(Path.GetFileName(argumento), datos.ToArray());
-                        escritor.WriteLine("226 Recibido");
-                    }
-                    else if (orden == "QUIT") { escritor.WriteLine("221 Adios"); break; }
-                    else escritor.WriteLine("502 No implementado");
+                    escritor.WriteLine("150 Enviando");
+                    var datos = new MemoryStream();
+                    using (var conexion = pasivo.AcceptTcpClient())
+                        conexion.GetStream().CopyTo(datos);
+                    pasivo.Stop();
+                    pasivo = null;
+                    Guardar(Path.GetFileName(argumento), datos.ToArray());
+                    escritor.WriteLine("226 Recibido");
                 }
-                pasivo?.Stop();
+                else if (orden == "QUIT") { escritor.WriteLine("221 Adios"); break; }
+                else escritor.WriteLine("502 No implementado");
             }
+            pasivo?.Stop();
         }
 
         void Guardar(string nombre, byte[] datos)

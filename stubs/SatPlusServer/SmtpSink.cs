@@ -4,84 +4,48 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json.Linq;
 
 namespace SatPlusServer
 {
-    public class SmtpSink
+    public class SmtpSink : ReceptorTcp
     {
-        readonly Almacen almacen;
-        TcpListener oyente;
-
-        public SmtpSink(Almacen almacen)
+        public SmtpSink(Almacen almacen) : base(almacen)
         {
-            this.almacen = almacen;
         }
 
-        public void Start(int puerto)
+        protected override void Conversar(StreamReader lector, StreamWriter escritor)
         {
-            oyente = new TcpListener(IPAddress.Loopback, puerto);
-            oyente.Start();
-            var o = oyente;
-            new Thread(() =>
+            string de = null;
+            var para = new List<string>();
+            escritor.WriteLine("220 127.0.0.1 SMTP");
+            string linea;
+            while ((linea = lector.ReadLine()) != null)
             {
-                while (true)
+                string orden = linea.Length >= 4 ? linea.Substring(0, 4).ToUpperInvariant() : linea.ToUpperInvariant();
+                if (orden == "EHLO" || orden == "HELO") escritor.WriteLine("250 127.0.0.1");
+                else if (orden == "MAIL") { de = Direccion(linea); para.Clear(); escritor.WriteLine("250 OK"); }
+                else if (orden == "RCPT") { para.Add(Direccion(linea)); escritor.WriteLine("250 OK"); }
+                else if (orden == "DATA")
                 {
-                    TcpClient cliente;
-                    try { cliente = o.AcceptTcpClient(); }
-                    catch (Exception) { return; }
-                    ThreadPool.QueueUserWorkItem(_ => Conversar(cliente));
-                }
-            }) { IsBackground = true }.Start();
-        }
-
-        public void Stop()
-        {
-            oyente?.Stop();
-            oyente = null;
-        }
-
-        void Conversar(TcpClient cliente)
-        {
-            using (cliente)
-            using (var red = cliente.GetStream())
-            {
-                var lector = new StreamReader(red, Encoding.UTF8);
-                var escritor = new StreamWriter(red, new UTF8Encoding(false)) { NewLine = "\r\n", AutoFlush = true };
-                string de = null;
-                var para = new List<string>();
-                escritor.WriteLine("220 127.0.0.1 SMTP");
-                string linea;
-                while ((linea = lector.ReadLine()) != null)
-                {
-                    string orden = linea.Length >= 4 ? linea.Substring(0, 4).ToUpperInvariant() : linea.ToUpperInvariant();
-                    if (orden == "EHLO" || orden == "HELO") escritor.WriteLine("250 127.0.0.1");
-                    else if (orden == "MAIL") { de = Direccion(linea); para.Clear(); escritor.WriteLine("250 OK"); }
-                    else if (orden == "RCPT") { para.Add(Direccion(linea)); escritor.WriteLine("250 OK"); }
-                    else if (orden == "DATA")
+                    escritor.WriteLine("354 Fin con <CRLF>.<CRLF>");
+                    var texto = new StringBuilder();
+                    while ((linea = lector.ReadLine()) != null && linea != ".")
+                        texto.Append(linea.StartsWith("..") ? linea.Substring(1) : linea).Append("\r\n");
+                    almacen.Insertar("correos", new JObject
                     {
-                        escritor.WriteLine("354 Fin con <CRLF>.<CRLF>");
-                        var texto = new StringBuilder();
-                        while ((linea = lector.ReadLine()) != null && linea != ".")
-                            texto.Append(linea.StartsWith("..") ? linea.Substring(1) : linea).Append("\r\n");
-                        almacen.Insertar("correos", new JObject
-                        {
-                            ["de"] = de,
-                            ["para"] = new JArray(para.ToArray()),
-                            ["datos"] = texto.ToString(),
-                            ["fecha"] = DateTime.UtcNow.ToString("o")
-                        });
-                        escritor.WriteLine("250 OK guardado");
-                    }
-                    else if (orden == "QUIT") { escritor.WriteLine("221 Adios"); return; }
-                    else if (orden == "RSET") { de = null; para.Clear(); escritor.WriteLine("250 OK"); }
-                    else if (orden == "NOOP") escritor.WriteLine("250 OK");
-                    else escritor.WriteLine("502 No implementado");
+                        ["de"] = de,
+                        ["para"] = new JArray(para.ToArray()),
+                        ["datos"] = texto.ToString(),
+                        ["fecha"] = DateTime.UtcNow.ToString("o")
+                    });
+                    escritor.WriteLine("250 OK guardado");
                 }
+                else if (orden == "QUIT") { escritor.WriteLine("221 Adios"); return; }
+                else if (orden == "RSET") { de = null; para.Clear(); escritor.WriteLine("250 OK"); }
+                else if (orden == "NOOP") escritor.WriteLine("250 OK");
+                else escritor.WriteLine("502 No implementado");
             }
         }
 
