@@ -203,22 +203,27 @@ namespace SatPlusServer
         {
             var caja = CajaPorId(p, Texto(p.Objeto["id_caja"]));
             var fe = DatosFE(p, caja);
-            Copiar(p.Objeto, fe, "nombre_empresa", "cuit_empresa", "numero_ingresos_brutos", "responsable_iva", "inicio_actividades");
-            if (!long.TryParse(Texto(fe["cuit_empresa"]).Replace("-", ""), out _))
-                return Error("El CUIT de la empresa debe ser numerico");
+            // The form sends what it lets the user edit; the company's name and CUIT are the company's.
+            Copiar(p.Objeto, fe, "numero_ingresos_brutos", "responsable_iva", "inicio_actividades");
             caja["fe"] = fe;
             Almacen.Guardar("cajas", caja);
             return Ok(DatosFE(p, caja));
         }
 
-        /// <summary>A new key pair for the register and its certificate request (PKCS#10, PEM) with the company's CUIT.</summary>
+        /// <summary>
+        /// A new key pair for the register and its certificate request (PKCS#10, PEM) with the
+        /// company's CUIT. The settings screen sends its point of sale's number (as for the certificate).
+        /// </summary>
         [Ruta("GET", "api/SATPLUS/facturacion/fe/csr")]
         object SolicitarCSR(Peticion p)
         {
-            var caja = CajaPorId(p, p.Q("id_punto_venta"));
+            int pto = int.TryParse(p.Q("id_punto_venta"), out int n) ? n : 0;
+            var caja = CajasDeSucursal(p).FirstOrDefault(c => (int)c["punto_venta"] == pto);
+            if (caja == null)
+                return Error("El punto de venta " + pto.ToString("D4") + " no existe en esta sucursal");
             var fe = DatosFE(p, caja);
             if (!long.TryParse(Texto(fe["cuit_empresa"]).Replace("-", ""), out long cuit))
-                return Error("Debe guardar el CUIT de la empresa antes de solicitar el certificado");
+                return Error("La empresa no tiene un CUIT valido para solicitar el certificado");
             using (var rsa = new RSACryptoServiceProvider(2048))
             {
                 byte[] csr = SolicitudCertificado(rsa, Texto(fe["nombre_empresa"]), cuit);
@@ -309,16 +314,20 @@ namespace SatPlusServer
         static bool EsRecibo(int tipo) => tipo == 1001 || tipo == 4 || tipo == 9 || tipo == 15 || tipo == 54;
         static string NumeroCompleto(JObject f) => ((int?)f["punto_venta"] ?? 0).ToString("D4") + "-" + ((int?)f["numero"] ?? 0).ToString("D8");
 
-        /// <summary>The electronic invoicing settings of the register, or those of the company and branch while none are stored.</summary>
+        /// <summary>
+        /// The electronic invoicing settings of the register (those of the branch while none are
+        /// stored), with the company's name and CUIT (its record's "cuit", kept as the company signed up).
+        /// </summary>
         JObject DatosFE(Peticion p, JObject caja)
         {
             var empresa = Almacen.BuscarUno("empresas", "id_empresa", FacEmpresa(p));
             var sucursal = Almacen.BuscarUno("sucursales", "id_sucursal", FacSucursal(p));
             var fe = caja["fe"] as JObject ?? new JObject
             {
-                ["nombre_empresa"] = Texto(empresa?["nombre_empresa"]), ["cuit_empresa"] = "", ["numero_ingresos_brutos"] = "",
-                ["responsable_iva"] = Texto(sucursal?["responsable_iva"]), ["inicio_actividades"] = DateTime.UtcNow.Date.ToString("o")
+                ["numero_ingresos_brutos"] = "", ["responsable_iva"] = Texto(sucursal?["responsable_iva"]), ["inicio_actividades"] = DateTime.UtcNow.Date.ToString("o")
             };
+            fe["nombre_empresa"] = Texto(empresa?["nombre_empresa"]);
+            fe["cuit_empresa"] = Texto(empresa?["cuit"]);
             fe["id_caja"] = caja["id"];
             fe["punto_venta"] = caja["punto_venta"];
             fe["FE_activada"] = (bool?)caja["FE_activada"] ?? false;

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using Inicio_Licencia;
 using Newtonsoft.Json.Linq;
@@ -12,10 +15,10 @@ namespace Tests.Inicio_Licencia
     /// <summary>
     /// Issue 11's jobs through the program's forms against the in-process server: payment methods,
     /// a register's electronic-invoicing settings, current accounts with their balances, and purchase
-    /// payments.
+    /// payments. The dialogs they open are disposed at the end by PruebaDeVentanas.
     /// </summary>
     [Collection("Program")]
-    public class CajasFormasDePagoYCuentasTests
+    public class CajasFormasDePagoYCuentasTests : PruebaDeVentanas
     {
         static Formas_Pago_Typo NuevaFormaPago(string nombre) =>
             new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = nombre, habilitado = true, comprobante = false }).body;
@@ -94,6 +97,90 @@ namespace Tests.Inicio_Licencia
             }
         }
 
+        /// <summary>Answers a file dialog (its Mono form) with the path, as a user types it and clicks Save or Open.</summary>
+        static void Archivo(Form f, string ruta)
+        {
+            var dialogo = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic).GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            T Campo<T>(string nombre) => (T)typeof(FileDialog).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
+            Campo<ComboBox>("fileNameComboBox").Text = ruta;
+            Campo<Button>("openSaveButton").PerformClick();
+        }
+
+        static Configurar_Facturacion_Electronica AbrirFE(int id_caja)
+        {
+            var fe = new Configurar_Facturacion_Electronica(id_caja);
+            fe.Show();
+            Esperar(() => fe.C<TextBox>("txtcuitEmpresa").Text == "20123456789");
+            return fe;
+        }
+
+        [Fact]
+        public void ARegistersElectronicInvoicingIsSavedReadBackAndInstalledAndItsInvoicesAreAuthorised()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                var almacen = servidor.Servidor.Almacen;
+                var empresa = almacen.BuscarUno("empresas");
+                empresa["cuit"] = "20123456789";
+                almacen.Guardar("empresas", empresa);
+                int id_caja = new SP_Puntos_Venta().GuardarCaja("Caja mostrador", 3, 0, 0).body.id;
+                string carpeta = Path.Combine(Path.GetTempPath(), "fe-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(carpeta);
+                string csr = Path.Combine(carpeta, "csr_afip.csr"), crt = Path.Combine(carpeta, "afip.CRT");
+
+                var fe = AbrirFE(id_caja);
+                fe.C<TextBox>("txtNumIngresosBrutos").Text = "901-123456-7";
+                using (var d = new Dialogos())
+                {
+                    fe.btnguardar.PerformClick();
+                    Esperar(() => d.Mensajes.Count > 0);
+                    Assert.Equal(new[] { "Facturación Electronica guardada con exito" }, d.Mensajes);
+                }
+                Assert.Equal("901-123456-7", (string)almacen.Obtener("cajas", id_caja)["fe"]["numero_ingresos_brutos"]);
+
+                fe = AbrirFE(id_caja);
+                Assert.Equal("901-123456-7", fe.C<TextBox>("txtNumIngresosBrutos").Text);
+                using (var d = new Dialogos { Respuesta = DialogResult.Yes, AlAbrir = f => Archivo(f, File.Exists(csr) ? crt : csr) })
+                {
+                    fe.C<Button>("btnBuscarCert").PerformClick();
+                    Esperar(() => fe.C<RichTextBox>("txtCSR").Text != "");
+                    var caja = almacen.Obtener("cajas", id_caja);
+                    Assert.Equal(((string)caja["fe_csr"]).Split(new[] { "\r\n" }, StringSplitOptions.None), File.ReadAllLines(csr));
+
+                    // The tax authority's certificate for the request's key (the stand-in issues it from the key the server keeps).
+                    using (var rsa = new RSACryptoServiceProvider())
+                    {
+                        rsa.FromXmlString((string)caja["fe_clave"]);
+                        // Mono's CertificateRequest is not supported: its own builder (Mono.Security) makes the certificate.
+                        var tipo = Type.GetType("Mono.Security.X509.X509CertificateBuilder, Mono.Security, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756", true);
+                        var constructor = Activator.CreateInstance(tipo, (byte)3);
+                        void Poner(string propiedad, object valor) => tipo.GetProperty(propiedad).SetValue(constructor, valor);
+                        Poner("SerialNumber", new byte[] { 1 });
+                        Poner("IssuerName", "CN=AFIP");
+                        Poner("SubjectName", "CN=satplus");
+                        Poner("NotBefore", DateTime.UtcNow.AddDays(-1));
+                        Poner("NotAfter", DateTime.UtcNow.AddYears(2));
+                        Poner("SubjectPublicKey", rsa);
+                        var der = (byte[])tipo.GetMethod("Sign", new[] { typeof(AsymmetricAlgorithm) }).Invoke(constructor, new object[] { rsa });
+                        File.WriteAllText(crt, "-----BEGIN CERTIFICATE-----\n" + Convert.ToBase64String(der, Base64FormattingOptions.InsertLineBreaks) + "\n-----END CERTIFICATE-----\n");
+                    }
+                    fe.C<Button>("btnBuscarKey").PerformClick();
+                    Esperar(() => d.Mensajes.Contains("Facturación Electronica instalada con exito"));
+                }
+                Assert.True((bool)almacen.Obtener("cajas", id_caja)["FE_activada"]);
+                Assert.Equal(File.ReadAllText(crt), (string)almacen.Obtener("cajas", id_caja)["fe_crt"]);
+                fe.Close();
+
+                var factura = Vender(id_caja, 6, 1210, 1210).body;
+                var autorizacion = almacen.BuscarUno("afip_autorizaciones");
+                Assert.Equal(factura.data_imprimir.afip.cae, (string)autorizacion["cae"]);
+                Assert.Equal("20123456789", (string)autorizacion["cuit"]);
+                Assert.Equal(3, (int)autorizacion["punto_venta"]);
+                Directory.Delete(carpeta, true);
+            }
+        }
+
         [Fact]
         public void PointsOfSaleAreListedAddedAndEdited()
         {
@@ -163,7 +250,7 @@ namespace Tests.Inicio_Licencia
             new SP_Facturacion().Facturar(new Factura_body
             {
                 id_caja = id_caja, tipo_comprobante = tipo, tipo_titulo = tipo == 1001 ? "Recibo X" : "Remito X", id_cuenta_corriente = id_cuenta_corriente, fecha_vencimiento = fecha_vencimiento,
-                cliente = new Clientes_Typo { nombre = "Ana Perez", tipo_doc = "DNI", documento = "30111222" },
+                cliente = new Clientes_Typo { nombre = "Ana Perez", tipo_doc = "DNI", documento = "30111222", email = "ana@correo.local", codigo_pais = "+54", telefono = "1155556666", direccion = "Calle 1" },
                 productos = new List<Detalle_Factura> { new Detalle_Factura { descripcion = "Reparacion", cantidad = 1, precio = total, total = total } },
                 pagos = new List<Detalle_Pagos> { new Detalle_Pagos { nombre = "Efectivo", monto = pagado } }
             });

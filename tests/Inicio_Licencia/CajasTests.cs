@@ -49,12 +49,13 @@ namespace Tests.Inicio_Licencia
         }
 
         /// <summary>Pumps the test thread's messages until the condition holds (10 s at most).</summary>
-        internal static void Esperar(Func<bool> condicion)
+        internal static void Esperar(Func<bool> condicion, Func<string> estado = null)
         {
             var reloj = Stopwatch.StartNew();
             while (!condicion())
             {
-                Assert.True(reloj.ElapsedMilliseconds < 30000, "tiempo agotado");
+                Assert.Null(Formularios.Error);
+                Assert.True(reloj.ElapsedMilliseconds < 30000, "tiempo agotado " + estado?.Invoke());
                 Application.DoEvents();
                 Thread.Sleep(10);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Inicio_Licencia;
@@ -9,11 +10,11 @@ using static Tests.Inicio_Licencia.Formularios;
 namespace Tests.Inicio_Licencia
 {
     /// <summary>
-    /// The current accounts list and an account's detail (Detalles_Cuenta_Corriente, which waits
-    /// with Facturacion), with a purchase account paid from its detail.
+    /// The current accounts list and an account's detail (Detalles_Cuenta_Corriente): a purchase
+    /// account paid from its detail, and a sale's account paid through Facturacion with its receipt printed. The dialogs it opens are disposed at the end by PruebaDeVentanas.
     /// </summary>
     [Collection("Program")]
-    public class CuentasCorrientesTests
+    public class CuentasCorrientesTests : PruebaDeVentanas
     {
         [Fact]
         public void CurrentAccountsAreListedAndAPurchaseAccountIsPaidFromItsDetail()
@@ -60,6 +61,52 @@ namespace Tests.Inicio_Licencia
                 }
                 Assert.Equal(300, (double)Assert.Single(almacen.Buscar("pagos_compras", "id_ingreso", id_compra))["monto"]);
                 lista.Close();
+            }
+        }
+
+        [Fact]
+        public void ASaleAccountsDetailTakesAPaymentThroughFacturacionAndPrintsItsReceipt()
+        {
+            using (var servidor = new ServidorSatPlus())
+            {
+                servidor.IniciarSesion();
+                Directory.CreateDirectory("Facturas");
+                new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = "Efectivo", habilitado = true });
+                int caja = new SP_Puntos_Venta().GuardarCaja("Caja", 1, 0, 0).body.id;
+                new SP_Puntos_Venta().AsignarCaja(caja);
+                long id_factura = CajasFormasDePagoYCuentasTests.Vender(caja, 1000, 1500, 500).body.id;
+
+                var detalle = new Detalles_Cuenta_Corriente(id_factura, false);
+                detalle.Show();
+                Esperar(() => detalle.C<Label>("lblrazonsocial").Text == "Ana Perez" && detalle.C<DataGridView>("dataGridView1").Rows.Count == 1);
+                Assert.Equal(1000.0.ToString("C2"), detalle.C<Label>("lblacobrar").Text);
+                string recibo = null;
+                using (var d = new Dialogos { AlAbrir = f =>
+                {
+                    if (f is InputText i) { i.Input1.Text = "400"; ((Button)i.AcceptButton).PerformClick(); }
+                    else if (f is Facturacion fac)
+                        FacturacionTests.Cuando(fac, () => fac.C<DataGridView>("dataGridView2").Rows.Count == 1 && fac.C<TextBox>("txtultrec").Text == "00000001", () =>
+                        {
+                            fac.C<CheckBox>("chkEnviaralmail").Checked = false;
+                            fac.C<CheckBox>("chkImprimir").Checked = false;
+                            fac.Clic("btn_facturar");
+                        });
+                    else if (f is Pagar) FacturacionTests.Pagar(f, "400");
+                    else if (f is Imprimir_Reportes r) { recibo = r.reportViewer1.Controls[0].Text; r.Close(); }
+                } })
+                {
+                    detalle.Clic("button2");
+                    var pagos = detalle.C<DataGridView>("dgvPagos");
+                    Esperar(() => detalle.C<Label>("lblacobrar").Text == 600.0.ToString("C2") && pagos.Rows.Count == 2);
+                    Assert.Contains("Comprobante generado y guardado con exito", d.Mensajes);
+                    pagos.CurrentCell = pagos.Rows[1].Cells[0];
+                    detalle.Clic("btnVerPagos");
+                    Esperar(() => recibo != null);
+                }
+                Assert.Contains("titulo: RECIBO X", recibo, StringComparison.OrdinalIgnoreCase);
+                Assert.Contains("numero_comprobante_completo: 0001-00000001", recibo);
+                Assert.Equal(1001, (int)servidor.Servidor.Almacen.Buscar("facturas").Last()["tipo_comprobante"]);
+                detalle.Close();
             }
         }
     }

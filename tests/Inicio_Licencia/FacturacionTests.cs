@@ -15,7 +15,7 @@ namespace Tests.Inicio_Licencia
     /// against the API replacement hosted here.
     /// </summary>
     [Collection("Program")]
-    public class FacturacionTests : IDisposable
+    public class FacturacionTests : PruebaDeVentanas, IDisposable
     {
         readonly ServidorSatPlus servidor = new ServidorSatPlus();
         long id_producto;
@@ -29,33 +29,34 @@ namespace Tests.Inicio_Licencia
             id_producto = new SP_Productos().GuardarProducto(new Producto_typo { codigo = "USB1", descripcion = "Cable USB", costo = 100, precio1 = 250, iva = 21, tipo = "Producto", color = "", cantidad = 10 }).body.id;
         }
 
-        /// <summary>The dialogs the jobs opened: disposed at the end, as Mono's finalizer of an undisposed form fails.</summary>
-        readonly System.Collections.Generic.List<Form> abiertos = new System.Collections.Generic.List<Form>();
+        /// <summary>The timers of Cuando that are still waiting when the test ends: stopped, so none ticks on a disposed dialog in a later test.</summary>
+        static readonly System.Collections.Generic.List<Timer> relojes = new System.Collections.Generic.List<Timer>();
 
-        Action<Form> Registrar(Action<Form> alAbrir) => f => { abiertos.Add(f); alAbrir(f); };
-
-        public void Dispose()
+        /// <summary>
+        /// The dialogs are disposed by PruebaDeVentanas on this thread (a closed modal dialog keeps its
+        /// owner, and Mono's finalizer, disposing it later, fails on the owner's fonts), then the server stops.
+        /// </summary>
+        void IDisposable.Dispose()
         {
-            foreach (var f in abiertos)
-                f.Dispose();
-            CerrarVentanas();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            servidor.Dispose();
+            foreach (var t in relojes) t.Dispose();
+            relojes.Clear();
+            try { CerrarVentanas(); Dispose(); }
+            finally { servidor.Dispose(); }
         }
 
         /// <summary>
         /// Runs the action once the condition holds, from a timer that also ticks inside modal
-        /// dialogs; after 10 s the dialog is closed instead, so the test fails rather than hangs.
+        /// dialogs; after 30 s the dialog is closed instead, so the test fails (Formularios.Error) rather than hangs.
         /// </summary>
-        static void Cuando(Form dialogo, Func<bool> condicion, Action accion)
+        internal static void Cuando(Form dialogo, Func<bool> condicion, Action accion)
         {
             var reloj = System.Diagnostics.Stopwatch.StartNew();
             var t = new Timer { Interval = 20 };
+            relojes.Add(t);
             t.Tick += (s, e) =>
             {
                 if (condicion()) { t.Dispose(); accion(); }
-                else if (reloj.ElapsedMilliseconds > 10000) { t.Dispose(); dialogo.Close(); }
+                else if (reloj.ElapsedMilliseconds > 30000) { t.Dispose(); Formularios.Error = new TimeoutException(dialogo.GetType().Name + " no llego a su estado"); dialogo.Close(); }
             };
             t.Start();
         }
@@ -69,7 +70,6 @@ namespace Tests.Inicio_Licencia
             var anterior = d.AlAbrir;
             d.AlAbrir = f =>
             {
-                abiertos.Add(f);
                 if (f is Monto_Apertura m)
                 {
                     m.txtmonto.Text = "500";
@@ -106,11 +106,15 @@ namespace Tests.Inicio_Licencia
             Clic(C<PictureBox>(fac, "pictureBox1"));
         }
 
-        /// <summary>Pays in Pagar with the amount given (cash, so the surplus is change) once its payment methods are in.</summary>
-        static void Pagar(Form f, string monto)
+        /// <summary>
+        /// Pays in Pagar with the amount given (cash, so the surplus is change) once its load has
+        /// ended: its payment methods are in and, where there is an advance, its row (the load then
+        /// sets the amount box again).
+        /// </summary>
+        internal static void Pagar(Form f, string monto)
         {
             var p = (Pagar)f;
-            Cuando(p, () => C<ComboBox>(p, "cmbformapago").Items.Count > 0, () =>
+            Cuando(p, () => C<ComboBox>(p, "cmbformapago").Items.Count > 0 && (p.data_factura.adelantos <= 0 || p.dataGridView1.Rows.Count > 0), () =>
             {
                 p.txtmontometodo2.Text = monto;
                 C<Button>(p, "btngenfac").PerformClick();
@@ -118,40 +122,43 @@ namespace Tests.Inicio_Licencia
             });
         }
 
-        /// <summary>Answers the dialogs a sale opens: Pagar with the amount, the quote's days, a discount, a due date; the print preview is closed.</summary>
+        /// <summary>Answers the dialogs a sale opens: Pagar with the amount, the quote's days, a discount, a supervisor's credentials, a due date; the print preview is closed.</summary>
         static Action<Form> Cajero(string monto = "600") => f =>
         {
             if (f is Pagar) Pagar(f, monto);
             else if (f is Dias_Presupuesto dias) { dias.nupdias.Value = 10; C<Button>(dias, "btnaceptar").PerformClick(); }
             else if (f is Agregar_Descuento desc) { desc.txtnombre.Text = "Promo"; desc.txtporcentaje.Text = "10"; desc.btnaceptar.PerformClick(); }
+            else if (f is PermisosAdmin admin) { admin.txtusuario.Text = "admin"; admin.txtpassword.Text = "admin1234"; admin.btnautorizar.PerformClick(); }
             else if (f is VencimientoCC v) { v.dtFecha.Value = DateTime.Now.AddDays(30); v.txtobservaciones.Text = "Paga a fin de mes"; C<Button>(v, "btngenpre").PerformClick(); }
             else if (f is Imprimir_Reportes) f.Close();
         };
 
-        /// <summary>
-        /// Clicks Facturar and waits for the voucher. No mail is sent: the program renders the mail's
-        /// report on a worker thread, which under Mono's drawing library now and then crashes the process.
-        /// </summary>
+        /// <summary>Clicks Facturar and waits for the voucher; it is mailed to the client only when asked.</summary>
         void Facturar(Facturacion fac, Dialogos d, bool enviar = false)
         {
             C<CheckBox>(fac, "chkEnviaralmail").Checked = enviar;
             int antes = d.Mensajes.Count(m => m == "Comprobante generado y guardado con exito");
             C<Button>(fac, "btn_facturar").PerformClick();
-            Esperar(() => d.Mensajes.Count(m => m == "Comprobante generado y guardado con exito") > antes);
+            Esperar(() => d.Mensajes.Count(m => m == "Comprobante generado y guardado con exito") > antes,
+                () => string.Join(" | ", d.Mensajes) + " / abiertos: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
         }
 
         [Fact]
-        public void Una_venta_en_efectivo_con_vuelto_se_guarda_numerada_descuenta_stock_y_se_imprime()
+        public void Una_venta_en_efectivo_con_vuelto_se_guarda_numerada_descuenta_stock_se_imprime_y_se_envia()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
+            using (var d = new Dialogos { AlAbrir = Cajero() })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
                 Linea(fac, 2);
                 Assert.Equal(500.0, double.Parse(C<TextBox>(fac, "txttotalsr").Text));
-                Facturar(fac, d);
+                Facturar(fac, d, enviar: true);
+                Esperar(() => servidor.Servidor.Almacen.Buscar("correos").Count == 1);
             }
+            var correo = servidor.Servidor.Almacen.BuscarUno("correos");
+            Assert.Equal("juan@correo.local", (string)correo["para"][0]);
+            Assert.Contains("Subject: Su Comprobante Electronico", (string)correo["datos"]);
             var factura = servidor.Servidor.Almacen.BuscarUno("facturas");
             Assert.Equal(1, (int)factura["numero"]);
             Assert.Equal(1000, (int)factura["tipo_comprobante"]);
@@ -161,10 +168,10 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
-        public void Un_descuento_baja_el_total_y_una_venta_pagada_en_parte_abre_una_cuenta_corriente_con_vencimiento()
+        public void Un_descuento_baja_el_total_y_una_venta_pagada_en_parte_abre_con_permiso_de_un_supervisor_una_cuenta_corriente_con_vencimiento()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Registrar(Cajero("200")), Respuesta = DialogResult.Yes })
+            using (var d = new Dialogos { AlAbrir = Cajero("200"), Respuesta = DialogResult.Yes })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -172,7 +179,11 @@ namespace Tests.Inicio_Licencia
                 C<Button>(fac, "btndescuento").PerformClick();
                 Esperar(() => C<TextBox>(fac, "txtdescuentos").Text != "0.00");
                 Assert.Equal(450.0, double.Parse(C<TextBox>(fac, "txttotalsr").Text));
+                // A seller without the accounts permission: the account needs a supervisor (PermisosAdmin).
+                Program.Cargo = "Vendedor";
+                Program.Permisos = Program.Permisos.Where(x => x != "facturacion-crear-cuentas-corrientes").ToArray();
                 Facturar(fac, d);
+                Assert.Contains("Para asociar a una Cuenta Corriente un pago deberá tener autorización de una Cuenta Administrador o Propietario", d.Mensajes);
             }
             var factura = servidor.Servidor.Almacen.BuscarUno("facturas");
             Assert.Equal(450.0, (double)factura["total"]);
@@ -188,11 +199,11 @@ namespace Tests.Inicio_Licencia
             long caja = NuevaCaja(servidor);
             using (var d = new Dialogos
             {
-                AlAbrir = Registrar(f =>
+                AlAbrir = f =>
                 {
                     if (f is Productos_buscar b) Cuando(b, () => b.dataGridView1.Rows.Count == 1, () => C<Button>(b, "btnselec").PerformClick());
                     else if (f is Precios pr) { pr.nudcant.Value = 3; C<Button>(pr, "btnaceptar").PerformClick(); }
-                })
+                }
             })
             {
                 var fac = AbrirFacturacion(d, caja);
@@ -209,7 +220,7 @@ namespace Tests.Inicio_Licencia
         public void Un_presupuesto_guarda_sus_dias_sin_tocar_el_stock()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
+            using (var d = new Dialogos { AlAbrir = Cajero() })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -228,7 +239,7 @@ namespace Tests.Inicio_Licencia
         public void Sin_productos_o_sin_email_la_venta_muestra_su_mensaje_y_no_guarda_nada()
         {
             long caja = NuevaCaja(servidor);
-            using (var d = new Dialogos { AlAbrir = Registrar(Cajero()) })
+            using (var d = new Dialogos { AlAbrir = Cajero() })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -236,7 +247,7 @@ namespace Tests.Inicio_Licencia
                 Linea(fac, 1);
                 C<TextBox>(fac, "txtemailcli").Text = "";
                 C<Button>(fac, "btn_facturar").PerformClick();
-                Esperar(() => d.Mensajes.Count == 2);
+                Esperar(() => d.Mensajes.Count == 2, () => string.Join(" | ", d.Mensajes));
                 Assert.Equal(new[] { "No se puede facturar sin productos cargados...", "No se puede facturar sin Email" }, d.Mensajes);
             }
             Assert.Empty(servidor.Servidor.Almacen.Buscar("facturas"));
@@ -256,7 +267,7 @@ namespace Tests.Inicio_Licencia
         {
             long caja = NuevaCaja(servidor);
             var cajero = Cajero("500");
-            using (var d = new Dialogos { AlAbrir = Registrar(f => { if (f is Buscar_Factura) Elegir(f, "PRESUPUESTO"); else cajero(f); }) })
+            using (var d = new Dialogos { AlAbrir = f => { if (f is Buscar_Factura) Elegir(f, "PRESUPUESTO"); else cajero(f); } })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -280,7 +291,7 @@ namespace Tests.Inicio_Licencia
         {
             long caja = NuevaCaja(servidor);
             var cajero = Cajero("500");
-            using (var d = new Dialogos { AlAbrir = Registrar(f => { if (f is Buscar_Factura) Elegir(f, "REMITO X"); else cajero(f); }) })
+            using (var d = new Dialogos { AlAbrir = f => { if (f is Buscar_Factura) Elegir(f, "REMITO X"); else cajero(f); } })
             {
                 var fac = AbrirFacturacion(d, caja);
                 Cliente(fac, "30111222");
@@ -300,12 +311,35 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
+        public void Una_orden_entregada_se_factura_con_su_preventa_menos_su_sena()
+        {
+            long caja = NuevaCaja(servidor);
+            var cliente = new SP_Clientes().AgregarClientes(new Clientes_Typo { tipo_doc = "DNI", documento = "30111222", nombre = "Juan Perez", email = "juan@correo.local", codigo_pais = "+54", telefono = "1155556666", direccion = "Calle 1", responsable_iva = "CONSUMIDOR FINAL" }).body;
+            // The register is open already: the load does not wait for the opening dialog before it takes the order.
+            new SP_Puntos_Venta().IniciarPuntoVenta((int)caja, 0);
+            var preventa = new Body_Preventa_orden { id_producto = id_producto, codigo_producto = "USB1", descripcion = "Cable USB", color = "", tipo = "Producto", iva = 21, cantidad = 2, precio = 250, costo = 100 };
+            using (var d = new Dialogos { AlAbrir = Cajero("200") })
+            {
+                var entrega = AbrirFacturacion(d, caja, new Facturacion { entregar_orden = true, orden_entrega = new Orden_typo { id = 7, n_orden = 15, adelanto = 300, cliente = cliente, preventa = new System.Collections.Generic.List<Body_Preventa_orden> { preventa } } });
+                Esperar(() => C<DataGridView>(entrega, "dgv_productos").Rows.Count == 1 && C<TextBox>(entrega, "txtrazonsoc").Text == "Juan Perez");
+                Facturar(entrega, d);
+                Esperar(() => entrega.DialogResult == DialogResult.Yes);
+            }
+            var factura = servidor.Servidor.Almacen.BuscarUno("facturas");
+            Assert.Equal(7, (long)factura["id_orden"]);
+            Assert.Equal(500.0, (double)factura["total"]);
+            Assert.Equal(300.0, (double)factura["adelantos"]);
+            Assert.Empty(servidor.Servidor.Almacen.Buscar("cuentas_corrientes"));
+            Assert.Equal(8, (int)servidor.Servidor.Almacen.Obtener("productos", id_producto)["stock"]["1-1"]);
+        }
+
+        [Fact]
         public void La_sena_de_una_orden_y_el_pago_de_una_cuenta_corriente_se_cobran_con_recibos()
         {
             long caja = NuevaCaja(servidor);
             var cliente = new SP_Clientes().AgregarClientes(new Clientes_Typo { tipo_doc = "DNI", documento = "30111222", nombre = "Juan Perez", email = "juan@correo.local", codigo_pais = "+54", telefono = "1155556666", direccion = "Calle 1", responsable_iva = "CONSUMIDOR FINAL" }).body;
             new SP_Puntos_Venta().IniciarPuntoVenta((int)caja, 0);
-            using (var d = new Dialogos { AlAbrir = Registrar(Cajero("300")) })
+            using (var d = new Dialogos { AlAbrir = Cajero("300") })
             {
                 var sena = AbrirFacturacion(d, caja, new Facturacion { remitar = true, orden_adelanto = new Orden_typo { id = 7, n_orden = 15, adelanto = 300, cliente = cliente } });
                 // The receipt clicks Facturar itself while its number is still loading; the cashier clicks it again.
@@ -323,7 +357,7 @@ namespace Tests.Inicio_Licencia
             Assert.Equal(300.0, (double)recibo["total"]);
 
             servidor.Servidor.Almacen.Insertar("cuentas_corrientes", JObject.FromObject(new { id_empresa = "1", id_sucursal = "1-1", id_factura = 99, total_factura = 400.0, cobrado = 150.0, por_pagar = 250.0, estado = 1 }));
-            using (var d = new Dialogos { AlAbrir = Registrar(Cajero("250")) })
+            using (var d = new Dialogos { AlAbrir = Cajero("250") })
             {
                 var pago = new Facturacion
                 {
