@@ -63,10 +63,12 @@ namespace Tests.Inicio_Licencia
 
         static void Clic(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 
-        /// <summary>Opens the sales screen on the register (made before the dialogs are answered), opening it with 500 through Monto_Apertura.</summary>
+        /// <summary>Opens the sales screen on the register (made before the dialogs are answered), opened with 500; Monto_Apertura, if it asks, is answered the same.</summary>
         Facturacion AbrirFacturacion(Dialogos d, long id, Facturacion fac = null)
         {
             new SP_Puntos_Venta().AsignarCaja((int)id);
+            // Opened already (the opening itself is CajasTests'): the load goes on while its opening dialog is up, and billing then is silently refused.
+            new SP_Puntos_Venta().IniciarPuntoVenta((int)id, 500);
             var anterior = d.AlAbrir;
             d.AlAbrir = f =>
             {
@@ -315,8 +317,6 @@ namespace Tests.Inicio_Licencia
         {
             long caja = NuevaCaja(servidor);
             var cliente = new SP_Clientes().AgregarClientes(new Clientes_Typo { tipo_doc = "DNI", documento = "30111222", nombre = "Juan Perez", email = "juan@correo.local", codigo_pais = "+54", telefono = "1155556666", direccion = "Calle 1", responsable_iva = "CONSUMIDOR FINAL" }).body;
-            // The register is open already: the load does not wait for the opening dialog before it takes the order.
-            new SP_Puntos_Venta().IniciarPuntoVenta((int)caja, 0);
             var preventa = new Body_Preventa_orden { id_producto = id_producto, codigo_producto = "USB1", descripcion = "Cable USB", color = "", tipo = "Producto", iva = 21, cantidad = 2, precio = 250, costo = 100 };
             using (var d = new Dialogos { AlAbrir = Cajero("200") })
             {
@@ -338,7 +338,6 @@ namespace Tests.Inicio_Licencia
         {
             long caja = NuevaCaja(servidor);
             var cliente = new SP_Clientes().AgregarClientes(new Clientes_Typo { tipo_doc = "DNI", documento = "30111222", nombre = "Juan Perez", email = "juan@correo.local", codigo_pais = "+54", telefono = "1155556666", direccion = "Calle 1", responsable_iva = "CONSUMIDOR FINAL" }).body;
-            new SP_Puntos_Venta().IniciarPuntoVenta((int)caja, 0);
             using (var d = new Dialogos { AlAbrir = Cajero("300") })
             {
                 var sena = AbrirFacturacion(d, caja, new Facturacion { remitar = true, orden_adelanto = new Orden_typo { id = 7, n_orden = 15, adelanto = 300, cliente = cliente } });
