@@ -29,6 +29,11 @@ namespace Tests.Inicio_Licencia
 
         public void Dispose()
         {
+            // The forms' pending asynchronous work ends before they are disposed: a continuation that
+            // finds its form disposed would raise on the test thread, and Mono then closes every form,
+            // the next test's too.
+            var reloj = System.Diagnostics.Stopwatch.StartNew();
+            while (reloj.ElapsedMilliseconds < 500) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
             CerrarVentanas();
             servidor.Dispose();
         }
