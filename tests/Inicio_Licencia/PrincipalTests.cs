@@ -400,6 +400,14 @@ namespace Tests.Inicio_Licencia
                     Abre(p, "btnempleados", typeof(Administracion_Empleados));
                     Abre(p, "button7", typeof(Liquidaciones_administrador));
                     NoAbre(p, "button9");
+                    // The shortcuts make the same checks.
+                    foreach (var (tecla, permiso) in new[] { (Keys.F5, "ver el modulo Carga Diaria"), (Keys.F8, "ver la pestaña Administración") })
+                    {
+                        int mensajes = d.Mensajes.Count;
+                        typeof(Principal).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p, new object[] { new Message(), tecla });
+                        Pausa();
+                        Assert.Equal("Este usuario no tiene los permisos suficientes para " + permiso, d.Mensajes.Skip(mensajes).Single());
+                    }
                     CerrarSesion(p);
                 });
 
