@@ -45,7 +45,7 @@ namespace Inicio_Licencia
         {
             if (dgv_preventas.DataSource is DataTable tabla)
             {
-                string texto = txtbuscar.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+                string texto = Herramientas.TextoFiltro(txtbuscar.Text);
                 tabla.DefaultView.RowFilter = string.Format("CONVERT(n_orden, System.String) LIKE '%{0}%' OR nombre LIKE '%{0}%' OR marca LIKE '%{0}%' OR modelo LIKE '%{0}%' OR estado LIKE '%{0}%'", texto);
             }
         }

@@ -73,7 +73,7 @@ namespace Inicio_Licencia
         {
             if (dgv_compras.DataSource is DataTable tabla)
             {
-                string texto = txtbuscar.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+                string texto = Herramientas.TextoFiltro(txtbuscar.Text);
                 tabla.DefaultView.RowFilter = string.Format("numero_ingreso LIKE '%{0}%' OR razon_social LIKE '%{0}%' OR comprobante LIKE '%{0}%' OR numero_documento LIKE '%{0}%'", texto);
             }
         }

@@ -25,6 +25,9 @@ namespace Inicio_Licencia
     /// </summary>
     public partial class Herramientas
     {
+        /// <summary>The text a user typed, escaped for a DataView.RowFilter LIKE pattern.</summary>
+        public static string TextoFiltro(string texto) => texto.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+
         #region Pantalla de carga
         /// <summary>
         /// Shows texto over owner (or in a small window of its own when owner is null) until

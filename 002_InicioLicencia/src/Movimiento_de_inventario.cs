@@ -50,7 +50,7 @@ namespace Inicio_Licencia
         {
             if (dgv_movimientos.DataSource is DataTable tabla)
             {
-                string texto = txtbuscar.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+                string texto = Herramientas.TextoFiltro(txtbuscar.Text);
                 tabla.DefaultView.RowFilter = string.Format("numero_movimiento LIKE '%{0}%' OR tipo_movimiento LIKE '%{0}%' OR empleado LIKE '%{0}%' OR motivo LIKE '%{0}%'", texto);
             }
         }

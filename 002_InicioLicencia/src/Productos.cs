@@ -53,7 +53,7 @@ namespace Inicio_Licencia
         {
             if (dgv_productos.DataSource is DataTable tabla)
             {
-                tabla.DefaultView.RowFilter = "string_busqueda LIKE '%" + txtbuscar.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]") + "%'";
+                tabla.DefaultView.RowFilter = "string_busqueda LIKE '%" + Herramientas.TextoFiltro(txtbuscar.Text) + "%'";
             }
         }
 
