@@ -13,7 +13,7 @@ namespace AnnualReport
 {
     class AppUpdate
     {
-        public static string APP_MAIN_NAME = "工商年报大师.exe";
+        public static string APP_MAIN_NAME = "AnnualReport.exe";
         public static string APP_UPDATE_NAME = "AppUpdate.exe";
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace AnnualReport
     internal class FolderPathHelper
     {
         /// <summary>
-        /// Builds &lt;special folder&gt;\&lt;Company&gt;\&lt;Title&gt;\, skipping either part when
+        /// Builds &lt;special folder&gt;/&lt;Company&gt;/&lt;Title&gt;/ (the system's separator), skipping either part when
         /// it is empty. A missing attribute throws, because its result is dereferenced without a
         /// null check.
         /// </summary>
@@ -22,12 +22,12 @@ namespace AnnualReport
                 var companyAttribute = (AssemblyCompanyAttribute)Attribute.GetCustomAttribute(entryAssembly, typeof(AssemblyCompanyAttribute));
                 if (!string.IsNullOrEmpty(companyAttribute.Company))
                 {
-                    company = companyAttribute.Company + "\\";
+                    company = companyAttribute.Company + Path.DirectorySeparatorChar;
                 }
 
                 var titleAttribute = (AssemblyTitleAttribute)Attribute.GetCustomAttribute(entryAssembly, typeof(AssemblyTitleAttribute));
                 if (!string.IsNullOrEmpty(titleAttribute.Title)) {
-                    product = titleAttribute.Title + "\\";
+                    product = titleAttribute.Title + Path.DirectorySeparatorChar;
                 }
             }
 

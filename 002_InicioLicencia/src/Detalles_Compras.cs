@@ -45,9 +45,5 @@ namespace Inicio_Licencia
             foreach (var d in c.detalles)
                 dataGridView1.Rows.Add(d.codigo, d.descripcion, d.categoria, d.color, d.cantidad, d.precio.ToString("C2"), d.importe.ToString("C2"));
         }
-
-        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-        }
     }
 }

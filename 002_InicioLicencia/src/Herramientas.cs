@@ -154,20 +154,6 @@ namespace Inicio_Licencia
             return data;
         }
 
-        /// <summary>
-        /// Shows the flag of the dial code and offers SMS only for Argentina; a chosen SMS falls
-        /// back to WhatsApp for any other code.
-        /// </summary>
-        public void CodigoPais(string codigo, PictureBox pb, RadioButton _chksms, RadioButton _chkwhat)
-        {
-            CodigoPaisNotificaciones data = CodigoPais(codigo);
-            if (data.pb_pais != null)
-                pb.Image = data.pb_pais;
-            _chksms.Enabled = data._chksmsvisible;
-            if (!_chksms.Enabled && _chksms.Checked)
-                _chkwhat.Checked = true;
-        }
-
         public static Color ConvertirEstadoColor(string estado)
         {
             switch (estado)

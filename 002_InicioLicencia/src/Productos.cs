@@ -82,10 +82,10 @@ namespace Inicio_Licencia
 
         private async void btneliminar_Click(object sender, EventArgs e)
         {
-            if (IdSeleccionado() == 0) return;
+            int id = (int)IdSeleccionado();
+            if (id == 0) return;
             if (MessageBox.Show("Desea eliminar el producto: " + dgv_productos.CurrentRow.Cells["descripcion"].Value + " ?", "SAT - Productos", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
                 return;
-            int id = (int)IdSeleccionado();
             var resp = await Task.Run(() => sp_productos.EliminarProducto(id));
             if (!string.IsNullOrEmpty(resp.error))
             {

@@ -467,7 +467,7 @@ namespace Inicio_Licencia
                             // empty string results if it cannot be read.
                             string check_recepcion = ArmarCHK_Notificacion(orden);
                             cuerpo = Program.plntenvioexterno
-                                .Replace("{@orden}", "<strong>" + orden.movimientos.Last().ejecutivo + "</strong>")
+                                .Replace("{@orden}", "<strong>" + orden.n_orden.ToString() + "</strong>")
                                 .Replace("{@modelo}", "<strong>" + orden.equipo.modelo + "</strong>")
                                 .Replace("{@fabricante}", "<strong>" + orden.equipo.marca + "</strong>")
                                 .Replace("{@cliente}", "<strong>" + orden.cliente.nombre + "</strong>")

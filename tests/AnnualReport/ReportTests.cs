@@ -50,6 +50,39 @@ namespace Tests.AnnualReport
             }
         }
 
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void ConfirmedUpdateReplacesTheProgramThroughTheUpdater(int force)
+        {
+            var installed = fx.Store.version;
+            string dir = Path.Combine(fx.Root, "app" + force), cwd = Directory.GetCurrentDirectory(), program = Path.Combine(dir, "AnnualReport.exe");
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppUpdate.exe"), Path.Combine(dir, "AppUpdate.exe"));
+            File.WriteAllText(program, "1.0.0.0");
+            Directory.CreateDirectory(Path.Combine(fx.Store.Dir, "releases"));
+            File.WriteAllText(fx.Store.PathOf("releases", "AnnualReport_9.0.0.0.exe"), "9.0.0.0");
+            lock (fx.Store) fx.Store.version = new VersionInfo { ver = "9.0.0.0", force = force, file = "AnnualReport_9.0.0.0.exe" };
+            SettingManager.GetInstance().SetAppUpdateTime(0);
+            try
+            {
+                Directory.SetCurrentDirectory(dir);
+                bool Replaced() { try { return File.ReadAllText(program) == "9.0.0.0"; } catch (IOException) { return false; } }
+                var dialogs = Ui.Run(() => new AppUpdate().DetectAsync(), Replaced, f =>
+                {
+                    if (f is RichMessageBoxBase) f.Controls.OfType<System.Windows.Forms.FlowLayoutPanel>().Single().Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "确认").PerformClick();
+                    return f is RichMessageBoxBase;
+                });
+                Assert.Contains(dialogs, d => d.Contains("检测到有新版本"));
+                Assert.True(Replaced());
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+                lock (fx.Store) fx.Store.version = installed;
+            }
+        }
+
         [Fact]
         public void LogUploadFromTheIconMenu()
         {

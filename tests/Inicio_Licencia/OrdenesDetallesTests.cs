@@ -308,6 +308,11 @@ namespace Tests.Inicio_Licencia
                 s.IniciarSesion();
                 s.Servidor.Almacen.Insertar("talleres", new JObject { ["id_empresa"] = "1", ["nombre"] = "Taller Norte", ["documento_numero"] = "2", ["aldera"] = true, ["habilitado"] = true });
                 long id = CrearOrden(s, "SER-14", ("Recibido", 0));
+                var registro = s.Servidor.Almacen.Obtener("ordenes", id);
+                registro["notificacion_email_enviar"] = 1;
+                registro["cliente"]["email"] = "ana@correo.local";
+                s.Servidor.Almacen.Guardar("ordenes", registro);
+                Program.plntenvioexterno = "Orden {@orden} en camino";
                 using (var f = Abrir(id, 1))
                 {
                     Esperar(() => f.cmb_taller.Items.Count == 1);
@@ -321,6 +326,10 @@ namespace Tests.Inicio_Licencia
                     Esperar(() => f.dgv_movimientos.Rows.Count == 4 && f.pnl_movimiento.Controls[0] is PanelMovimientoRecibidoExterno);
                 }
                 Assert.Equal(new[] { "Recibido", "Externo", "En Transito", "Recibido Externo" }, Estados(s, id));
+                // The customer's mail of the external step names the order by its number.
+                Esperar(() => s.Servidor.Almacen.Buscar("correos").Any(), () => string.Join("|", d.Mensajes));
+                Assert.Contains("Orden <strong>" + registro["n_orden"] + "</strong> en camino", (string)Assert.Single(s.Servidor.Almacen.Buscar("correos"))["datos"]);
+                Program.plntenvioexterno = null;
                 var envio = s.Servidor.Almacen.Buscar("externos").Single();
                 Assert.Equal("En Transito", (string)envio["estado"]);
                 Assert.Equal("2", (string)envio["recibe"]);

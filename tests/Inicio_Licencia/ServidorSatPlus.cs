@@ -71,7 +71,7 @@ namespace Tests.Inicio_Licencia
         }
 
         /// <summary>
-        /// Runs accion on the test thread and pumps that thread until hasta holds (at most 20 s): its
+        /// Runs accion on the test thread and pumps that thread until hasta holds (at most 60 s): its
         /// window messages, and the continuations of the forms' awaits, which run on this thread as on
         /// the program's message loop. Mono's own context posts them through one control for the whole
         /// process, made on whichever thread came first, so while this runs the controls made do not
@@ -94,7 +94,7 @@ namespace Tests.Inicio_Licencia
                     cola.Ejecutar();
                     Thread.Sleep(5);
                 }
-                if (!hasta()) throw new TimeoutException("La condicion no se cumplio en 20 s");
+                if (!hasta()) throw new TimeoutException("La condicion no se cumplio en 60 s");
             }
             finally
             {

@@ -23,12 +23,12 @@ namespace AnnualReport.utils
                 Text = okButtonText,
                 Width = 80,
                 Height = 30,
-                DialogResult = DialogResult.OK,
             };
 
             okButton.Click += (s, e) =>
             {
                 UserChoice = DialogResult.OK;
+                DialogResult = UserChoice;
             };
 
             // Adding the panel also recalculates the form height.

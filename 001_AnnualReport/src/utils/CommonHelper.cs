@@ -36,7 +36,7 @@ namespace AnnualReport.utils
             try
             {
                 String exeName = "AppUpdate.exe";
-                string args = string.Format("{0}\\" + exeName, Directory.GetCurrentDirectory());
+                string args = Path.Combine(Directory.GetCurrentDirectory(), exeName);
                 System.Diagnostics.Process.Start(args, param);
                 SettingManager.GetInstance().SetAppUpdateTime(GetTimeStamp());
             }

@@ -7,7 +7,8 @@ namespace AnnualReport.utils{
     public class ConfirmMessageBox : RichMessageBoxBase
     {
         /// <summary>
-        /// Both buttons carry a DialogResult, so clicking either also closes the modal dialog.
+        /// Each button records its choice, then closes the modal dialog with it as DialogResult
+        /// (not the button's own DialogResult: Mono closes the dialog on that before Click runs).
         /// </summary>
         public ConfirmMessageBox(
             string title, 
@@ -23,12 +24,12 @@ namespace AnnualReport.utils{
                 Text = cancelButtonText,
                 Width = 80,
                 Height = 30,
-                DialogResult = DialogResult.Cancel,
             };
 
             cancelButton.Click += (s, e) => 
             {
                 UserChoice = DialogResult.Cancel;
+                DialogResult = UserChoice;
             };
 
 
@@ -38,12 +39,12 @@ namespace AnnualReport.utils{
                 Text = okButtonText,
                 Width = 80,
                 Height = 30,
-                DialogResult = DialogResult.OK,
             };
 
             okButton.Click += (s, e) =>
             {
                 UserChoice = DialogResult.OK;
+                DialogResult = UserChoice;
             };
 
             // Cancel goes in first so, with right-to-left flow, it sits at the far right and OK to
