@@ -6,6 +6,7 @@ namespace Inicio_Licencia
         private System.Windows.Forms.TextBox txtdatos;
         private System.Windows.Forms.Button btneditar;
         private System.Windows.Forms.Button btnaceptar;
+        private System.Windows.Forms.Panel pnl_contactar;
 
         protected override void Dispose(bool disposing)
         {
@@ -21,6 +22,7 @@ namespace Inicio_Licencia
             this.txtdatos = new System.Windows.Forms.TextBox();
             this.btneditar = new System.Windows.Forms.Button();
             this.btnaceptar = new System.Windows.Forms.Button();
+            this.pnl_contactar = new System.Windows.Forms.Panel();
             this.SuspendLayout();
             // 
             // txtdatos
@@ -47,12 +49,19 @@ namespace Inicio_Licencia
             this.btnaceptar.Text = "Aceptar";
             this.btnaceptar.Click += new System.EventHandler(this.btnaceptar_Click);
             // 
+            // pnl_contactar
+            // 
+            this.pnl_contactar.Location = new System.Drawing.Point(418, 12);
+            this.pnl_contactar.Name = "pnl_contactar";
+            this.pnl_contactar.Size = new System.Drawing.Size(560, 605);
+            // 
             // Clientes_detalles
             // 
-            this.ClientSize = new System.Drawing.Size(424, 184);
+            this.ClientSize = new System.Drawing.Size(990, 629);
             this.Controls.Add(this.txtdatos);
             this.Controls.Add(this.btneditar);
             this.Controls.Add(this.btnaceptar);
+            this.Controls.Add(this.pnl_contactar);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

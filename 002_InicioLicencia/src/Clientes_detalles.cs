@@ -1,3 +1,4 @@
+using Inicio_Licencia.controles_SAT.clientes_detalles;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -5,8 +6,9 @@ using System.Windows.Forms;
 namespace Inicio_Licencia
 {
     /// <summary>
-    /// Details of one client (SP_Clientes.CargarUsuario); "Editar" opens the client editor
-    /// (Clientes_agregar) and "Aceptar" returns the client as it stands now in data_cliente.
+    /// Details of one client (SP_Clientes.CargarUsuario) with its contact cards (PanelClienteContactar);
+    /// "Editar" opens the client editor (Clientes_agregar) and "Aceptar" returns the client as it stands
+    /// now in data_cliente.
     /// </summary>
     public partial class Clientes_detalles : Form
     {
@@ -39,6 +41,8 @@ namespace Inicio_Licencia
                 + "\r\nTeléfono: " + data_cliente.codigo_pais + " " + data_cliente.telefono
                 + "\r\nEmail: " + data_cliente.email
                 + "\r\nDirección: " + data_cliente.direccion;
+            pnl_contactar.Controls.Clear();
+            pnl_contactar.Controls.Add(new PanelClienteContactar(data_cliente));
         }
 
         private void btneditar_Click(object sender, EventArgs e)

@@ -345,6 +345,7 @@ namespace SatPlusServer
             Copiar(c, guardado, "tipo_doc", "documento", "nombre", "email", "codigo_pais", "telefono", "direccion", "responsable_iva");
             guardado["string_busqueda"] = Texto(guardado["documento"]) + " " + Texto(guardado["nombre"]);
             if (nuevo) guardado = Almacen.Insertar("clientes", guardado); else Almacen.Guardar("clientes", guardado);
+            ActualizarOrdenes("cliente", guardado);
             var vista = (JObject)guardado.DeepClone();
             vista.Remove("id_empresa");
             return vista;

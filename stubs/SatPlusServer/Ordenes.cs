@@ -48,7 +48,7 @@ namespace SatPlusServer
                 ["precio_entrada"] = orden["precio_entrada"] ?? 0,
                 ["tipo_reparacion"] = new JObject { ["id"] = orden["id_tipo_reparacion"] ?? 0, ["nombre"] = orden["nombre_tipo_reparacion"] },
                 ["cliente"] = orden["cliente"],
-                ["equipo"] = orden["equipo"],
+                ["equipo"] = EquipoConFoto(p, (JObject)orden["equipo"]),
                 ["movimientos_min"] = new JArray(movimientos.Select(m => new JObject
                 {
                     ["id"] = m["id"],
@@ -133,9 +133,10 @@ namespace SatPlusServer
 
         /// <summary>
         /// An event's icon (PNG): the service's own icons can't be had, so a plain round badge in a
-        /// colour taken from the step's name.
+        /// colour taken from the step's name; the same badge is the photo of a device with no image.
         /// </summary>
         [Ruta("GET", "api/SATPLUS/ordenes/eventos/icono/{x}", Sesion = false)]
+        [Ruta("GET", "api/SATPLUS/equipos/foto/{x}", Sesion = false)]
         object IconoEvento(Peticion p)
         {
             int h = p.Variables[0].Sum(c => c);

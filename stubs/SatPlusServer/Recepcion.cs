@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
+using QRCoder;
 
 namespace SatPlusServer
 {
@@ -71,6 +72,7 @@ namespace SatPlusServer
                 return Error("El cliente no existe");
             Copiar(p.Objeto, cliente, CamposCliente);
             Almacen.Guardar("clientes", cliente);
+            ActualizarOrdenes("cliente", cliente);
             return Ok(Vista(cliente));
         }
 
@@ -83,7 +85,29 @@ namespace SatPlusServer
             cliente = cliente ?? new JObject { ["id_empresa"] = Empresa(p) };
             Copiar(datos, cliente, CamposCliente);
             if (nuevo) Almacen.Insertar("clientes", cliente); else Almacen.Guardar("clientes", cliente);
+            ActualizarOrdenes("cliente", cliente);
             return cliente;
+        }
+
+        /// <summary>Writes a client's or device's current data into the copy each of its company's orders keeps (its "cliente" or "equipo").</summary>
+        void ActualizarOrdenes(string campo, JObject registro)
+        {
+            foreach (var orden in Almacen.Buscar("ordenes", "id_empresa", Texto(registro["id_empresa"]), campo + ".id", (long)registro["id"]))
+            {
+                orden[campo] = Vista(registro);
+                Almacen.Guardar("ordenes", orden);
+            }
+        }
+
+        /// <summary>
+        /// The QR service of the client details' contact cards (part 002's setting QRURL): a QR code of
+        /// the data asked for, as PNG, about size pixels wide.
+        /// </summary>
+        [Ruta("GET", "v1/create-qr-code", Sesion = false)]
+        object CodigoQr(Peticion p)
+        {
+            using (var qr = new QRCodeGenerator().CreateQrCode(p.Q("data") ?? "", QRCodeGenerator.ECCLevel.Q))
+                return new PngByteQRCode(qr).GetGraphic(Math.Max(1, int.Parse(p.Q("size") ?? "300") / qr.ModuleMatrix.Count));
         }
 
         // ---- Devices ----
@@ -95,12 +119,26 @@ namespace SatPlusServer
         object ObtenerEquipo(Peticion p)
         {
             var equipo = DeLaEmpresa("equipos", p, long.Parse(p.Variables[0]));
-            return equipo == null ? Error("El equipo no existe") : Ok(Vista(equipo));
+            return equipo == null ? Error("El equipo no existe") : Ok(EquipoConFoto(p, equipo));
+        }
+
+        /// <summary>
+        /// The device as the client reads it, with the address of its photo: the last image uploaded
+        /// (to the FTP receiver) of its orders' movements, else a plain placeholder.
+        /// </summary>
+        JObject EquipoConFoto(Peticion p, JObject equipo)
+        {
+            var movimientos = MovimientosEquipo(p, (long)equipo["id"]).Select(m => Texto(m["id_mov"])).ToList();
+            var archivo = Almacen.Buscar("imagenes", "id_empresa", Empresa(p)).Where(i => movimientos.Contains(Texto(i["id_mov"])))
+                .Select(i => Almacen.Buscar("archivos").FirstOrDefault(a => Texto(a["nombre"]).StartsWith(Texto(i["uuid"]) + "."))).LastOrDefault(a => a != null);
+            var vista = Vista(equipo);
+            vista["photo_url"] = "http://127.0.0.1:" + Puerto + (archivo == null ? "/api/SATPLUS/equipos/foto/sin_foto.png" : "/SATimagenes/" + Uri.EscapeDataString((string)archivo["nombre"]));
+            return vista;
         }
 
         /// <summary>The movements of the device's orders, each with the images stored under its id_mov.</summary>
         [Ruta("GET", "api/SATPLUS/equipos/{x}/imagenes")]
-        object ImagenesEquipo(Peticion p) => Ok(MovimientosEquipo(p).Select(m =>
+        object ImagenesEquipo(Peticion p) => Ok(MovimientosEquipo(p, long.Parse(p.Variables[0])).Select(m =>
         {
             m["imagenes"] = new JArray(Almacen.Buscar("imagenes", "id_empresa", Empresa(p), "id_mov", Texto(m["id_mov"])).Select(Vista));
             return m;
@@ -108,11 +146,10 @@ namespace SatPlusServer
 
         /// <summary>The movements of the device's orders that carry a checklist (id_checklist is the movement's id).</summary>
         [Ruta("GET", "api/SATPLUS/equipos/{x}/checklist")]
-        object ChecklistsEquipo(Peticion p) => Ok(MovimientosEquipo(p).Where(m => m["id_checklist"] != null).ToList());
+        object ChecklistsEquipo(Peticion p) => Ok(MovimientosEquipo(p, long.Parse(p.Variables[0])).Where(m => m["id_checklist"] != null).ToList());
 
-        List<JObject> MovimientosEquipo(Peticion p)
+        List<JObject> MovimientosEquipo(Peticion p, long id_equipo)
         {
-            long id_equipo = long.Parse(p.Variables[0]);
             return Almacen.Buscar("ordenes", "id_empresa", Empresa(p)).Where(o => (long?)o["equipo"]?["id"] == id_equipo)
                 .SelectMany(o => Almacen.Buscar("movimientos", "id_orden", (long)o["id"])).Select(m => new JObject
                 {
@@ -135,6 +172,7 @@ namespace SatPlusServer
                 return Error("El equipo necesita un serial");
             Copiar(p.Objeto, equipo, CamposEquipo);
             Almacen.Guardar("equipos", equipo);
+            ActualizarOrdenes("equipo", equipo);
             return Ok(Vista(equipo));
         }
 
@@ -147,6 +185,7 @@ namespace SatPlusServer
             equipo = equipo ?? new JObject { ["id_empresa"] = Empresa(p) };
             Copiar(datos, equipo, CamposEquipo);
             if (nuevo) Almacen.Insertar("equipos", equipo); else Almacen.Guardar("equipos", equipo);
+            ActualizarOrdenes("equipo", equipo);
             return equipo;
         }
 

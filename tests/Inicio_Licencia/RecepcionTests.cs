@@ -429,6 +429,67 @@ namespace Tests.Inicio_Licencia
         }
 
         [Fact]
+        public void TheDeviceDetailsShowTheDeviceAndItsOrderAlsoAfterItsSerialIsEdited()
+        {
+            using (var servidor = Iniciar())
+            using (var d = new Tests.Dialogos())
+            {
+                var anterior = OrdenAnterior();
+                var f = Abrir();
+                var vistos = new System.Collections.Generic.List<string>();
+                // Each opening of the details notes what it shows once the order is listed; the first one edits the serial.
+                d.AlAbrir = x =>
+                {
+                    if (x is Equipos_detalles det)
+                        Cuando(() => det.Controls.Find("pnl_orden_" + anterior.id, true).Length == 1, () =>
+                        {
+                            vistos.Add(string.Join(" ", new[] { "txt_equipo_serial", "txt_equipo_fabricante", "txt_equipo_modelo" }.Select(t => C<TextBox>(det, t).Text)));
+                            if (vistos.Count == 1) Pulsar(det, "btn_cliente_editar"); else det.Close();
+                        }, det);
+                    else if (x is Equipo_editar editar)
+                    {
+                        C<TextBox>(editar, "txtserial").Text = "IMEI999";
+                        Pulsar(editar, "btnguardar");
+                    }
+                    else Responder(x);
+                };
+                Pulsar(f, "btn_equipo_buscar");
+                Esperar(() => C<TextBox>(f, "txt_equipo_serial").Text == "IMEI123", "equipo elegido");
+                Pulsar(f, "btn_equipo_detalles");
+                Assert.Equal("IMEI999", C<TextBox>(f, "txt_equipo_serial").Text);
+                Pulsar(f, "btn_equipo_detalles");
+                Assert.Equal(new[] { "IMEI123 Motorola G8", "IMEI999 Motorola G8" }, vistos);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheClientDetailsShowItsFourContactCardsWithTheirQrCodes()
+        {
+            using (var servidor = Iniciar())
+            using (var d = new Tests.Dialogos())
+            {
+                OrdenAnterior();
+                global::Inicio_Licencia.controles_SAT.clientes_detalles.PanelClienteContactar.QRURL = Program.APIURL + "v1/create-qr-code/";
+                var f = Abrir();
+                string[] leidos = null;
+                // The cards' QR images, read as a phone would, once the four have arrived.
+                d.AlAbrir = x =>
+                {
+                    if (!(x is Clientes_detalles det)) { Responder(x); return; }
+                    Func<string[]> leer = () => det.Controls.Find("pb_qr_accion", true).Select(q => ((PictureBox)q).Image as System.Drawing.Bitmap)
+                        .Select(b => b == null ? null : new ZXing.BarcodeReader().Decode(b)?.Text).ToArray();
+                    Cuando(() => leer().Count(t => t != null) == 4, () => { leidos = leer(); det.Close(); }, det);
+                };
+                Pulsar(f, "btn_cliente_buscar");
+                Esperar(() => !C<bool>(f, "isCollapsed1"), "cliente elegido");
+                Pulsar(f, "btn_cliente_detalles");
+                Assert.Equal(new[] { "tel:1144443333", "https://wa.me/541144443333", "mailto:juan@correo.local", "sms:1144443333" }, leidos);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
         public void EachMissingFieldShowsItsMessageAndStoresNothing()
         {
             using (var servidor = Iniciar())

@@ -10,6 +10,8 @@ namespace Inicio_Licencia.controles_SAT.clientes_detalles
     public partial class PanelClienteContactar : UserControl
     {
         Clientes_Typo data_cliente = new Clientes_Typo();
+        // SERVICIO DE CODIGOS QR (ajuste QRURL)
+        public static string QRURL = System.Configuration.ConfigurationManager.AppSettings["QRURL"];
 
 
         public PanelClienteContactar(Clientes_Typo data_cliente_)
@@ -35,7 +37,7 @@ namespace Inicio_Licencia.controles_SAT.clientes_detalles
             // below remain.
             flpnl_contactos.Controls.Clear();
 
-            string urlQr = "https://api.qrserver.com/v1/create-qr-code/?size=300&margin=20&data=";
+            string urlQr = QRURL + "?size=300&margin=20&data=";
             flpnl_contactos.Controls.Add(GB_Contacto("Llamar al cliente" , urlQr+"tel:"+data_cliente.telefono, "tel:"+data_cliente.telefono  , "Llamar al: "+data_cliente.telefono));
             // The QR data is a query parameter, so the wa.me link is written pre-encoded. '+' is
             // stripped from country code plus phone: "+52" and "5551234" give "525551234".
