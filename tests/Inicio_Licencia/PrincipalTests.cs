@@ -3,8 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -162,7 +160,7 @@ namespace Tests.Inicio_Licencia
                         if (!primeraConsulta)
                         {
                             string api = Program.APIURL;
-                            Program.APIURL = "http://127.0.0.1:" + PuertoCerrado() + "/";
+                            Program.APIURL = "http://127.0.0.1:" + ServidorSatPlus.PuertoLibre() + "/";
                             EventHandler restaurar = null;
                             restaurar = (s, e) => { Program.APIURL = api; p.TextChanged -= restaurar; };
                             // Principal_Load sets the title once the poll is handled.
@@ -210,15 +208,6 @@ namespace Tests.Inicio_Licencia
                 catch (EntryPointNotFoundException e) when (e.StackTrace.Contains("GetLastInputInfo")) { }
                 finally { d.Mensajes.AddRange(otro.Mensajes); }
             }
-        }
-
-        static int PuertoCerrado()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int puerto = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return puerto;
         }
 
         /// <summary>Principal's own control of that name (its hosted screens hold controls of the same names).</summary>

@@ -125,7 +125,7 @@ namespace Tests.Inicio_Licencia
             return tarea.Result;
         }
 
-        static int PuertoLibre()
+        internal static int PuertoLibre()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
