@@ -675,7 +675,8 @@ namespace AnnualReport
                     {
                         byte[] imageBytes = Convert.FromBase64String(jobject["data"].ToString());
                         using var ms = new MemoryStream(imageBytes);
-                        var bitmap = new Bitmap(ms);
+                        using var decoded = new Bitmap(ms);
+                        var bitmap = new Bitmap(decoded);
                         
                         // 恢复原始视口设置
                         await context.ExecuteDevToolsMethodAsync(
@@ -1059,7 +1060,16 @@ namespace AnnualReport
                 }
                 else if (!string.IsNullOrEmpty(fillConfig.js))
                 {
-                    if (!await ExecuteScriptFillValue(fillConfig))
+                    bool filled = false;
+                    try
+                    {
+                        filled = await ExecuteScriptFillValue(fillConfig);
+                    }
+                    catch (Exception e)
+                    {
+                        log.Debug("执行填写脚本失败: " + fillConfig.name + " " + e.Message);
+                    }
+                    if (!filled)
                     {
                         faliedLabel += fillConfig.name + "-";
                     }
