@@ -86,6 +86,7 @@ public class Event
         {REAL_PAGE_OtherInfo, "其他情况"}, // 其他情况
         {REAL_PAGE_IndividualInfo, "个体基本信息"}, // 个体
         {UPLOAD_PREVIEW_SNAPSHOT, "上传预览页截图"}, 
+        {UPLOAD_PREVIEW_SNAPSHOT_SUCCESS, "上传预览页截图成功"},
         {REAL_REPORT_SUCCESS, "申报成功"},
         {OLD_REPORT_API_START, "开始上传旧申报接口"},
         {UNKNOW, "未知错误"},
