@@ -142,6 +142,15 @@ namespace AnnualReport
             int _newHeight = contentHeight + buttonPanel.Height + heightDifference;
             _newHeight = Math.Max(this.MinimumSize.Height, Math.Min(_newHeight, this.MaximumSize.Height));
 
+            // 内容超出窗体可容纳高度时，限制浏览器高度并允许滚动
+            int availableHeight = _newHeight - heightDifference - buttonPanel.Height;
+            if (contentHeight > availableHeight)
+            {
+                contentHeight = availableHeight;
+                webBrowser.Document.Body.Style = "overflow:auto;";
+                webBrowser.ScrollBarsEnabled = true;
+            }
+
             // 最终调整
             webBrowser.Height = contentHeight;
             this.Height = _newHeight;
