@@ -90,6 +90,8 @@ namespace AnnualReport
             catch (Exception ex)
             {
                 Console.WriteLine("ex msg: {0}", ex.Message);
+                loadingDialog.Hide();
+                MessageBox.Show("检查更新失败", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
             }
         }
 
