@@ -11,8 +11,8 @@ namespace AnnualReport
     internal class LiaoningRobot : ChromeRobot
     {
         /// <summary>
-        /// This field is static and the individual base page replaces it. After that, every later
-        /// Liaoning robot sees only tab 8 until the process restarts.
+        /// This field is static and holds the company tabs. The individual base page sets its own
+        /// dictionary on this robot only.
         /// </summary>
         private static Dictionary<int, string> CUSTOM_TAB_NAME_DICT = new Dictionary<int, string>{
             {1, "基本信息"},
@@ -23,9 +23,11 @@ namespace AnnualReport
             {15, "生产经营情况信息"},
         };
 
+        private Dictionary<int, string> individualTabNameDict;
+
         protected override Dictionary<int, string> GetTabNameDict()
         {
-            return CUSTOM_TAB_NAME_DICT;
+            return individualTabNameDict ?? CUSTOM_TAB_NAME_DICT;
         }
 
         public override async void OnMainFrameLoadEnd(string url)
@@ -176,9 +178,9 @@ namespace AnnualReport
                 // 个体
                 await WaitElementByXpath("//*[contains(@class,\"hub-user\")]", 5d);
                 await CheckCompanyNameInFillPage();
-                // The individual base page uses tab 8 under the name "基本信息". The static dictionary
-                // is replaced so that the tab lookup resolves to 8 from now on.
-                CUSTOM_TAB_NAME_DICT = new Dictionary<int, string>
+                // The individual base page uses tab 8 under the name "基本信息". This robot's
+                // dictionary is set so that its tab lookup resolves to 8 from now on.
+                individualTabNameDict = new Dictionary<int, string>
                 {
                     {8, "基本信息"},
                 };
