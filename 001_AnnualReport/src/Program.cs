@@ -131,7 +131,11 @@ namespace AnnualReport
                 LogInstance.GetLogger().Warn("CefSharp.Core.Runtime.dll文件不存在");
                 var patchDownloadUrl = await RpaApiHelper.GetPatchDownloadUrl("CefSharp.Core.Runtime.dll");
                 await DownloadPatch("CefSharp.Core.Runtime.dll", patchDownloadUrl);
-                Application.Restart();
+                if (System.IO.File.Exists(cefSharpFile))
+                {
+                    Application.Restart();
+                    Environment.Exit(0);
+                }
             }
         }
 
@@ -186,6 +190,14 @@ namespace AnnualReport
             catch (Exception ex)
             {
                 LogInstance.GetLogger().Error($"下载补丁{patchName}失败: {ex.Message}");
+                // 删除下载不完整的文件，避免被当作补丁已存在
+                try
+                {
+                    System.IO.File.Delete(filePath);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
