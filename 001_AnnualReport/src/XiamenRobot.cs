@@ -52,7 +52,10 @@ namespace AnnualReport
                 var context = GetConfigData();
                 // The homepage script runs when the report form is created, before any section is
                 // filled.
-                RunProcessJS(context.homepage_info);
+                if (context != null)
+                {
+                    RunProcessJS(context.homepage_info);
+                }
             }
             else if (url.Contains("/jbxxcontroller.do?create"))
             {
@@ -88,8 +91,8 @@ namespace AnnualReport
                 // Runs on the first main page after login, or once more after a submission.
                 if (hasReportSuccess || !hasReportHistory)
                 {
-                    // Shown before the list refresh and left for PreviewLastYearReportAsync to
-                    // hide in its finally.
+                    // Shown before the list refresh; HomePageUploadReport hides it in its
+                    // finally.
                     loadingDialog.Show();
                     var withNotice = hasReportSuccess;
                     hasReportSuccess = false;
