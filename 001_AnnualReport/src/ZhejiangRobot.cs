@@ -71,6 +71,7 @@ namespace AnnualReport
             {
                 hasReportSuccess = false;
                 hasReportHistory = false;
+                isSelfEmployed = false;
             }
         }
 
@@ -80,7 +81,10 @@ namespace AnnualReport
             if (url.Contains("/annualreport/tax"))
             {
                 ConfigData configData = GetConfigData();
-                RunProcessJS(configData.homepage_info);
+                if (configData != null)
+                {
+                    RunProcessJS(configData.homepage_info);
+                }
             }
 
             string activeSel = "//div[@class=\"sg-flexbox align-center\"]//p[@class=\"tab tab-checked\"]";
