@@ -385,6 +385,7 @@ namespace Inicio_Licencia
                         {
                             if (row.Cells["pregunta"].Value.ToString() == aux_pregunta)
                             {
+                                this.dgvchecklist.CurrentCell = row.Cells["pregunta"];
                                 row.Selected = true;
                                 // Scroll so the row selected again is visible.
                                 this.dgvchecklist.FirstDisplayedScrollingRowIndex = this.dgvchecklist.SelectedRows[0].Index;
