@@ -115,6 +115,7 @@ namespace Inicio_Licencia
                         // data_punto_venta.id, which is still zero when adding.
                         var frmFe = new Configurar_Facturacion_Electronica(Cajas_resp.body.id);
                         frmFe.ShowDialog();
+                        data_punto_venta.id = Cajas_resp.body.id;
                     }
 
                 }));
