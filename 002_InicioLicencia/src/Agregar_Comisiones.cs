@@ -97,9 +97,9 @@ namespace Inicio_Licencia
                 }
             }
 
-            // This sits outside the id check, so it runs for new and existing rules alike. A
-            // "Personalizado" user needs the create permission even to open an existing rule.
-            if (Program.Cargo == "Personalizado" && !herra.ValidarPermiso("administracion-empleados-comisiones-nuevo"))
+            // This sits outside the id check but only applies to new rules. A "Personalizado"
+            // user needs the create permission to open the form for a new rule.
+            if (data_comision.id <= 0 && Program.Cargo == "Personalizado" && !herra.ValidarPermiso("administracion-empleados-comisiones-nuevo"))
             {
                 MessageBox.Show("Este usuario no tiene los permisos suficientes para crear nuevas comisiones", "SAT - Permisos Insuficientes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Close();
@@ -290,7 +290,15 @@ namespace Inicio_Licencia
                 txtnombre_comision.Focus();
                 return false;
             }
-            // Tiered mode needs at least one row. Flat mode has no check here.
+            // Tiered mode needs at least one row. Flat mode needs a numeric percentage above 0
+            // and at most 100.
+            if (rb_comision_unica.Checked && (!herra.esNumero(txtporcentaje_comision_unica.Text) || Convert.ToDouble(txtporcentaje_comision_unica.Text) <= 0 || Convert.ToDouble(txtporcentaje_comision_unica.Text) > 100))
+            {
+                MessageBox.Show("Debe ingresar un porcentaje valido, mayor a 0 y no mayor a 100, para continuar", "SAT - Faltan Datos", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtporcentaje_comision_unica.SelectAll();
+                txtporcentaje_comision_unica.Focus();
+                return false;
+            }
             if (rb_comision_escalonada.Checked && dgvcomisiones_escalonadas.Rows.Count == 0)
             {
                 MessageBox.Show("Debes ingresar una franja de comision para continuar con el sistema de comisiones escalonadas", "SAT - Faltan comisiones escalonadas", MessageBoxButtons.OK, MessageBoxIcon.Warning);
