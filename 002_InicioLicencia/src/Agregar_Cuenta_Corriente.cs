@@ -160,6 +160,8 @@ namespace Inicio_Licencia {
                 {
                     // The handler ignores its arguments, so nulls are passed.
                     txttotalpagado_Enter(null, null);
+                    txttotalpagado.Focus();
+                    return;
                 }
             }
 
