@@ -68,8 +68,14 @@ namespace Inicio_Licencia
                 gbTaller.Text = "Editar Taller";
                 // This has to be awaited before the controls are filled, because CargarTaller
                 // writes into taller_ext. If the service returns an error or no rows, taller_ext
-                // keeps whatever the caller put in it.
+                // keeps whatever the caller put in it, and without a country code the form closes.
                 await CargarTaller(taller_ext.id);
+
+                if (taller_ext.codigo_pais == null)
+                {
+                    Close();
+                    return;
+                }
 
                 txtcuitdni.Text = taller_ext.documento_numero;
                 txtnomcli.Text = taller_ext.nombre;
@@ -78,8 +84,7 @@ namespace Inicio_Licencia
                 // code "54" and phone "+541155" become "+1155" and then "1155".
                 if (taller_ext.codigo_pais.Length > 0)
                 {
-                    txttelcel.Text = taller_ext.telefono.Replace(taller_ext.codigo_pais, "");
-                    txttelcel.Text = txttelcel.Text.Replace("+", "");
+                    txttelcel.Text = QuitarCodigoPais(taller_ext.telefono, taller_ext.codigo_pais);
                 }
                 else
                 {
@@ -348,12 +353,25 @@ namespace Inicio_Licencia
             }
         }       
 
+        /// <summary>
+        /// Removes the country code only where it leads the phone, after an optional '+', then
+        /// every '+'. Example: code "54" and phone "+541154" give "1154".
+        /// </summary>
+        private static string QuitarCodigoPais(string telefono, string codigo)
+        {
+            int i = codigo.Length > 0 ? telefono.IndexOf(codigo, StringComparison.Ordinal) : -1;
+            if (i == 0 || (i == 1 && telefono[0] == '+'))
+                telefono = telefono.Remove(i, codigo.Length);
+            return telefono.Replace("+", "");
+        }
+
         private Task BuscarTallerAPI()
         {
+            string documento = txtcuitdni.Text;
             return Task.Run(() =>
             {                
                 Verificar_Taller_Externo_API TallerAPI_resp;
-                TallerAPI_resp = sp_externos.VerificarTaller(txtcuitdni.Text);
+                TallerAPI_resp = sp_externos.VerificarTaller(documento);
 
                 Invoke(new Action(delegate ()
                 {
@@ -386,7 +404,7 @@ namespace Inicio_Licencia
                         txtcuitdni.Text = TallerAPI_resp.body.idempresa;
                         // Only the country code currently shown in cmbpais is stripped, followed
                         // by every '+'. A code chosen after the lookup stays inside the number.
-                        txttelcel.Text = TallerAPI_resp.body.telefono.Replace(cmbpais.Text, "").Replace("+", "");
+                        txttelcel.Text = QuitarCodigoPais(TallerAPI_resp.body.telefono, cmbpais.Text);
                         txtemailcli.Text = TallerAPI_resp.body.email;
                         txtdirecli.Text = TallerAPI_resp.body.direccion;
 
