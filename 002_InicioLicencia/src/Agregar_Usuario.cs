@@ -128,6 +128,8 @@ namespace Inicio_Licencia
                 // Builds a comma-separated list of denied branch ids with a trailing comma. For
                 // example, branches 3 and 7 unchecked give "3,7,". The cast needs every row's
                 // "permitido" cell to hold a bool, which the loaded rows provide.
+                data_user.sucursales_negadas = "";
+
                 foreach (DataGridViewRow item in dgvPermisosSucursales.Rows)
                     if (!(bool)item.Cells["permitido"].Value)
                         data_user.sucursales_negadas = data_user.sucursales_negadas + item.Cells["id_sucursal"].Value.ToString() + ",";
