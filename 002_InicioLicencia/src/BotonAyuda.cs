@@ -64,6 +64,7 @@ namespace Inicio_Licencia
             this.ayudabtn.Text = "?";
             this.ayudabtn.UseVisualStyleBackColor = false;
             this.ayudabtn.Click += new System.EventHandler(this.Btnayuda_Click);
+            this.Click += new System.EventHandler(this.Btnayuda_Click);
             this.ResumeLayout(false);
 
         }
