@@ -275,17 +275,26 @@ namespace Inicio_Licencia
 
                 // Must finish before the fields are filled, because CargarUsuario replaces
                 // this.cliente with the loaded record.
+                Clientes_Typo cliente_previo = cliente;
                 await CargarUsuario(cliente.id);
+
+                // CargarUsuario replaces this.cliente only when a record was loaded.
+                if (ReferenceEquals(cliente, cliente_previo))
+                {
+                    this.Close();
+                    return;
+                }
 
                 this.cmbID.Text = cliente.tipo_doc;
                 this.txtcuitdni.Text = cliente.documento;
                 this.txtnomcli.Text = cliente.nombre;
                 this.cmbcondicionIVA.Text = cliente.responsable_iva;
       
-                // Replace removes every occurrence of the code, not just a leading one. For
-                // example, code "+54" and stored phone "+541122334455" show as "1122334455".
-                if(cliente.codigo_pais.Length > 0)
-                    txttelcel.Text = cliente.telefono.Replace(cliente.codigo_pais, "");
+                // Only a leading code, after an optional '+', is removed. For example, code "+54"
+                // and stored phone "+541122334455" show as "1122334455".
+                int pos_codigo = cliente.codigo_pais.Length > 0 ? cliente.telefono.IndexOf(cliente.codigo_pais, StringComparison.Ordinal) : -1;
+                if (pos_codigo == 0 || (pos_codigo == 1 && cliente.telefono[0] == '+'))
+                    txttelcel.Text = cliente.telefono.Remove(pos_codigo, cliente.codigo_pais.Length);
                 else
                     txttelcel.Text = cliente.telefono;
 
