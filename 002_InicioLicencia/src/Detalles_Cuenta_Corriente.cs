@@ -359,11 +359,13 @@ namespace Inicio_Licencia
                 {
                     // The typed amount replaces por_pagar, so Facturacion receives the payment
                     // amount in that field rather than the balance. For example, a balance of 1500
-                    // with 500 typed hands over 500. If the dialog is cancelled, the field keeps
-                    // 500 until the next reload.
+                    // with 500 typed hands over 500. The balance is put back once Facturacion
+                    // closes, or when the amount is refused.
+                    double saldo = data_CC.por_pagar;
                     data_CC.por_pagar = Convert.ToDouble(i.Input1.Text);
                     if (data_CC.por_pagar <= 0)
                     {
+                        data_CC.por_pagar = saldo;
                         MessageBox.Show("Monto incorrecto: El pago que se debe agregar debe ser mayor de 0", "SAT - Cuentas Corrientes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
@@ -372,8 +374,10 @@ namespace Inicio_Licencia
                     vp.data_cuenta_corriente = data_CC;
                     vp.Pago_Cuenta_Corriente = true;
                     // Facturacion signals a recorded payment with DialogResult.Yes, not OK. Only
-                    // that result triggers the reload that restores por_pagar from the service.
-                    if (vp.ShowDialog() == DialogResult.Yes)
+                    // that result triggers the reload that refreshes por_pagar from the service.
+                    DialogResult resultado = vp.ShowDialog();
+                    data_CC.por_pagar = saldo;
+                    if (resultado == DialogResult.Yes)
                     {
                         await CargarDetalles(data_CC.id, esCompras);
                     }
