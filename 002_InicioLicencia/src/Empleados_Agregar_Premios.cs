@@ -81,7 +81,7 @@ namespace Inicio_Licencia
             cmb_empleados.ValueMember = "id";
 
             //esto es porque el evento Selection change no se cumple porque el indice se queda igual la primera vez que se carga
-            cmb_empleados_SelectionChangeCommitted(null,null); //cargar premios de empleado seleccionado
+            if (id_empleado <= 0) { cmb_empleados_SelectionChangeCommitted(null,null); } //cargar premios de empleado seleccionado
 
             if (id_empleado > 0)
             {
@@ -237,7 +237,7 @@ namespace Inicio_Licencia
         }
         private bool ValidarDatos()
         {
-            if(string.IsNullOrEmpty(cmb_empleados.SelectedValue.ToString()))
+            if(cmb_empleados.SelectedValue == null || string.IsNullOrEmpty(cmb_empleados.SelectedValue.ToString()))
             {
                 MessageBox.Show("Debes seleccionar un empleado valido para continuar",
                 "No hay empleado seleccionado", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -424,7 +424,7 @@ namespace Inicio_Licencia
         {
             // History loads only when SelectedValue is numeric, since it is converted to the
             // employee id.
-            if (herra.esNumero(cmb_empleados.SelectedValue.ToString()))
+            if (cmb_empleados.SelectedValue != null && herra.esNumero(cmb_empleados.SelectedValue.ToString()))
             {
                 CargarPremiosDescuentos(Convert.ToInt64(cmb_empleados.SelectedValue.ToString()));
             }
