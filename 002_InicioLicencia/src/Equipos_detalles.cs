@@ -56,7 +56,8 @@ namespace Inicio_Licencia
             data_equipo = ClienteReturn.body;
             this.Text = "SAT - Detalles del equipo: " + data_equipo.serial;
 
-            pb_equipo_photo.LoadAsync(data_equipo.photo_url);
+            if (!String.IsNullOrEmpty(data_equipo.photo_url))
+                pb_equipo_photo.LoadAsync(data_equipo.photo_url);
 
             txt_equipo_serial.Text = data_equipo.serial;
             txt_equipo_fabricante.Text = data_equipo.marca;
