@@ -589,11 +589,11 @@ namespace Inicio_Licencia
 
             // The register list is fetched off the UI thread; everything that touches controls or
             // opens dialogs runs back on it through Invoke.
-            return Task.Run(() =>
+            return Task.Run(async () =>
             {
                 Carga_Cajas_API Cajas_resp = sp_cajas.CargarCajas();
 
-                Invoke(new Action(async () =>
+                await (Task)Invoke(new Func<Task>(async () =>
                 {
                     Activate();
 
@@ -637,14 +637,15 @@ namespace Inicio_Licencia
                             }
                         }
 
-                        // No register matched, so one is opened by hand and the whole load
-                        // restarts with the chosen id.
+                        // No register matched, so one is opened by hand and then assigned
+                        // with the chosen id.
                         if (data_punto_venta.id == 0)
                         {
                             Iniciar_Cajas iniciar = new Iniciar_Cajas(false);
                             iniciar.ShowDialog();
                             data_punto_venta.id = iniciar.id_caja;
-                            Facturacion_Load(null, null);
+                            if (data_punto_venta.id > 0)
+                                await AsignarCaja(data_punto_venta.id);
                         }
                     }
 
@@ -655,10 +656,10 @@ namespace Inicio_Licencia
 
         private Task AsignarCaja(int id_caja)
         {
-            return Task.Run(() =>
+            return Task.Run(async () =>
             {
                 Asignar_Caja_API resp = sp_cajas.AsignarCaja(id_caja);
-                Invoke(new Action(async () =>
+                await (Task)Invoke(new Func<Task>(async () =>
                 {
                     Activate();
 
@@ -683,8 +684,6 @@ namespace Inicio_Licencia
                         if (montoResul == DialogResult.OK)
                         {
                             cerrando = false;
-                            if (remitar)
-                                await remitarseña();
                         }
                         else if (montoResul == DialogResult.Yes)
                             Facturacion_Load(null, null);
@@ -733,7 +732,7 @@ namespace Inicio_Licencia
                         else
                         {
                             cerrando = true;
-                            Facturacion_Load(this, null);
+                            data_punto_venta.id = 0;
                             Close();
                         }
                     }
