@@ -22,12 +22,12 @@ namespace Inicio_Licencia
             // The row count at entry is the index a newly added row will take. The cells of that
             // row are read back through con_fila right after Rows.Add.
             con_fila = dgv_productos.RowCount;
-            if (!string.IsNullOrEmpty(txtpreciosr.Text))
+            if (!string.IsNullOrEmpty(txtpreciosr.Text) && !string.IsNullOrEmpty(txtcantsr.Text))
             {
                 bool flag = false;
                 tipoiva = 0.0;
                 // double.Parse throws FormatException on an empty or non-numeric quantity or
-                // price. Only the price is checked for emptiness above.
+                // price. Only the price and quantity are checked for emptiness above.
                 double num = double.Parse(txtcantsr.Text) * double.Parse(txtpreciosr.Text);
                 iva = 0.0;
                 // The comparison is lower-cased, so the stored condition matches in any letter
@@ -96,14 +96,14 @@ namespace Inicio_Licencia
                         {
                             // A repeated code adds the new quantity to the existing row instead of
                             // adding a second line. The amount is then recomputed from the row's
-                            // stored unit price, not from the price just typed, and the new line's
-                            // VAT is not added to the row's "iv" cell.
+                            // stored unit price, not from the price just typed, and the row's "iv"
+                            // cell is recomputed from that amount and the row's VAT rate.
                             dgv_productos.Rows[num2].Cells["Cant"].Value = (Convert.ToDouble(txtcantsr.Text) + Convert.ToDouble(dgv_productos.Rows[num2].Cells["Cant"].Value)).ToString();
                             double num7 = Convert.ToDouble(dgv_productos.Rows[num2].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[num2].Cells["Precio"].Value);
-                            // This multiplies the row's "costo" cell by the merged quantity. After
-                            // the first add, that cell already holds quantity x unit cost, not the
-                            // unit cost.
-                            double num8 = Convert.ToDouble(dgv_productos.Rows[num2].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[num2].Cells["costo"].Value);
+                            dgv_productos.Rows[num2].Cells["iv"].Value = num7 - num7 / ((Convert.ToDouble(dgv_productos.Rows[num2].Cells["tipoiv"].Value) + 100.0) / 100.0);
+                            // After the first add, the row's "costo" cell already holds quantity x
+                            // unit cost, so only the cost of the new quantity is added to it.
+                            double num8 = Convert.ToDouble(dgv_productos.Rows[num2].Cells["costo"].Value) + Convert.ToDouble(txtcantsr.Text) * Convert.ToDouble(txtcostosr.Text);
                             dgv_productos.Rows[num2].Cells["Importe"].Value = num7.ToString("N2");
                             dgv_productos.Rows[num2].Cells["costo"].Value = num8.ToString("N2");
                             con_fila++;
@@ -819,10 +819,8 @@ namespace Inicio_Licencia
             if (!ValidarCargaCC())
             {
                 Buscar_Factura busc = new Buscar_Factura(0, null, DateTime.Now, DateTime.Now, 0L);
-                busc.ShowDialog();
-                // The result is read from the dialog's return button rather than from ShowDialog's
-                // return value. The dialog is disposed only on that path.
-                if (busc.btndevolucion.DialogResult == DialogResult.OK)
+                // The dialog is disposed only when a voucher was chosen.
+                if (busc.ShowDialog() == DialogResult.OK)
                 {
                     int id = Convert.ToInt32(busc.dataGridView1.CurrentRow.Cells["id"].Value.ToString());
                     await CargarNotaCreditoPresupuesto(id, 0, 0, 0);
