@@ -503,8 +503,7 @@ namespace Inicio_Licencia
             }
 
             Buscar_Factura busc = new Buscar_Factura(1003, null, DateTime.Now, DateTime.Now, 0);
-            busc.ShowDialog();
-            if (busc.btndevolucion.DialogResult == DialogResult.OK)
+            if (busc.ShowDialog() == DialogResult.OK)
             {
                 await CargarNotaCreditoPresupuesto(Convert.ToInt32(busc.dataGridView1.CurrentRow.Cells["id"].Value.ToString()), 0, 0, 0);
 
