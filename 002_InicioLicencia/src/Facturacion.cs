@@ -79,6 +79,7 @@ namespace Inicio_Licencia
                 CargarCliente(null, null, resp.body.cliente.id);
                 foreach (var item in resp.body.productos)
                 {
+                    if (item.codigo_producto == null) continue;
                     txtcodigosr.Text = item.codigo_producto.ToString();
                     txtdescripsr.Text = item.descripcion.ToString();
                     txtcolorsr.Text = item.color;
@@ -148,11 +149,12 @@ namespace Inicio_Licencia
                     // this runs.
                     Validar_devolucion_comprobante_API resp_dev = await DevolverFacturarComprobante(resp.body.comprobante.punto_venta, resp.body.comprobante.numero, cmbTipoComprobante_asociado.Text);
                     Activate();
-                    // On a validation error the message is shown and loading goes on. Only an
-                    // explicit "not available" answer stops it.
+                    // On a validation error the message is shown and loading stops, as it does
+                    // on an explicit "not available" answer.
                     if (!string.IsNullOrEmpty(resp_dev.error))
                     {
                         MessageBox.Show(resp_dev.error, "Error validando devolucion de comprobante - SAT Facturación", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                     else
                     {
@@ -305,8 +307,10 @@ namespace Inicio_Licencia
                     // Credits can be associated only with invoices and receipts that this tax
                     // status may issue.
                     items_asociados.Add(sp_facturacion.ItemCmB("FACTURA A", "1"));
+                    items_asociados.Add(sp_facturacion.ItemCmB("RECIBO A", "4"));
 
                     items_asociados.Add(sp_facturacion.ItemCmB("FACTURA B", "6"));
+                    items_asociados.Add(sp_facturacion.ItemCmB("RECIBO B", "9"));
                 }
 
                 if (data_punto_venta.responsable_iva.ToLower() == "responsable inscripto m")
@@ -327,6 +331,7 @@ namespace Inicio_Licencia
                     items_asociados.Add(sp_facturacion.ItemCmB("FACTURA A", "1"));
 
                     items_asociados.Add(sp_facturacion.ItemCmB("FACTURA B", "6"));
+                    items_asociados.Add(sp_facturacion.ItemCmB("RECIBO B", "9"));
                 }
             }
 
