@@ -131,18 +131,21 @@ namespace Inicio_Licencia
                 MyDataAdapter.Fill(dt);
 
                 int TotalColumnas = dt.Columns.Count;
-                int x = 0;
-                foreach (DataRow dr in dt.Rows)
+                for (int x = dt.Rows.Count - 1; x >= 0; x--)
                 {
-
-                    for (int i = 0; i == TotalColumnas; i++)
+                    DataRow dr = dt.Rows[x];
+                    bool vacia = true;
+                    for (int i = 0; i < TotalColumnas; i++)
                     {
-                        if (string.IsNullOrEmpty(dr.ItemArray.ToString()))
+                        if (!string.IsNullOrEmpty(dr[i].ToString()))
                         {
-                            dt.Rows.RemoveAt(x);
+                            vacia = false;
                         }
                     }
-                    x++;
+                    if (vacia)
+                    {
+                        dt.Rows.RemoveAt(x);
+                    }
                 }
                 // The mapping group is shown only after a successful read and hidden again when
                 // reading fails.
@@ -181,6 +184,12 @@ namespace Inicio_Licencia
                 if (C is MetroFramework.Controls.MetroComboBox)
                 {
                     ((MetroFramework.Controls.MetroComboBox)C).Items.Clear();
+                    C.Text = "";
+                }
+                if (C is Button && (C.Text == "Datos Validos" || C.Text == "Ver Errores"))
+                {
+                    C.Text = "Sin Datos";
+                    C.BackColor = System.Drawing.Color.Olive;
                 }
             }
             DataImport = importarExcel(cmbhojas.Text);
@@ -399,6 +408,8 @@ namespace Inicio_Licencia
             if (val == false) { MessageBox.Show("Faltan datos para procesar la importación", "Verifique los Datos", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
 
             DataTable IMPORT = DataImport;
+
+            dataGridView1.Rows.Clear();
 
             foreach (DataRow dr in IMPORT.Rows)
             {
