@@ -257,7 +257,7 @@ namespace Inicio_Licencia
                }
                if (formato == "Word (.docx)")
                {
-                    tipo = ".docx";
+                    tipo = ".doc";
                     tipo_label_reporte = "Word";
                }
                if (formato == "Excel (.xls)")
@@ -447,7 +447,18 @@ namespace Inicio_Licencia
                // The report is rendered and written to the Facturas folder synchronously, before
                // the send starts. The file name passed on has spaces, dashes, commas and periods
                // removed. The subject keeps the full title plus the current date and time.
-               bool resp = await herra.EnviarEmailsAsync(Program.Nombre, txtemail.Text, NombreReporte + " - " + DateTime.Now.ToString(), Program.nomempresa, html_template, GenerarReporte(cmbformato.Text, NombreReporte.Replace(" ", "").Replace("-", "").Replace(",", "").Replace(".", "")));
+               bool resp;
+               try
+               {
+                    resp = await herra.EnviarEmailsAsync(Program.Nombre, txtemail.Text, NombreReporte + " - " + DateTime.Now.ToString(), Program.nomempresa, html_template, GenerarReporte(cmbformato.Text, NombreReporte.Replace(" ", "").Replace("-", "").Replace(",", "").Replace(".", "")));
+               }
+               catch (Exception x)
+               {
+                    Program.msgsplash = "Listo...";
+                    Activate();
+                    MessageBox.Show(x.Message, "SAT - Reportes", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+               }
                if (resp)
                {
                     Program.msgsplash = "Listo...";
@@ -464,7 +475,8 @@ namespace Inicio_Licencia
 
           private void cmbformato_SelectionChangeCommitted(object sender, EventArgs e)
           {
-               txtemail.Text = cmbempleado.SelectedValue.ToString();
+               if (cmbempleado.SelectedValue != null && cmbempleado.Text != "Otro...")
+                    txtemail.Text = cmbempleado.SelectedValue.ToString();
 
           }
 
@@ -497,10 +509,10 @@ namespace Inicio_Licencia
                }
                if (cmbformatoguardar.Text == "Word (.docx)")
                {
-                    nom_reporte = "RP-" + filenombre + "-" + DateTime.Now.ToString("HHmm-ddMMyyyy") + ".docx";
+                    nom_reporte = "RP-" + filenombre + "-" + DateTime.Now.ToString("HHmm-ddMMyyyy") + ".doc";
 
                     SaveFileDialog savear = new SaveFileDialog();
-                    savear.Filter = "Word (*.docx)|*.docx";
+                    savear.Filter = "Word (*.doc)|*.doc";
                     savear.FileName = nom_reporte;
                     savear.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     if (savear.ShowDialog() == DialogResult.OK)
