@@ -40,7 +40,7 @@ namespace Inicio_Licencia {
 			// Captures the sort before rebinding, because assigning a new DataSource drops the
 			// grid's current sort.
 			getSortedColumn();
-			dgv_transferencias.DataSource = api.body.ToDataTable();
+			dgv_transferencias.DataSource = new BindingSource { DataSource = api.body.ToDataTable() };
 			// The table carries more columns than are shown. Id, empleado_generador and motivo
 			// stay hidden but are still needed by the search filter and the details button.
 			foreach (DataGridViewColumn column in dgv_transferencias.Columns) {
@@ -179,8 +179,11 @@ namespace Inicio_Licencia {
 				return;
 			}
 
-			var bs = new BindingSource();
-			bs.DataSource = dgv_transferencias.DataSource;
+			var bs = dgv_transferencias.DataSource as BindingSource;
+			if (bs == null) {
+				bs = new BindingSource();
+				bs.DataSource = dgv_transferencias.DataSource;
+			}
 			if (bs.DataSource != null) {
 				// Every searched column is converted to text and matched with LIKE '%text%',
 				// including the hidden ones. Single quotes are doubled to stay inside the literal:
@@ -195,7 +198,9 @@ namespace Inicio_Licencia {
 										  ", System.String) like " + "'%" + busqueda.Replace("'", "''") + "%' OR CONVERT(" + dgv_transferencias.Columns["estado"].DataPropertyName +
 										  ", System.String) like " + "'%" + busqueda.Replace("'", "''") + "%' ");
 
-				dgv_transferencias.DataSource = bs;
+				if (dgv_transferencias.DataSource != bs) {
+					dgv_transferencias.DataSource = bs;
+				}
 			}
 		}
 
