@@ -128,9 +128,16 @@ namespace Inicio_Licencia
 
 
 
-                int res = cmm2.ExecuteNonQuery();
-                cmm2.Dispose();
-                ConLOC.Close();
+                int res;
+                try
+                {
+                    res = cmm2.ExecuteNonQuery();
+                }
+                finally
+                {
+                    cmm2.Dispose();
+                    ConLOC.Close();
+                }
                 if (res == 0)
                 {
                     return false;
@@ -281,9 +288,16 @@ namespace Inicio_Licencia
             cmm2.Parameters.AddWithValue("@Serial", Program.ID);
             cmm2.Parameters.AddWithValue("@plat", plat);
 
-            int res = cmm2.ExecuteNonQuery();
-            cmm2.Dispose();
-            ConLOC.Close();
+            int res;
+            try
+            {
+                res = cmm2.ExecuteNonQuery();
+            }
+            finally
+            {
+                cmm2.Dispose();
+                ConLOC.Close();
+            }
             if (res == 0)
             {
                 return false;
