@@ -19,10 +19,15 @@ namespace MiLibreria
             ConLOC.Open();
             DataSet dssentencia = new DataSet();
 
-            SqlDataAdapter adapter = new SqlDataAdapter(cmx, ConLOC);
-            adapter.Fill(dssentencia);
-
-            ConLOC.Close();
+            try
+            {
+                SqlDataAdapter adapter = new SqlDataAdapter(cmx, ConLOC);
+                adapter.Fill(dssentencia);
+            }
+            finally
+            {
+                ConLOC.Close();
+            }
             return dssentencia;
         }
     }
