@@ -18,6 +18,7 @@ namespace Inicio_Licencia {
         /// </summary>
         private async void pintarProducto() {
             lb_buscador_productos.Visible = false;
+            if (data_producto == null) { return; }
             if (data_producto.id == 0) {
                 data_producto = new Producto_typo();
                 Productos_2 productos_2 = new Productos_2();
@@ -171,7 +172,7 @@ namespace Inicio_Licencia {
             foreach (var s in obj.body) {
                 // Search text has the form "serial: brand - model | color", for example "123: Acme
                 // - X1 | Black". The model is trimmed so trailing spaces do not break the format.
-                s.string_busqueda = s.serial + ": " + s.marca + " - " + s.modelo.Trim() + " | " + s.color;
+                s.string_busqueda = s.serial + ": " + s.marca + " - " + (s.modelo ?? "").Trim() + " | " + s.color;
                 lista_equipos.Add(s);
             }
 
@@ -207,6 +208,7 @@ namespace Inicio_Licencia {
         /// </summary>
         private void pintarCliente() {
             lb_buscador_cliente.Visible = false;
+            if (data_cliente == null) { return; }
             if (data_cliente.id == 0) {
                 btn_cliente_detalles.Enabled = false;
                 btn_cliente_detalles.BackColor = System.Drawing.Color.DarkRed;
@@ -223,7 +225,11 @@ namespace Inicio_Licencia {
                 data_cliente.responsable_iva = "CONSUMIDOR FINAL";
                 data_cliente.direccion = "";
                 // Applies country defaults before the fields are filled from data_cliente.
+                cmb_cliente_tipo_documento.Text = data_cliente.tipo_doc;
+                cmb_cliente_telefono_pais.Text = data_cliente.codigo_pais;
                 VerificarCodigoPais(cmb_cliente_tipo_documento, cmb_cliente_telefono_pais, chk_whatsapp, pbpais);
+                data_cliente.tipo_doc = cmb_cliente_tipo_documento.Text;
+                data_cliente.codigo_pais = cmb_cliente_telefono_pais.Text;
             }
             if (data_cliente.id > 0) {
                 txt_cliente_estatus.ForeColor = System.Drawing.Color.Gold;
@@ -380,7 +386,7 @@ namespace Inicio_Licencia {
 
         private void txt_cliente_buscador_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
             // The selection is captured on every key, so Return paints whatever is highlighted,
-            // including null when the list is empty.
+            // and nothing when no entry is highlighted (pintarCliente skips a null selection).
             data_cliente = (Clientes_Typo)lb_buscador_cliente.SelectedItem;
             if (e.KeyCode == Keys.Return) {
                 pintarCliente();
@@ -659,7 +665,7 @@ namespace Inicio_Licencia {
         }
 
         private void pb_del_preventa_item_Click(object sender, EventArgs e) {
-            if (dgv_facturacion.CurrentRow.Index > -1) {
+            if (dgv_facturacion.CurrentRow != null && dgv_facturacion.CurrentRow.Index > -1) {
                 // The confirmation shows the type, code and description of the selected row before
                 // removing it.
                 if (MessageBox.Show("Se ha seleccionado el " + dgv_facturacion.CurrentRow.Cells["tipo"].Value.ToString() + " \n\r\n\rCodigo: " + dgv_facturacion.CurrentRow.Cells["Codigo"].Value.ToString() + "\n\rDescripción: " + dgv_facturacion.CurrentRow.Cells["Descripcion"].Value.ToString() + "\n\r\n\r¿Desea eliminarlo?", "Confirmar eliminación", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
