@@ -58,6 +58,7 @@ namespace Inicio_Licencia
             data_equipo.clave_acc = txt_equipo_pass_acc.Text;
             data_orden.equipo = data_equipo;
             data_orden.preventa = new List<Body_Preventa_orden>();
+            data_orden.precio_entrada = 0;
             foreach (DataGridViewRow d in dgv_facturacion.Rows)
             {
                 Body_Preventa_orden e = new Body_Preventa_orden();
@@ -70,7 +71,7 @@ namespace Inicio_Licencia
                 e.cantidad = Convert.ToInt32(d.Cells["Cant"].Value.ToString());
                 e.costo = Convert.ToDouble(d.Cells["costo"].Value.ToString());
                 e.total += Convert.ToDouble(d.Cells["Importe"].Value);
-                data_orden.precio_entrada = e.total;
+                data_orden.precio_entrada += e.total;
                 data_orden.preventa.Add(e);
             }
             data_orden.adelanto = Convert.ToDouble(txt_facturacion_adelantos.Text);
@@ -259,6 +260,7 @@ namespace Inicio_Licencia
                 if (isCollapsed1==false) { tmr_cliente.Start(); }
                 lista_ordenes = new List<Orden_typo>();
                 pb_confirmacion_firma_cliente.Image = null;
+                pb_confirmacion_firma_cliente.ImageLocation = null;
                 data_orden.firma_url = "";
             }
             data_equipo = new Equipo_Typo();
@@ -375,9 +377,10 @@ namespace Inicio_Licencia
             // skip the check.
             if (Program.Cargo=="Personalizado")
             {
-                if (herra.ValidarPermiso("recepcion-garantias")==false)
+                if (chk_garantia.Checked && herra.ValidarPermiso("recepcion-garantias")==false)
                 {
                     MessageBox.Show("Este usuario no tiene los permisos suficientes para Procesar Garantias", "SAT - Permisos Insuficientes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    chk_garantia.Checked = false;
                     return;
                 }
             }
