@@ -293,15 +293,27 @@ namespace Inicio_Licencia
             txt_facturacion_adelantos.Text = 0.ToString("N");
             txt_facturacion_total.Text = 0.ToString("N");
             CargarToolTips();
-            TipoReparaciones();
+            Task tipos = TipoReparaciones();
             // This call has no await and starts before the customer, device and product lists are
             // requested.
             CargarPreIDMovimiento();
-            CargarClientes();
-            CargarEquipos();
-            CargarProductos();
+            Task clientes = CargarClientes();
+            Task equipos = CargarEquipos();
+            Task productos = CargarProductos();
             // Focus goes to the customer search right away, while the lists may still be loading.
             txt_cliente_buscador.Focus();
+            try
+            {
+                await Task.WhenAll(tipos, clientes, equipos, productos);
+            }
+            catch (Exception ex)
+            {
+                if (!IsDisposed)
+                {
+                    MessageBox.Show(ex.Message, "SAT - Error cargando recepción", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Close();
+                }
+            }
         }
 
         /// <summary>
@@ -431,8 +443,8 @@ namespace Inicio_Licencia
             {
                 // Search text example: "DNI: 123 | Ana | +5411222". Document type, number, trimmed
                 // name and country code plus phone are joined so that typing any of them matches.
-                // A null name would throw here.
-                c.string_busqueda = c.tipo_doc + ": " + c.documento + " | " + c.nombre.Trim() + " | " + c.codigo_pais + c.telefono;
+                // A null name is treated as empty.
+                c.string_busqueda = c.tipo_doc + ": " + c.documento + " | " + (c.nombre ?? "").Trim() + " | " + c.codigo_pais + c.telefono;
                 lista_clientes.Add(c);
             }
             // DataSource is set before DisplayMember and ValueMember, the reverse of the repair
@@ -483,20 +495,20 @@ namespace Inicio_Licencia
             {
                 // Example line: "A1 | Servicio | Cant: 3 | Pantalla | Repuestos 7790". The code,
                 // type, stock, description, category and barcode all become searchable. A null
-                // code or description would throw on Trim.
+                // code would throw on Trim, while a null description is treated as empty.
                 p.string_busqueda =
                     string.Format("{0} | {1} | Cant: {2} | {3} | {4} {5}",
                     p.codigo.Trim(),
                     p.tipo,
                     p.cantidad,
-                    p.descripcion.Trim(),
+                    (p.descripcion ?? "").Trim(),
                     p.categoria,
                     p.codigo_barras);
                 // An item that comes back from the API with id 0 shows only its description,
                 // without the code or stock columns.
                 if (p.id == 0)
                 {
-                    p.string_busqueda = p.descripcion.Trim() ?? "";
+                    p.string_busqueda = (p.descripcion ?? "").Trim();
                 }
                 lista_productos.Add(p);
             }
@@ -544,6 +556,7 @@ namespace Inicio_Licencia
         private async Task pintarEquipo()
         {
             lb_buscador_equipo.Visible = false;
+            if (data_equipo == null) { return; }
 
 
             // Sin equipo
