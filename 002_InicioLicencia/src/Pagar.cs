@@ -69,8 +69,8 @@ namespace Inicio_Licencia
             txtresta.Text = TotalSR.ToString("N2");
 
             // Awaited so the combo is filled before index 0 is selected. Setting SelectedIndex in
-            // code does not raise SelectionChangeCommitted, so FP_sel, tasapago and comprotxt keep
-            // their current values until the user commits a choice or a row is removed.
+            // code does not raise SelectionChangeCommitted, so the handler is run by hand once any
+            // advance is in the grid.
             await CargarFP();
 
             if (cmbformapago.Items.Count > 0)
@@ -118,6 +118,10 @@ namespace Inicio_Licencia
                 txtnrocomprobante.Text = "";
             }
             #endregion
+            if (cmbformapago.Items.Count > 0)
+            {
+                cmbformapago_SelectionChangeCommitted(null, null);
+            }
             txtmontometodo2.Focus();
             txtmontometodo2.Select(0, txtmontometodo2.Text.Length);
         }
