@@ -154,7 +154,7 @@ namespace Inicio_Licencia
             }
             if (cmbplantilla.Text == "Envio Externo")
             {
-                txtcontenido.Text = "Orden de Reparación desde {@empresa} \n\r\n\rNumero de Orden: {@orden}\n\rEquipo: {@modelo}\n\rSerial: {@serial} \n\r\n\rClave de Pantalla: {@clave} \n\rCuenta: {@acccuenta} \n\rClave Cuenta: {@accclave} \n\r\n\rInforme Tecnico de Envio: {@reparacion} \n\rChequeo de Salida: {@checklist} ";
+                txtcontenido.Text = "Orden de Reparación desde {@empresa} \r\n\r\nNumero de Orden: {@orden}\r\nEquipo: {@modelo}\r\nSerial: {@serial} \r\n\r\nClave de Pantalla: {@clave} \r\nCuenta: {@acccuenta} \r\nClave Cuenta: {@accclave} \r\n\r\nInforme Tecnico de Envio: {@reparacion} \r\nChequeo de Salida: {@checklist} ";
             }
         }
 
