@@ -764,10 +764,10 @@ namespace Inicio_Licencia
         {
             if (!Program.ausente)
             {
-                if (Program.MinimizarNoti && !isCollapsed10)
+                if (Program.MinimizarNoti)
                 {
                     Program.MinimizarNoti = false;
-                    btnnotificaciones_Click(null, null);
+                    if (isCollapsed10) btnnotificaciones_Click(null, null);
                 }
 
                 if (!string.IsNullOrEmpty(Program.comando))
@@ -1303,7 +1303,7 @@ namespace Inicio_Licencia
 
         private void Btncompras_Click(object sender, EventArgs e)
         {
-            if (Program.Cargo == "Personalizado" && !herra.ValidarPermiso("inventario-compras"))
+            if (Program.Cargo == "Personalizado" && !(herra.ValidarPermiso("inventario-compras") || herra.ValidarPermiso("inventario-compra")))
             {
                 MessageBox.Show("Este usuario no tiene los permisos suficientes para ver el modulo de Compras", "SAT - Permisos Insuficientes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
