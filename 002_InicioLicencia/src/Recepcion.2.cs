@@ -112,6 +112,7 @@ namespace Inicio_Licencia
         private void button14_Click(object sender, EventArgs e)
         {
             txtclave.Text = "";
+            patron = "";
             patron2 = "";
             btn1.Enabled = true;
             btn2.Enabled = true;
@@ -516,11 +517,12 @@ namespace Inicio_Licencia
                     if (GuardarMovimiento())
                     {
                         // The order is forwarded only after the local rows exist. On failure,
-                        // SubirZendatiaExterno itself deletes them, and the flow below still
-                        // continues.
+                        // SubirZendatiaExterno itself deletes them, and the booking stops.
                         if (!string.IsNullOrEmpty(lbllocalizador.Text) && !SubirZendatiaExterno())
                         {
+                            Program.msgsplash = "Listo...";
                             MessageBox.Show("No se pudo procesar esta orden", "SAT - Externos - Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            return;
                         }
                         if (!string.IsNullOrEmpty(txtadelanto.Text))
                         {
