@@ -112,9 +112,10 @@ namespace Inicio_Licencia
         {
             // Only the "Personalizado" role is checked against the "recepcion-garantias"
             // permission. Other roles pass straight through.
-            if (Program.Cargo == "Personalizado" && !Herrami.ValidarPermiso("recepcion-garantias"))
+            if (Program.Cargo == "Personalizado" && chkgarantia.Checked && !Herrami.ValidarPermiso("recepcion-garantias"))
             {
                 MessageBox.Show("Este usuario no tiene los permisos suficientes para Procesar Garantias", "SAT - Permisos Insuficientes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                chkgarantia.Checked = false;
                 return;
             }
 
@@ -479,7 +480,10 @@ namespace Inicio_Licencia
             }
             // Parses with the current culture, then rewrites the value with group separators and
             // exactly two decimals.
-            adelanto = Convert.ToDouble(txtadelanto.Text);
+            if (!double.TryParse(txtadelanto.Text, out adelanto))
+            {
+                adelanto = 0;
+            }
             txtadelanto.Text = adelanto.ToString("N2");
         }
 
