@@ -94,7 +94,12 @@ namespace Inicio_Licencia
             catch (Exception XEx)
             {
                 MessageBox.Show(XEx.Message);
+                return;
 
+            }
+            finally
+            {
+                ConLOC.Close();
             }
             string Fecha;
             if (string.IsNullOrEmpty(hasta))
