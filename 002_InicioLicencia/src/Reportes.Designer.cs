@@ -178,6 +178,7 @@ namespace Inicio_Licencia
             mcbtipo.SelectedIndex = 0;
             mcblapso.SelectedIndex = 0;
             await cargarcajas();
+            if (IsDisposed || !IsHandleCreated) return;
             await CargarTecnicos();
             CargarToolTip();
         }
