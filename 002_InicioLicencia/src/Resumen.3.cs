@@ -329,6 +329,11 @@ namespace Inicio_Licencia
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return;
+            }
+            finally
+            {
+                ConLOC.Close();
             }
             string fecha;
             // With no end date, the header shows a single period. With an end date, it shows a
