@@ -46,7 +46,7 @@ FROM (SELECT COUNT(id) as i FROM Movimientos as m WHERE strftime('%Y-%m-%d', m.F
              OR m.Estado = 'Reparado') and strftime('%Y-%m-%d', o.FechaPactada) > strftime('%Y-%m-%d', m.Fecha) ) as Q4, ( 
              SELECT COUNT(Asociado) as EqRecGar 
              FROM (SELECT Asociado FROM Ordenes as o WHERE strftime('%Y-%m-%d', o.Fecha) = @desde and o.Condicion = 'G' and o.Asociado != '') as Sq1, (
-             SELECT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @tecnico and (m.Estado = 'Sin Reparacion' 
+             SELECT DISTINCT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @tecnico and (m.Estado = 'Sin Reparacion' 
              OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden
              ) as Q5, (select COUNT(Orden) as EqGarEf from Movimientos where (Estado = 'Reparado' OR Estado = 'Reparado') and CondicionSal = 'G' and 
              Ejecutivo = @tecnico and strftime('%Y-%m-%d', Fecha) = @desde ) as Q6, (SELECT IFNULL(printf('%.2f',AVG(_to))  || ' Movimientos'  ,'Sin Datos') as ProMov 
@@ -83,7 +83,7 @@ FROM (SELECT COUNT(id) as i FROM Movimientos as m WHERE strftime('%Y-%m', m.Fech
              OR m.Estado = 'Reparado') and strftime('%Y-%m-%d', o.FechaPactada) > strftime('%Y-%m-%d', m.Fecha) ) as Q4, ( 
              SELECT COUNT(Asociado) as EqRecGar 
              FROM (SELECT Asociado FROM Ordenes as o WHERE strftime('%Y-%m', o.Fecha) = @desde and o.Condicion = 'G' and o.Asociado != '') as Sq1, (
-             SELECT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @tecnico and (m.Estado = 'Sin Reparacion' 
+             SELECT DISTINCT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @tecnico and (m.Estado = 'Sin Reparacion' 
              OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden
              ) as Q5, (select COUNT(Orden) as EqGarEf from Movimientos where (Estado = 'Reparado' OR Estado = 'Reparado') and CondicionSal = 'G' and 
              Ejecutivo = @tecnico and strftime('%Y-%m', Fecha) = @desde ) as Q6, (SELECT IFNULL(printf('%.2f',AVG(_to))  || ' Movimientos'  ,'Sin Datos') as ProMov 
@@ -118,7 +118,7 @@ FROM (SELECT COUNT(id) as i FROM Movimientos as m WHERE strftime('%Y', m.Fecha) 
              OR m.Estado = 'Reparado') and strftime('%Y-%m-%d', o.FechaPactada) > strftime('%Y-%m-%d', m.Fecha) ) as Q4, ( 
              SELECT COUNT(Asociado) as EqRecGar 
              FROM (SELECT Asociado FROM Ordenes as o WHERE strftime('%Y', o.Fecha) = @desde and o.Condicion = 'G' and o.Asociado != '') as Sq1, (
-             SELECT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @tecnico and (m.Estado = 'Sin Reparacion' 
+             SELECT DISTINCT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @tecnico and (m.Estado = 'Sin Reparacion' 
              OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden
              ) as Q5, (select COUNT(Orden) as EqGarEf from Movimientos where (Estado = 'Reparado' OR Estado = 'Reparado') and CondicionSal = 'G' and 
              Ejecutivo = @tecnico and strftime('%Y', Fecha) = @desde ) as Q6, (SELECT IFNULL(printf('%.2f',AVG(_to))  || ' Movimientos'  ,'Sin Datos') as ProMov 
@@ -161,7 +161,7 @@ FROM (SELECT COUNT(id) as i FROM Movimientos as m WHERE strftime('%Y-%m-%d', m.F
              OR m.Estado = 'Reparado') and strftime('%Y-%m-%d', o.FechaPactada) > strftime('%Y-%m-%d', m.Fecha) ) as Q4, (
              SELECT COUNT(Asociado) as EqRecGar 
              FROM (SELECT Asociado FROM Ordenes as o WHERE strftime('%Y-%m-%d', o.Fecha) BETWEEN  @desde and @hasta and o.Condicion = 'G' and o.Asociado != '') as Sq1, (
-             SELECT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @tecnico and (m.Estado = 'Sin Reparacion' 
+             SELECT DISTINCT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @tecnico and (m.Estado = 'Sin Reparacion' 
              OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden
              ) as Q5, (select COUNT(Orden) as EqGarEf from Movimientos where (Estado = 'Reparado' OR Estado = 'Reparado') and CondicionSal = 'G' and 
              Ejecutivo = @tecnico and strftime('%Y-%m-%d', Fecha) BETWEEN @desde and @hasta ) as Q6, (SELECT IFNULL(printf('%.2f',AVG(_to))  || ' Movimientos'  ,'Sin Datos') as ProMov 
