@@ -239,7 +239,7 @@ namespace SAT_Plus
                 Program.msgsplash = "Listo...";
                 MessageBox.Show("Error Obteniendo Localizador Aldera: " + ex.Message, "Error AldeRa");
             }
-            return var.body;
+            return var == null ? null : var.body;
         }
         /// <summary>
         /// Records this device as installed in the local Licencia table with the role SERVIDOR and
@@ -361,7 +361,7 @@ namespace SAT_Plus
                 IRestResponse response = cl.Execute(request);
                 String content = response.Content;
 
-                var = JsonConvert.DeserializeObject<AUTHSessionResp>(content);
+                var = JsonConvert.DeserializeObject<AUTHSessionResp>(content) ?? throw new Exception("Respuesta vacía del servidor");
 
             }
             catch (Exception ex)
@@ -460,7 +460,7 @@ namespace SAT_Plus
                     RestRequest request = new RestRequest(Method.GET);
                     IRestResponse response = cl.Execute(request);
                     String content = response.Content;
-                    respuesta = JsonConvert.DeserializeObject<Solicitar_reinicio_pass_API>(content);
+                    respuesta = JsonConvert.DeserializeObject<Solicitar_reinicio_pass_API>(content) ?? throw new Exception("Respuesta vacía del servidor");
                 }
             }
             catch (Exception ex)
@@ -527,7 +527,7 @@ namespace SAT_Plus
                     RestRequest request = new RestRequest(Method.GET);
                     IRestResponse response = cl.Execute(request);
                     String content = response.Content;
-                    respuesta = JsonConvert.DeserializeObject<Solicitar_username_API>(content);
+                    respuesta = JsonConvert.DeserializeObject<Solicitar_username_API>(content) ?? throw new Exception("Respuesta vacía del servidor");
                 }
             }
             catch (Exception ex)
@@ -557,7 +557,7 @@ namespace SAT_Plus
                 RestRequest request = new RestRequest(Method.GET);
                 IRestResponse response = cl.Execute(request);
                 String content = response.Content;
-                respuesta = JsonConvert.DeserializeObject<Solicitar_2FA_username_API>(content);
+                respuesta = JsonConvert.DeserializeObject<Solicitar_2FA_username_API>(content) ?? throw new Exception("Respuesta vacía del servidor");
             }
             catch (Exception ex)
             {
@@ -585,7 +585,7 @@ namespace SAT_Plus
                 RestRequest request = new RestRequest(Method.GET);
                 IRestResponse response = cl.Execute(request);
                 String content = response.Content;
-                respuesta = JsonConvert.DeserializeObject<Solicitar_username_API>(content);
+                respuesta = JsonConvert.DeserializeObject<Solicitar_username_API>(content) ?? throw new Exception("Respuesta vacía del servidor");
             }
             catch (Exception ex)
             {
@@ -615,7 +615,7 @@ namespace SAT_Plus
                 IRestResponse response2 = cl.Execute(request);
                 String content = response2.Content;
 
-                response = JsonConvert.DeserializeObject<DetalleVersionAPI>(content);
+                response = JsonConvert.DeserializeObject<DetalleVersionAPI>(content) ?? throw new Exception("Respuesta vacía del servidor");
             }
             catch (Exception ex)
             {
@@ -676,7 +676,7 @@ namespace SAT_Plus
                 IRestResponse response2 = cl.Execute(request);
                 String content = response2.Content;
 
-                response = JsonConvert.DeserializeObject<AUTH_Credenciales_API>(content);
+                response = JsonConvert.DeserializeObject<AUTH_Credenciales_API>(content) ?? throw new Exception("Respuesta vacía del servidor");
             }
             catch (Exception ex)
             {
