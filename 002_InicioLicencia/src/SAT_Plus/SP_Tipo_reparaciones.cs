@@ -28,10 +28,12 @@ namespace SAT_Plus
                 RestSharp.IRestResponse response = client.Execute(request);
 
                 var info = response.Content;
-                // DeserializeObject replaces the preset object, so an empty body can leave data
-                // null and the catch block then throws on data.error. Server errors are not mapped
+                // An empty body yields no object, so it is raised as an error and the preset object
+                // keeps the message. Server errors are not mapped
                 // to error unless the JSON itself carries one.
-                data = Newtonsoft.Json.JsonConvert.DeserializeObject<Obtener_Tipos_Reparaciones_API>(info);
+                var resultado = Newtonsoft.Json.JsonConvert.DeserializeObject<Obtener_Tipos_Reparaciones_API>(info);
+                if (resultado == null) throw new Exception("Respuesta vacía del servidor");
+                data = resultado;
             }
             catch (Exception ex)
             {
@@ -57,7 +59,9 @@ namespace SAT_Plus
                 RestSharp.IRestResponse response = client.Execute(request);
 
                 var info = response.Content;
-                data = Newtonsoft.Json.JsonConvert.DeserializeObject<Editar_Tipo_Reparacion_API>(info);
+                var resultado = Newtonsoft.Json.JsonConvert.DeserializeObject<Editar_Tipo_Reparacion_API>(info);
+                if (resultado == null) throw new Exception("Respuesta vacía del servidor");
+                data = resultado;
             }
             catch (Exception ex)
             {
@@ -82,7 +86,9 @@ namespace SAT_Plus
                 RestSharp.IRestResponse response = client.Execute(request);
 
                 var info = response.Content;
-                data = Newtonsoft.Json.JsonConvert.DeserializeObject<Guardar_Tipo_Reparacion_API>(info);
+                var resultado = Newtonsoft.Json.JsonConvert.DeserializeObject<Guardar_Tipo_Reparacion_API>(info);
+                if (resultado == null) throw new Exception("Respuesta vacía del servidor");
+                data = resultado;
             }
             catch (Exception ex)
             {
@@ -106,7 +112,9 @@ namespace SAT_Plus
                 RestSharp.IRestResponse response = client.Execute(request);
 
                 var info = response.Content;
-                data = Newtonsoft.Json.JsonConvert.DeserializeObject<Eliminar_Tipo_Reparacion_API>(info);
+                var resultado = Newtonsoft.Json.JsonConvert.DeserializeObject<Eliminar_Tipo_Reparacion_API>(info);
+                if (resultado == null) throw new Exception("Respuesta vacía del servidor");
+                data = resultado;
             }
             catch (Exception ex)
             {
