@@ -26,9 +26,11 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.POST);
                 request.AddJsonBody(data);
                 IRestResponse Respuesta = client.Execute(request);
+                if (Respuesta.ResponseStatus != ResponseStatus.Completed || string.IsNullOrWhiteSpace(Respuesta.Content))
+                    throw new Exception(string.IsNullOrEmpty(Respuesta.ErrorMessage) ? "respuesta vacía (" + (int)Respuesta.StatusCode + ")" : Respuesta.ErrorMessage);
                 string json = Respuesta.Content;
-                // This replaces the prefilled olist. A null or empty response makes it null, so
-                // callers must check for null before reading body.
+                // This replaces the prefilled olist. A failed or empty response is reported in
+                // error on the prefilled olist instead.
                 olist = JsonConvert.DeserializeObject<Acortar_API>(json);
             }
             catch (Exception ex)
