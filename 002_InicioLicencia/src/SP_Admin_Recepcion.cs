@@ -52,8 +52,8 @@ namespace Inicio_Licencia
                 var straak = client.Execute(request);
                 var content = straak.Content;
                 // An empty or non-JSON body can deserialize to null, and then the caller receives
-                // null rather than an object with error set.
-                response = JsonConvert.DeserializeObject<SeleccioneTurno_Body>(content);
+                // an object with error set instead.
+                response = JsonConvert.DeserializeObject<SeleccioneTurno_Body>(content) ?? new SeleccioneTurno_Body { error = "Error Obteniendo Datos de Turnos: respuesta vacia" };
             }
             catch (Exception msg)
             {
@@ -82,7 +82,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 var straak = client.Execute(request);
                 var content = straak.Content;
-                response = JsonConvert.DeserializeObject<BandasHorarias_Body>(content);
+                response = JsonConvert.DeserializeObject<BandasHorarias_Body>(content) ?? new BandasHorarias_Body { error = "Error Obteniendo Datos de Bandas Horarias: respuesta vacia" };
             }
             catch (Exception msg)
             {
@@ -148,7 +148,7 @@ namespace Inicio_Licencia
                     request.AddJsonBody(lista_entrada);
                     var straak = client.Execute(request);
                     var content = straak.Content;
-                    response = JsonConvert.DeserializeObject<GuardarBandasHorarias_Body>(content);
+                    response = JsonConvert.DeserializeObject<GuardarBandasHorarias_Body>(content) ?? new GuardarBandasHorarias_Body { error = "Respuesta vacia del servidor" };
                 }
                 catch (Exception msg)
                 {
