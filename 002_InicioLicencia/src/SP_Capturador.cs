@@ -29,8 +29,12 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 string json = Respuesta.Content;
                 // An empty or non-JSON body yields null or throws here. A thrown error keeps the
-                // prefilled olist with body set. A null result returns null.
-                olist = JsonConvert.DeserializeObject<Capturador_obtener_API>(json);
+                // prefilled olist with body set. A null result keeps it too, with the error set.
+                var resultado = JsonConvert.DeserializeObject<Capturador_obtener_API>(json);
+                if (resultado != null)
+                    olist = resultado;
+                else
+                    olist.error = "Error Obteniendo Lista de Usuarios: " + Respuesta.ErrorMessage;
             }
             catch (Exception ex)
             {
@@ -57,7 +61,11 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse Respuesta = client.Execute(request);
                 string json = Respuesta.Content;
-                olist = JsonConvert.DeserializeObject<Capturador_obtener_API>(json);
+                var resultado = JsonConvert.DeserializeObject<Capturador_obtener_API>(json);
+                if (resultado != null)
+                    olist = resultado;
+                else
+                    olist.error = "Error Obteniendo Lista de Usuarios: " + Respuesta.ErrorMessage;
             }
             catch (Exception ex)
             {
@@ -86,7 +94,11 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse Respuesta = client.Execute(request);
                 string json = Respuesta.Content;
-                olist = JsonConvert.DeserializeObject<Capturador_limpiar_API>(json);
+                var resultado = JsonConvert.DeserializeObject<Capturador_limpiar_API>(json);
+                if (resultado != null)
+                    olist = resultado;
+                else
+                    olist.error = "Error limpiando pad de firma: " + Respuesta.ErrorMessage;
             }
             catch (Exception ex)
             {
@@ -113,7 +125,11 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.POST);
                 IRestResponse Respuesta = client.Execute(request);
                 string json = Respuesta.Content;
-                olist = JsonConvert.DeserializeObject<Capturador_seguridad_API>(json);
+                var resultado = JsonConvert.DeserializeObject<Capturador_seguridad_API>(json);
+                if (resultado != null)
+                    olist = resultado;
+                else
+                    olist.error = "Error creando solicitud de captura de seguridad: " + Respuesta.ErrorMessage;
             }
             catch (Exception ex)
             {
@@ -139,7 +155,11 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.POST);
                 IRestResponse Respuesta = client.Execute(request);
                 string json = Respuesta.Content;
-                olist = JsonConvert.DeserializeObject<Capturador_firma_API>(json);
+                var resultado = JsonConvert.DeserializeObject<Capturador_firma_API>(json);
+                if (resultado != null)
+                    olist = resultado;
+                else
+                    olist.error = "Error Obteniendo Lista de Usuarios: " + Respuesta.ErrorMessage;
             }
             catch (Exception ex)
             {
@@ -166,7 +186,11 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse Respuesta = client.Execute(request);
                 string json = Respuesta.Content;
-                olist = JsonConvert.DeserializeObject<Capturador_seguridad_API>(json);
+                var resultado = JsonConvert.DeserializeObject<Capturador_seguridad_API>(json);
+                if (resultado != null)
+                    olist = resultado;
+                else
+                    olist.error = "Error Obteniendo data de seguridad: " + Respuesta.ErrorMessage;
             }
             catch (Exception ex)
             {
@@ -192,7 +216,11 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse Respuesta = client.Execute(request);
                 string json = Respuesta.Content;
-                olist = JsonConvert.DeserializeObject<Capturador_firma_API>(json);
+                var resultado = JsonConvert.DeserializeObject<Capturador_firma_API>(json);
+                if (resultado != null)
+                    olist = resultado;
+                else
+                    olist.error = "Error Obteniendo data de firmas: " + Respuesta.ErrorMessage;
             }
             catch (Exception ex)
             {
