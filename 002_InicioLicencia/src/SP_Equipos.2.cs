@@ -13,8 +13,8 @@ namespace Inicio_Licencia
     {
 		internal Equipo_eliminar_API EliminarEquipo(long id_equipo)
 		{
-			// The pre-filled body is only seen by callers when the request throws; on success it
-			// is replaced by whatever the server JSON deserializes to.
+			// The pre-filled body is only seen by callers when the request throws or the reply is
+			// empty; otherwise it is replaced by whatever the server JSON deserializes to.
 			Equipo_eliminar_API resultado = new Equipo_eliminar_API();
             resultado.body = new Equipo_eliminar_body();
             try
@@ -25,9 +25,11 @@ namespace Inicio_Licencia
 				IRestResponse responsepc = clientepc.Execute(requestpc);
 				var respuesta = responsepc.Content;
 				// The error catch only covers exceptions; an HTTP error status with a JSON body
-				// still comes back as a normal result, and empty content yields null from
-				// DeserializeObject.
-				resultado = JsonConvert.DeserializeObject<Equipo_eliminar_API>(respuesta);
+				// still comes back as a normal result, and empty content sets error on the
+				// pre-filled result.
+				var leido = JsonConvert.DeserializeObject<Equipo_eliminar_API>(respuesta);
+				if (leido != null) resultado = leido;
+				else resultado.error = "Error eliminando equipo: " + responsepc.ErrorMessage;
 			}
 			catch (Exception ex)
 			{
@@ -55,7 +57,9 @@ namespace Inicio_Licencia
 				var requestpc = new RestRequest(Method.GET);
 				IRestResponse responsepc = clientepc.Execute(requestpc);
 				var respuesta = responsepc.Content;
-				resultado = JsonConvert.DeserializeObject<Listar_Equipos_API>(respuesta);
+				var leido = JsonConvert.DeserializeObject<Listar_Equipos_API>(respuesta);
+				if (leido != null) resultado = leido;
+				else resultado.error = "Error listando equipos guardados: " + responsepc.ErrorMessage;
 			}
 			catch (Exception ex)
 			{
@@ -81,7 +85,9 @@ namespace Inicio_Licencia
 				var requestpc = new RestRequest(Method.GET);
 				IRestResponse responsepc = clientepc.Execute(requestpc);
 				var respuesta = responsepc.Content;
-				resultado = JsonConvert.DeserializeObject<Equipo_movimientos_checklist_API>(respuesta);
+				var leido = JsonConvert.DeserializeObject<Equipo_movimientos_checklist_API>(respuesta);
+				if (leido != null) resultado = leido;
+				else resultado.error = "Error obteniendo datos de checklist del equipo: " + responsepc.ErrorMessage;
 			}
 			catch (Exception ex)
 			{
@@ -108,7 +114,9 @@ namespace Inicio_Licencia
                 var requestpc = new RestRequest(Method.GET);
                 IRestResponse responsepc = clientepc.Execute(requestpc);
                 var respuesta = responsepc.Content;
-                resultado = JsonConvert.DeserializeObject<Equipo_movimientos_imagenes_API>(respuesta);
+                var leido = JsonConvert.DeserializeObject<Equipo_movimientos_imagenes_API>(respuesta);
+                if (leido != null) resultado = leido;
+                else resultado.error = "Error obteniendo datos de imagenes del equipo: " + responsepc.ErrorMessage;
             }
             catch (Exception ex)
             {
@@ -133,7 +141,9 @@ namespace Inicio_Licencia
 				var requestpc = new RestRequest(Method.GET);
 				IRestResponse responsepc = clientepc.Execute(requestpc);
 				var respuesta = responsepc.Content;
-				resultado = JsonConvert.DeserializeObject<Equipo_obtener_API>(respuesta);
+				var leido = JsonConvert.DeserializeObject<Equipo_obtener_API>(respuesta);
+				if (leido != null) resultado = leido;
+				else resultado.error = "Error obteniendo datos de equipo: " + responsepc.ErrorMessage;
 			}
 			catch (Exception ex)
 			{
@@ -163,7 +173,9 @@ namespace Inicio_Licencia
 				requestpc.AddJsonBody(equipo);
 				IRestResponse responsepc = clientepc.Execute(requestpc);
 				var respuesta = responsepc.Content;
-				resultado = JsonConvert.DeserializeObject<Guardar_Equipo_API>(respuesta);
+				var leido = JsonConvert.DeserializeObject<Guardar_Equipo_API>(respuesta);
+				if (leido != null) resultado = leido;
+				else resultado.error = "Error guardando equipo: " + responsepc.ErrorMessage;
 			}
 			catch (Exception ex)
 			{
@@ -191,7 +203,9 @@ namespace Inicio_Licencia
                 requestpc.AddJsonBody(equipo);
                 IRestResponse responsepc = clientepc.Execute(requestpc);
                 var respuesta = responsepc.Content;
-                resultado = JsonConvert.DeserializeObject<Guardar_Equipo_API>(respuesta);
+                var leido = JsonConvert.DeserializeObject<Guardar_Equipo_API>(respuesta);
+                if (leido != null) resultado = leido;
+                else resultado.error = "Error editando equipo: " + responsepc.ErrorMessage;
             }
             catch (Exception ex)
             {
@@ -219,7 +233,9 @@ namespace Inicio_Licencia
 				var requestpc = new RestRequest(Method.POST);
 				IRestResponse responsepc = clientepc.Execute(requestpc);
 				var respuesta = responsepc.Content;
-				resultado = JsonConvert.DeserializeObject<Equipo_obtener_API>(respuesta);
+				var leido = JsonConvert.DeserializeObject<Equipo_obtener_API>(respuesta);
+				if (leido != null) resultado = leido;
+				else resultado.error = "Error editando equipo: " + responsepc.ErrorMessage;
 			}
 			catch (Exception ex)
 			{
