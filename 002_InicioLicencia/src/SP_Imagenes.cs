@@ -33,7 +33,11 @@ namespace Inicio_Licencia
                 request.AddFile("image", ruta);
                 IRestResponse response = client.Execute(request);
                 var respuesta = response.Content;
-                resultado = JsonConvert.DeserializeObject<SubirImagen_API>(respuesta);
+                var datos = JsonConvert.DeserializeObject<SubirImagen_API>(respuesta);
+                if (datos == null)
+                    resultado.error = "Error subiendo imagen de productos: respuesta vacía " + response.ErrorMessage;
+                else
+                    resultado = datos;
             }
             catch (Exception ex)
             {
