@@ -145,7 +145,7 @@ namespace Inicio_Licencia
                 var json = autR.Content;
                 // The deserialized object replaces the preallocated resp, so the body set up above
                 // is lost and the server's body is used as is.
-                resp = JsonConvert.DeserializeObject<Imprimir_tranferencia_inventario_API>(json);
+                resp = JsonConvert.DeserializeObject<Imprimir_tranferencia_inventario_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + autR.ErrorMessage);
                 if (!string.IsNullOrEmpty(resp.error))
                 {
                     Program.msgsplash = "Listo...";
@@ -176,7 +176,7 @@ namespace Inicio_Licencia
                 var authrequest = new RestRequest(Method.GET);
                 IRestResponse autR = authClient.Execute(authrequest);
                 var json = autR.Content;
-                resp = JsonConvert.DeserializeObject<Imprimir_liquidacion_API>(json);
+                resp = JsonConvert.DeserializeObject<Imprimir_liquidacion_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + autR.ErrorMessage);
                 if (!string.IsNullOrEmpty(resp.error))
                 {
                     Program.msgsplash = "Listo...";
@@ -210,7 +210,7 @@ namespace Inicio_Licencia
                 var authrequest = new RestRequest(Method.GET);
                 IRestResponse autR = authClient.Execute(authrequest);
                 var json = autR.Content;
-                resp = JsonConvert.DeserializeObject<Imprimir_Ingreso_Movimiento_API>(json);
+                resp = JsonConvert.DeserializeObject<Imprimir_Ingreso_Movimiento_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + autR.ErrorMessage);
                 if (string.IsNullOrEmpty(resp.error))
                 {
                     try
@@ -247,7 +247,7 @@ namespace Inicio_Licencia
                 var authrequest = new RestRequest(Method.GET);
                 IRestResponse autR = authClient.Execute(authrequest);
                 var json = autR.Content;
-                resp = JsonConvert.DeserializeObject<Imprimir_Ingreso_compras_API>(json);
+                resp = JsonConvert.DeserializeObject<Imprimir_Ingreso_compras_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + autR.ErrorMessage);
                 if (string.IsNullOrEmpty(resp.error))
                 {
                     try
@@ -325,7 +325,7 @@ namespace Inicio_Licencia
                 var authrequest = new RestRequest(Method.GET);
                 IRestResponse autR = authClient.Execute(authrequest);
                 var json = autR.Content;
-                resp = JsonConvert.DeserializeObject<Imprimir_Recepcion_API>(json);
+                resp = JsonConvert.DeserializeObject<Imprimir_Recepcion_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + autR.ErrorMessage);
                 if (string.IsNullOrEmpty(resp.error))
                 {
                     try
@@ -402,7 +402,7 @@ namespace Inicio_Licencia
                 authrequest.AddJsonBody(config);
                 IRestResponse autR = authClient.Execute(authrequest);
                 var json = autR.Content;
-                resp = JsonConvert.DeserializeObject<Configuracion_impresiones_API>(json);
+                resp = JsonConvert.DeserializeObject<Configuracion_impresiones_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + autR.ErrorMessage);
                 if (!string.IsNullOrEmpty(resp.error))
                 {
                     Program.msgsplash = "Listo...";
@@ -458,7 +458,7 @@ namespace Inicio_Licencia
                 var authrequest = new RestRequest(Method.GET);
                 IRestResponse autR = authClient.Execute(authrequest);
                 var json = autR.Content;
-                resp = JsonConvert.DeserializeObject<Configuracion_impresiones_API>(json);
+                resp = JsonConvert.DeserializeObject<Configuracion_impresiones_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + autR.ErrorMessage);
                 if (!string.IsNullOrEmpty(resp.error))
                 {
                     return resp;
@@ -542,7 +542,7 @@ namespace Inicio_Licencia
                 var authrequest = new RestRequest(Method.GET);
                 IRestResponse autR = authClient.Execute(authrequest);
                 var json = autR.Content;
-                resp = JsonConvert.DeserializeObject<Imprimir_comprobantes_API>(json);
+                resp = JsonConvert.DeserializeObject<Imprimir_comprobantes_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + autR.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -604,8 +604,8 @@ namespace Inicio_Licencia
                         doc = 87;
                     }
                     armado.tipoDocRec = doc;
-                    // The client document must be purely numeric to convert to long.
-                    armado.nroDocRec = Convert.ToInt64(comprobante.cliente.documento);
+                    // The client document loses its dashes, dots and spaces and must then be numeric to convert to long.
+                    armado.nroDocRec = Convert.ToInt64(comprobante.cliente.documento.Replace("-", "").Replace(".", "").Replace(" ", ""));
                     armado.tipoCodAut = "E";
                     // The CAE must also parse as a long. The code type sent with it is always "E".
                     armado.codAut = Convert.ToInt64(comprobante.afip.cae);
