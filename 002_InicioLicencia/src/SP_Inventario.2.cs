@@ -39,8 +39,10 @@ namespace Inicio_Licencia
                 var resContent = client.Execute(restRequest);
                 var output = resContent.Content;
                 // This replaces the preset envelope entirely. An empty response content yields
-                // null here, so the preset body and error are lost and the caller gets null.
-                response = JsonConvert.DeserializeObject<Inventario_Transferencias_Guardar_API>(output);
+                // null here, which is reported through the error field instead.
+                var parsed = JsonConvert.DeserializeObject<Inventario_Transferencias_Guardar_API>(output);
+                if (parsed == null) throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
+                response = parsed;
             }
             catch (Exception ex)
             {
@@ -73,7 +75,7 @@ namespace Inicio_Licencia
                 var restRequest = new RestRequest(Method.DELETE);
                 var resContent = client.Execute(restRequest);
                 var output = resContent.Content;
-                response = JsonConvert.DeserializeObject<Inventario_Transferencia_Cancelar_API>(output);
+                response = JsonConvert.DeserializeObject<Inventario_Transferencia_Cancelar_API>(output) ?? throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
             }
             catch (Exception ex)
             {
@@ -101,7 +103,7 @@ namespace Inicio_Licencia
                 var restRequest = new RestRequest(Method.GET);
                 var resContent = client.Execute(restRequest);
                 var output = resContent.Content;
-                response = JsonConvert.DeserializeObject<Inventario_Transferencia_Obtener_API>(output);
+                response = JsonConvert.DeserializeObject<Inventario_Transferencia_Obtener_API>(output) ?? throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
             }
             catch (Exception ex)
             {
@@ -129,7 +131,9 @@ namespace Inicio_Licencia
                 var restRequest = new RestRequest(Method.GET);
                 var resContent = client.Execute(restRequest);
                 var output = resContent.Content;
-                response = JsonConvert.DeserializeObject<Inventario_Transferencias_Obtener_API>(output);
+                var parsed = JsonConvert.DeserializeObject<Inventario_Transferencias_Obtener_API>(output);
+                if (parsed == null) throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
+                response = parsed;
             }
             catch (Exception ex)
             {
@@ -159,7 +163,7 @@ namespace Inicio_Licencia
                 var restRequest = new RestRequest(Method.GET);
                 var resContent = client.Execute(restRequest);
                 var output = resContent.Content;
-                response = JsonConvert.DeserializeObject<Inventario_Transferencias_Validar_Localizador_API>(output);
+                response = JsonConvert.DeserializeObject<Inventario_Transferencias_Validar_Localizador_API>(output) ?? throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
             }
             catch (Exception ex)
             {
@@ -188,7 +192,7 @@ namespace Inicio_Licencia
                 var restRequest = new RestRequest(Method.GET);
                 var resContent = client.Execute(restRequest);
                 var output = resContent.Content;
-                response = JsonConvert.DeserializeObject<Inventario_Transferencias_Guardar_API>(output);
+                response = JsonConvert.DeserializeObject<Inventario_Transferencias_Guardar_API>(output) ?? throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
             }
             catch (Exception ex)
             {
@@ -220,7 +224,7 @@ namespace Inicio_Licencia
                 restRequest.AddJsonBody(data);
                 var resContent = client.Execute(restRequest);
                 var output = resContent.Content;
-                response = JsonConvert.DeserializeObject<Inventario_Transferencias_confirmar_API>(output);
+                response = JsonConvert.DeserializeObject<Inventario_Transferencias_confirmar_API>(output) ?? throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
             }
             catch (Exception ex)
             {
@@ -251,7 +255,7 @@ namespace Inicio_Licencia
                 var restRequest = new RestRequest(Method.GET);
                 var resContent = client.Execute(restRequest);
                 var output = resContent.Content;
-                response = JsonConvert.DeserializeObject<Inventario_Movimientos_API>(output);
+                response = JsonConvert.DeserializeObject<Inventario_Movimientos_API>(output) ?? throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
             }
             catch (Exception ex)
             {
@@ -291,7 +295,7 @@ namespace Inicio_Licencia
                     var restRequest = new RestRequest(Method.GET);
                     var resContent = client.Execute(restRequest);
                     var output = resContent.Content;
-                    response = JsonConvert.DeserializeObject<Carga_Movimientos_API>(output);
+                    response = JsonConvert.DeserializeObject<Carga_Movimientos_API>(output) ?? throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
                 }
                 else
                 {
@@ -348,7 +352,7 @@ namespace Inicio_Licencia
                 restRequest.AddJsonBody(body_int);
                 var resContent = client.Execute(restRequest);
                 var output = resContent.Content;
-                response = JsonConvert.DeserializeObject<Ingreso_Movimientos_API>(output);
+                response = JsonConvert.DeserializeObject<Ingreso_Movimientos_API>(output) ?? throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
             }
             catch (Exception ex)
             {
@@ -390,7 +394,7 @@ namespace Inicio_Licencia
                     var restRequest = new RestRequest(Method.GET);
                     var resContent = client.Execute(restRequest);
                     var output = resContent.Content;
-                    response = JsonConvert.DeserializeObject<Detalle_Movimiento_inventario_API>(output);
+                    response = JsonConvert.DeserializeObject<Detalle_Movimiento_inventario_API>(output) ?? throw new Exception(resContent.ErrorMessage ?? "Respuesta vacia del servicio");
                 }
                 else
                 {
