@@ -79,7 +79,7 @@ namespace Inicio_Licencia
                 var requestpc = new RestRequest(Method.GET);
                 IRestResponse responsepc = clientepc.Execute(requestpc);
                 var respuesta = responsepc.Content;
-                resultado = JsonConvert.DeserializeObject<Obtener_Usuarios_Logs_API>(respuesta);
+                resultado = JsonConvert.DeserializeObject<Obtener_Usuarios_Logs_API>(respuesta) ?? resultado;
             }
             catch (Exception ex)
             {
@@ -108,7 +108,7 @@ namespace Inicio_Licencia
                 var requestpc = new RestRequest(Method.GET);
                 IRestResponse responsepc = clientepc.Execute(requestpc);
                 var respuesta = responsepc.Content;
-                resultado = JsonConvert.DeserializeObject<Obtener_Detalles_Logs_API>(respuesta);
+                resultado = JsonConvert.DeserializeObject<Obtener_Detalles_Logs_API>(respuesta) ?? resultado;
             }
             catch (Exception ex)
             {
@@ -136,7 +136,7 @@ namespace Inicio_Licencia
                 var requestpc = new RestRequest(Method.GET);
                 IRestResponse responsepc = clientepc.Execute(requestpc);
                 var respuesta = responsepc.Content;
-                resultado = JsonConvert.DeserializeObject<Obtener_Sesiones_Logs_API>(respuesta);
+                resultado = JsonConvert.DeserializeObject<Obtener_Sesiones_Logs_API>(respuesta) ?? resultado;
             }
             catch (Exception ex)
             {
