@@ -567,7 +567,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(sol);
                 IRestResponse response = client.Execute(request);
                 var content = response.Content;
-                data = JsonConvert.DeserializeObject<Listar_Notificaciones_API>(content);
+                data = JsonConvert.DeserializeObject<Listar_Notificaciones_API>(content) ?? new Listar_Notificaciones_API { body = data.body, error = "Error listanto Notificaciones: " + response.ErrorMessage };
             }
             catch (Exception e)
             {
@@ -670,7 +670,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 var content = response.Content;
-                data = JsonConvert.DeserializeObject<Plantilla_Notificaciones_API>(content);
+                data = JsonConvert.DeserializeObject<Plantilla_Notificaciones_API>(content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception e)
             {
@@ -702,7 +702,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(plantilla);
                 IRestResponse response = client.Execute(request);
                 var content = response.Content;
-                data = JsonConvert.DeserializeObject<Guardando_Plantilla_Notificaciones_API>(content);
+                data = JsonConvert.DeserializeObject<Guardando_Plantilla_Notificaciones_API>(content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception e)
             {
