@@ -46,7 +46,9 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Orden_Adelantos_API>(json);
+                Orden_Adelantos_API res = JsonConvert.DeserializeObject<Orden_Adelantos_API>(json);
+                if (res == null) throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
+                dato = res;
             }
             catch (Exception ex)
             {
@@ -71,7 +73,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(data);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Movimientos_Guardar_Ingreso_API>(json);
+                dato = JsonConvert.DeserializeObject<Movimientos_Guardar_Ingreso_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -94,7 +96,7 @@ namespace Inicio_Licencia
                    request.AddJsonBody(data);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Movimientos_Guardar_Ingreso_API>(json);
+                dato = JsonConvert.DeserializeObject<Movimientos_Guardar_Ingreso_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 }
             catch (Exception ex)
             {
@@ -116,7 +118,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Movimientos_Eventos_API>(json);
+                dato = JsonConvert.DeserializeObject<Movimientos_Eventos_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                  
             }
             catch (Exception ex)
@@ -145,7 +147,7 @@ namespace Inicio_Licencia
                     request.AddJsonBody(data_sol);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Eventos_mailchecker_API>(json);
+                dato = JsonConvert.DeserializeObject<Eventos_mailchecker_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
             }
             catch (Exception ex)
@@ -171,7 +173,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Ordenes_Detalles_Movimiento_API>(json);
+                dato = JsonConvert.DeserializeObject<Ordenes_Detalles_Movimiento_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -195,7 +197,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Ordenes_Detalles_Facturacion_API>(json);
+                dato = JsonConvert.DeserializeObject<Ordenes_Detalles_Facturacion_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -219,7 +221,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Ordenes_Detalles_API>(json);
+                dato = JsonConvert.DeserializeObject<Ordenes_Detalles_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                  
             }
             catch (Exception ex)
@@ -244,7 +246,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 String json = response.Content;
-                dato = JsonConvert.DeserializeObject<Pre_entrega_API>(json);
+                dato = JsonConvert.DeserializeObject<Pre_entrega_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -269,7 +271,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 String json = response.Content;
-                dato = JsonConvert.DeserializeObject<Obtener_Adelantos_API>(json);
+                dato = JsonConvert.DeserializeObject<Obtener_Adelantos_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -295,7 +297,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 String json = response.Content;
-                dato = JsonConvert.DeserializeObject<Cambiar_Cliente_API>(json);
+                dato = JsonConvert.DeserializeObject<Cambiar_Cliente_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 }
             catch (Exception ex)
             {
@@ -322,7 +324,7 @@ namespace Inicio_Licencia
                     request.AddJsonBody(equipo);
                 IRestResponse response = client.Execute(request);
                 String json = response.Content;
-                dato = JsonConvert.DeserializeObject<Guardar_Equipo_API>(json);
+                dato = JsonConvert.DeserializeObject<Guardar_Equipo_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -348,7 +350,7 @@ namespace Inicio_Licencia
                     request.AddJsonBody(checklist);
                 IRestResponse response = client.Execute(request);
                 String json = response.Content;
-                dato = JsonConvert.DeserializeObject<Guardar_Checklist_API>(json);
+                dato = JsonConvert.DeserializeObject<Guardar_Checklist_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -417,7 +419,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.POST);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Borrar_Movimiento_API>(json);
+                dato = JsonConvert.DeserializeObject<Borrar_Movimiento_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
                  
             }
@@ -446,7 +448,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Carga_Diaria_API>(json);
+                dato = JsonConvert.DeserializeObject<Carga_Diaria_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -473,7 +475,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(data_movimiento_actual);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Editar_Movimientos_API>(json);
+                dato = JsonConvert.DeserializeObject<Editar_Movimientos_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
             }
             catch (Exception ex)
@@ -496,7 +498,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Obtener_Notas_internas_API>(json);
+                dato = JsonConvert.DeserializeObject<Obtener_Notas_internas_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -525,7 +527,7 @@ namespace Inicio_Licencia
                     // The custom boolean converter is passed only for this response, so boolean
                     // fields in the step details are read through it instead of Json.NET's default
                     // boolean handling.
-                    dato = JsonConvert.DeserializeObject<Detalle_Movimientos_API>(json,  new Program.JsonBooleanConverter());
+                    dato = JsonConvert.DeserializeObject<Detalle_Movimientos_API>(json,  new Program.JsonBooleanConverter()) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                   }
             catch (Exception ex)
             {
@@ -551,7 +553,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.DELETE);
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Borrar_Movimiento_API>(json);
+                dato = JsonConvert.DeserializeObject<Borrar_Movimiento_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
             }
             catch (Exception ex)
@@ -649,7 +651,7 @@ namespace Inicio_Licencia
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
  
-                dato = JsonConvert.DeserializeObject<Detalles_Ordenes_API>(json);
+                dato = JsonConvert.DeserializeObject<Detalles_Ordenes_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 
             }
             catch (Exception ex)
@@ -677,7 +679,7 @@ namespace Inicio_Licencia
                     IRestResponse response = client.Execute(request);
                     String json = response.Content;
  
-                    dato = JsonConvert.DeserializeObject<Guardar_Movimiento_API>(json);
+                    dato = JsonConvert.DeserializeObject<Guardar_Movimiento_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
              }
             catch (Exception ex)
             {
@@ -752,7 +754,9 @@ namespace Inicio_Licencia
                     request.AddJsonBody(det);
                     IRestResponse response = client.Execute(request);
                     string json = response.Content;
-                    dato = JsonConvert.DeserializeObject<Enviar_ZendaTia_API>(json);
+                    Enviar_ZendaTia_API res = JsonConvert.DeserializeObject<Enviar_ZendaTia_API>(json);
+                    if (res == null) throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
+                    dato = res;
                     // On success the locator of the last returned body entry is written into the
                     // local Movimientos table. A failed local write does not undo the remote
                     // insert. It only appends a note to the error text, so callers may see both a
@@ -835,7 +839,7 @@ namespace Inicio_Licencia
                     request.AddJsonBody(dato.body);
                     IRestResponse response = client.Execute(request);
                     string json = response.Content;
-                    dato = JsonConvert.DeserializeObject<Buscar_Localizador_API>(json);
+                    dato = JsonConvert.DeserializeObject<Buscar_Localizador_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
                 Program.msgsplash = "Listo...";
                 return dato;
@@ -871,7 +875,7 @@ namespace Inicio_Licencia
                         var request = new RestRequest(Method.GET);
                         IRestResponse response = client.Execute(request);
                         string json = response.Content;
-                        dato = JsonConvert.DeserializeObject<Reprocesos_API>(json);
+                        dato = JsonConvert.DeserializeObject<Reprocesos_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                          }
                     catch (Exception ex)
                     {
@@ -898,11 +902,11 @@ namespace Inicio_Licencia
                     foreach (DataRow row in dt.Rows)
                     {
                         dato.body.id_orden = Convert.ToInt32(row["id_orden"].ToString());
-                        dato.body.n_orden = Convert.ToInt32(row["n_orden"].ToString());
+                        dato.body.n_orden = Convert.ToInt32(row["Orden"].ToString());
                         dato.body.fecha_pactada = Convert.ToDateTime(row["fecha_pactada"].ToString());
-                        dato.body.nombre = row["ID"].ToString();
-                        dato.body.id_empleado = Convert.ToInt32(row["id"].ToString());
-                        dato.body.nombre_tipo_reparacion = row["Fecha"].ToString();
+                        dato.body.nombre = row["nombre"].ToString();
+                        dato.body.id_empleado = Convert.ToInt32(row["id_empleado"].ToString());
+                        dato.body.nombre_tipo_reparacion = row["nombre_tipo_reparacion"].ToString();
                     }
                 }
             }
@@ -933,7 +937,7 @@ namespace Inicio_Licencia
  
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Guardar_Reprocesos_API>(json);
+                dato = JsonConvert.DeserializeObject<Guardar_Reprocesos_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                  
             }
             catch (Exception ex)
@@ -962,7 +966,7 @@ namespace Inicio_Licencia
 
                 IRestResponse response = client.Execute(request);
                 string json = response.Content;
-                dato = JsonConvert.DeserializeObject<Guardar_Nota_Interna_API>(json);
+                dato = JsonConvert.DeserializeObject<Guardar_Nota_Interna_API>(json) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 Program.msgsplash = "Listo...";
             }
             catch (Exception ex)
