@@ -40,7 +40,8 @@ namespace Inicio_Licencia
                 request.AddJsonBody(retrun_);
                 IRestResponse response = client.Execute(request);
                 var respEnviar = response.Content;
-                retrun_ = JsonConvert.DeserializeObject<Body_Preventa_Buscar_codigo>(respEnviar);
+                retrun_ = JsonConvert.DeserializeObject<Body_Preventa_Buscar_codigo>(respEnviar)
+                    ?? new Body_Preventa_Buscar_codigo { body = new Producto_Preventa_detalle(), error = "Error Obteniendo Datos de Productos para preventa: " + response.ErrorMessage };
             }
             catch (Exception e)
             {
@@ -94,7 +95,7 @@ namespace Inicio_Licencia
                     var request = new RestRequest(Method.DELETE);
                     IRestResponse response = client.Execute(request);
                     var respEnviar = response.Content;
-                    returne = JsonConvert.DeserializeObject<Eliminar_Preventa_API>(respEnviar);
+                    returne = JsonConvert.DeserializeObject<Eliminar_Preventa_API>(respEnviar) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 }
                 else
                 {
@@ -133,7 +134,8 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 var respEnviar = response.Content;
-                retorno_completo = JsonConvert.DeserializeObject<Preventas_Sucursal_API>(respEnviar);
+                retorno_completo = JsonConvert.DeserializeObject<Preventas_Sucursal_API>(respEnviar)
+                    ?? new Preventas_Sucursal_API { body = new List<Preventas_Sucursal_body>(), error = "Error Obteniendo Datos de preventa: " + response.ErrorMessage };
             }
             catch (Exception e)
             {
@@ -158,7 +160,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 var respEnviar = response.Content;
-                retorno_completo = JsonConvert.DeserializeObject<Body_Preventa_Buscar>(respEnviar);
+                retorno_completo = JsonConvert.DeserializeObject<Body_Preventa_Buscar>(respEnviar) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception e)
             {
@@ -186,7 +188,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(preventa_orden);
                 IRestResponse response = client.Execute(request);
                 var respEnviar = response.Content;
-                retorno_completo = JsonConvert.DeserializeObject<Body_Preventa_Buscar>(respEnviar);
+                retorno_completo = JsonConvert.DeserializeObject<Body_Preventa_Buscar>(respEnviar) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception e)
             {
