@@ -45,9 +45,9 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                // The deserialized object replaces the defaults set above. If the body is empty
-                // this yields null, and the method then returns null instead of an error.
-                resp = JsonConvert.DeserializeObject<Obtener_Producto_min>(strresp);
+                // The deserialized object replaces the defaults set above. An empty body is
+                // reported through the error field instead.
+                resp = JsonConvert.DeserializeObject<Obtener_Producto_min>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 Program.msgsplash = "Listo...";
             }
             catch (Exception ex)
@@ -76,9 +76,8 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<Cotizacion_Multimoneda_API>(strresp);
-                // Throws if the server omits body. The catch then writes to resp, which may be
-                // null at that point.
+                resp = JsonConvert.DeserializeObject<Cotizacion_Multimoneda_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
+                // Throws if the server omits body. The catch then records the error on resp.
                 if (resp.body.Count == 0)
                 {
                     resp.error = "No hay cotizaciones disponibles";
@@ -123,7 +122,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(impuesto);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<Impuestos_API>(strresp);
+                resp = JsonConvert.DeserializeObject<Impuestos_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 Program.msgsplash = "Listo...";
             }
             catch (Exception ex)
@@ -150,7 +149,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(solicitud);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<Actualizador_precios_API>(strresp);
+                resp = JsonConvert.DeserializeObject<Actualizador_precios_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 Program.msgsplash = "Listo...";
             }
             catch (Exception ex)
@@ -258,7 +257,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(impuesto);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<Impuestos_API>(strresp);
+                resp = JsonConvert.DeserializeObject<Impuestos_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 Program.msgsplash = "Listo...";
             }
             catch (Exception ex)
@@ -283,7 +282,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(impuesto);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<Impuestos_API>(strresp);
+                resp = JsonConvert.DeserializeObject<Impuestos_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 Program.msgsplash = "Listo...";
             }
             catch (Exception ex)
@@ -310,7 +309,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<GenerarCodigo_API>(strresp);
+                resp = JsonConvert.DeserializeObject<GenerarCodigo_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 Program.msgsplash = "Listo...";
             }
             catch (Exception ex)
@@ -334,7 +333,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<Impuestos_API>(strresp);
+                resp = JsonConvert.DeserializeObject<Impuestos_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 Program.msgsplash = "Listo...";
             }
             catch (Exception ex)
@@ -362,7 +361,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<Categorias_API>(strresp);
+                resp = JsonConvert.DeserializeObject<Categorias_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -479,7 +478,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(x);
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<Body_Productos>(strresp);
+                resp = JsonConvert.DeserializeObject<Body_Productos>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
                 if (!string.IsNullOrEmpty(resp.error))
                 {
@@ -515,7 +514,7 @@ namespace Inicio_Licencia
 
                     IRestResponse response = client.Execute(request);
                     string strresp = response.Content;
-                    resp = JsonConvert.DeserializeObject<Eliminar_Producto_API>(strresp);
+                    resp = JsonConvert.DeserializeObject<Eliminar_Producto_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
                     if (!string.IsNullOrEmpty(resp.error))
                     {
@@ -694,7 +693,7 @@ namespace Inicio_Licencia
                     request.AddJsonBody(data_prod);
                     IRestResponse response = client.Execute(request);
                     string strresp = response.Content;
-                    resp = JsonConvert.DeserializeObject<GuardarProducto_API>(strresp);
+                    resp = JsonConvert.DeserializeObject<GuardarProducto_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                     if (!string.IsNullOrEmpty(resp.error))
                     {
                         Program.msgsplash = "Listo...";
@@ -729,7 +728,7 @@ namespace Inicio_Licencia
 
                     IRestResponse response = client.Execute(request);
                     string strresp = response.Content;
-                    resp = JsonConvert.DeserializeObject<Historial_Actualizaciones_Precios_API>(strresp);
+                    resp = JsonConvert.DeserializeObject<Historial_Actualizaciones_Precios_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
                     if (!string.IsNullOrEmpty(resp.error))
                     {
@@ -789,7 +788,7 @@ namespace Inicio_Licencia
 
                 IRestResponse response = client.Execute(request);
                 string strresp = response.Content;
-                resp = JsonConvert.DeserializeObject<Disponibilidad_Producto_API>(strresp);
+                resp = JsonConvert.DeserializeObject<Disponibilidad_Producto_API>(strresp) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
                 if (!string.IsNullOrEmpty(resp.error))
                 {
