@@ -44,8 +44,15 @@ namespace Inicio_Licencia
                 var content = response.Content;
                 // A successful call replaces the pre-built object, so body is whatever the service
                 // sent. Empty content makes the deserializer return null, and the caller then
-                // receives null.
-                carga = JsonConvert.DeserializeObject<Cargar_Proveedores_API>(content);
+                // receives the pre-built object with error set.
+                var resultado = JsonConvert.DeserializeObject<Cargar_Proveedores_API>(content);
+                if (resultado == null)
+                {
+                    Program.msgsplash = "Listo...";
+                    carga.error = "Error Obteniendo Datos de proveedor lista: " + response.ErrorMessage;
+                    return carga;
+                }
+                carga = resultado;
             }
             catch (Exception e)
             {
@@ -89,9 +96,8 @@ namespace Inicio_Licencia
                 else
                 {
                     ConLOC.Open();
-                    // This statement matches on column id, while the other local statements use
-                    // idproveedor.
-                    SQLiteCommand cmds = new SQLiteCommand("UPDATE proveedor set eliminado = '1' where id = @id", ConLOC);
+                    // This statement matches on column idproveedor, like the other local statements.
+                    SQLiteCommand cmds = new SQLiteCommand("UPDATE proveedor set eliminado = '1' where idproveedor = @id", ConLOC);
                     cmds.Parameters.AddWithValue("@id", id_proveedor);
                     cmds.ExecuteNonQuery();
                     ConLOC.Close();
@@ -126,7 +132,14 @@ namespace Inicio_Licencia
                 var request = new RestRequest(RestSharp.Method.GET);
                 var response = client.Execute(request);
                 var content = response.Content;
-                carga = JsonConvert.DeserializeObject<Cargar_Proveedor_API>(content);
+                var resultado = JsonConvert.DeserializeObject<Cargar_Proveedor_API>(content);
+                if (resultado == null)
+                {
+                    Program.msgsplash = "Listo...";
+                    carga.error = "Error Obteniendo Datos de proveedor: " + response.ErrorMessage;
+                    return carga;
+                }
+                carga = resultado;
             }
             catch (Exception e)
             {
@@ -162,7 +175,7 @@ namespace Inicio_Licencia
                     request.AddJsonBody(proveedor_data);
                     var response = client.Execute(request);
                     var content = response.Content;
-                    carga = JsonConvert.DeserializeObject<Cargar_Proveedor_API>(content);
+                    carga = JsonConvert.DeserializeObject<Cargar_Proveedor_API>(content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 }
                 else
                 {
@@ -215,6 +228,7 @@ namespace Inicio_Licencia
             }
             catch (Exception e)
             {
+                ConLOC.Close();
                 Program.msgsplash = "Listo...";
                 carga.error = "Error Guardando datos de proveedor: " + e.Message;
                 return carga;
@@ -246,7 +260,7 @@ namespace Inicio_Licencia
                     request.AddJsonBody(proveedor_data);
                     var response = client.Execute(request);
                     var content = response.Content;
-                    carga = JsonConvert.DeserializeObject<Cargar_Proveedor_API>(content);
+                    carga = JsonConvert.DeserializeObject<Cargar_Proveedor_API>(content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
                 }
                 else
                 {
@@ -292,6 +306,7 @@ namespace Inicio_Licencia
             }
             catch (Exception e)
             {
+                ConLOC.Close();
                 Program.msgsplash = "Listo...";
                 carga.error = "Error editando Datos de proveedor: " + e.Message;
                 return carga;
@@ -315,7 +330,7 @@ namespace Inicio_Licencia
                 request.AddJsonBody(proveedor_data);
                 var response = client.Execute(request);
                 var content = response.Content;
-                carga = JsonConvert.DeserializeObject<Cargar_Proveedor_API>(content);
+                carga = JsonConvert.DeserializeObject<Cargar_Proveedor_API>(content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception e)
             {
