@@ -54,7 +54,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(RestSharp.Method.GET);
                 var response = client.Execute(request);
                 var content = response.Content;
-                carga = JsonConvert.DeserializeObject<Obtener_publicidad_API>(content);
+                carga = JsonConvert.DeserializeObject<Obtener_publicidad_API>(content) ?? carga;
             }
             catch (Exception e)
             {
@@ -81,9 +81,8 @@ namespace Inicio_Licencia
                 var request = new RestRequest(RestSharp.Method.POST);
                 var response = client.Execute(request);
                 var content = response.Content;
-                // An empty reply deserializes to null, and that replaces the pre-built object
-                // returned to the caller.
-                carga = JsonConvert.DeserializeObject<Confirmar_Click_API>(content);
+                // An empty reply is reported through the error field of the pre-built object.
+                carga = JsonConvert.DeserializeObject<Confirmar_Click_API>(content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception e)
             {
