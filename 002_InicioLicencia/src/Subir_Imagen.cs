@@ -337,7 +337,23 @@ namespace Inicio_Licencia
             // returns.
             Bitmap imagen = (Bitmap)eventArgs.Frame.Clone();
 
-            pbvistaprevia.Image = imagen;
+            try
+            {
+                BeginInvoke(new Action(() =>
+                {
+                    Image anterior = pbvistaprevia.Image;
+                    pbvistaprevia.Image = imagen;
+                    // The placeholder is a shared resource image, so only earlier frames are disposed.
+                    if (anterior != null && anterior != Inicio_Licencia.Properties.Resources.SinImagen_SAT__1_)
+                    {
+                        anterior.Dispose();
+                    }
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+                imagen.Dispose();
+            }
         }
 
         private void Subir_Imagen_FormClosed(object sender, FormClosedEventArgs e)
