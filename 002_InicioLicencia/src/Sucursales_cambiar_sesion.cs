@@ -226,7 +226,8 @@ namespace Inicio_Licencia
 
             // The logo downloads in the background, and the placeholder image stays until it
             // arrives.
-            pb_suc_logo_.LoadAsync(data_sucursal_item.logo_sucursal);
+            if (!string.IsNullOrEmpty(data_sucursal_item.logo_sucursal))
+                pb_suc_logo_.LoadAsync(data_sucursal_item.logo_sucursal);
 
             Button btn_suc_inciar_ = new Button();
             btn_suc_inciar_.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
@@ -289,10 +290,11 @@ namespace Inicio_Licencia
         private async Task<bool> int_btn_suc_iniciar_Click(object sender, EventArgs e, SucursalesReduc data_suc)
         {
 
-            foreach (var item in flp_sucursales.Controls)
+            foreach (Control item in flp_sucursales.Controls)
             {
-                if (item is Button btn)
-                    btn.Enabled = false;
+                foreach (Control btn in item.Controls)
+                    if (btn is Button)
+                        btn.Enabled = false;
             }
 
             // Acrctualizar la sucursal actual
@@ -302,10 +304,11 @@ namespace Inicio_Licencia
 
             SAT_Plus.AUTHSessionResp resp = await IniciarSucursal(asse);
 
-            foreach (var item in flp_sucursales.Controls)
+            foreach (Control item in flp_sucursales.Controls)
             {
-                if (item is Button btn)
-                    btn.Enabled = true;
+                foreach (Control btn in item.Controls)
+                    if (btn is Button)
+                        btn.Enabled = true;
             }
 
             // On error the window stays open so another branch can be chosen.
