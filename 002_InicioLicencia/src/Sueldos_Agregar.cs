@@ -302,7 +302,7 @@ namespace Inicio_Licencia
                     }
                 }
             }
-            if (Program.Cargo == "Personalizado" && !this.herra.ValidarPermiso("administracion-empleados-sueldos-nuevo"))
+            if (this.data_sueldo.id <= 0L && Program.Cargo == "Personalizado" && !this.herra.ValidarPermiso("administracion-empleados-sueldos-nuevo"))
             {
                 MessageBox.Show("Este usuario no tiene los permisos suficientes para crear nuevos sueldos", "SAT - Permisos Insuficientes", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 base.Close();
