@@ -76,8 +76,13 @@ namespace Inicio_Licencia
                     IRestResponse response = client.Execute(request);
                     String content = response.Content;
                     // The server's JSON replaces the whole result, so the empty body set above is
-                    // dropped. Errors then come only from the server payload or from an exception.
+                    // dropped. Errors then come from the server payload, an empty reply or an exception.
                     res = JsonConvert.DeserializeObject<Compras_API>(content);
+                    if (res == null)
+                    {
+                        res = new Compras_API();
+                        res.error = "Error Obteniendo Datos de compras: " + response.ErrorMessage;
+                    }
                     
                 }
                 else
@@ -145,6 +150,11 @@ namespace Inicio_Licencia
                     IRestResponse response = client.Execute(request);
                     String content = response.Content;
                     res = JsonConvert.DeserializeObject<Detalle_Compras_API>(content);
+                    if (res == null)
+                    {
+                        res = new Detalle_Compras_API();
+                        res.error = "Error Obteniendo Datos de detalles de compras: " + response.ErrorMessage;
+                    }
 
                 }
                 else
@@ -206,9 +216,8 @@ namespace Inicio_Licencia
                         nuevo.categoria = fila["categoria"].ToString();
                         nuevo.color = fila["color"].ToString();
                         // The vencimiento_dias column comes from the joined product. For a deleted
-                        // product it is NULL, its text is empty, and this conversion throws into
-                        // the catch.
-                        nuevo.vencimiento_dias = Convert.ToInt32(fila["vencimiento_dias"].ToString());
+                        // product it is NULL and is read as 0.
+                        nuevo.vencimiento_dias = fila["vencimiento_dias"] == DBNull.Value ? 0 : Convert.ToInt32(fila["vencimiento_dias"].ToString());
                         nuevo.cantidad = Convert.ToInt32(fila["cantidad"].ToString());
                         nuevo.precio = Convert.ToDouble(fila["precio"].ToString());
                         nuevo.importe = Convert.ToDouble(fila["importe"].ToString());
@@ -255,6 +264,11 @@ namespace Inicio_Licencia
                     // As in the other remote calls, the deserialized object replaces the
                     // "Buscando" placeholder entirely.
                     res = JsonConvert.DeserializeObject<Carga_Compras_API>(content);
+                    if (res == null)
+                    {
+                        res = new Carga_Compras_API();
+                        res.error = "Error Obteniendo Datos de compras: " + response.ErrorMessage;
+                    }
 
                 }
                 else
@@ -271,9 +285,8 @@ namespace Inicio_Licencia
                     {
                         // MAX returns one row, so this runs once: a highest number of 41 becomes
                         // "00000042", zero-padded to eight digits. On an empty table MAX is NULL,
-                        // the text is empty, Convert.ToInt32 throws and the catch returns an error
-                        // instead of a number.
-                        res.body.numero_ingreso = (Convert.ToInt32(fila["n_ingreso"].ToString()) + 1).ToString("D8");
+                        // which is read as 0 and gives "00000001".
+                        res.body.numero_ingreso = ((fila["n_ingreso"] == DBNull.Value ? 0 : Convert.ToInt32(fila["n_ingreso"].ToString())) + 1).ToString("D8");
                     }
 
                 }
@@ -306,6 +319,11 @@ namespace Inicio_Licencia
                 IRestResponse response = client.Execute(request);
                 String content = response.Content;
                 res = JsonConvert.DeserializeObject<Ingreso_compras_API>(content);
+                if (res == null)
+                {
+                    res = new Ingreso_compras_API();
+                    res.error = "Error guardando Ingreso de Compras: " + response.ErrorMessage;
+                }
                 
             }
             catch (Exception Ex)
@@ -425,6 +443,11 @@ namespace Inicio_Licencia
                     IRestResponse response = client.Execute(request);
                     String content = response.Content;
                     res = JsonConvert.DeserializeObject<Carga_Compras_API>(content);
+                    if (res == null)
+                    {
+                        res = new Carga_Compras_API();
+                        res.error = "Error Guardando Pagos de compras: " + response.ErrorMessage;
+                    }
 
                 }
             }
