@@ -162,7 +162,7 @@ namespace Inicio_Licencia.controles_SAT.productos.detalles.PanelPrecios
                     }
                     // This runs after CargarProductoMin has finished, so it decides the combo's
                     // final enabled state.
-                    txtiva.Enabled = false;
+                    txtiva.Enabled = editar;
                 }));
             });
         }
@@ -262,9 +262,12 @@ namespace Inicio_Licencia.controles_SAT.productos.detalles.PanelPrecios
                 else//si es por defecto
                 {
                     var cot = Cotizaciones.Find(x => x.id_cotizacion == data_producto.multimoneda_server_cotizacion);
-                    txtprecio_divisa.Text = cot.cotiza.ToString("N");
-                    // ToLocalTime treats a value of Unspecified kind as UTC.
-                    dtfecha_cotizacion.Value = cot.fecha.ToLocalTime();
+                    if (cot != null)
+                    {
+                        txtprecio_divisa.Text = cot.cotiza.ToString("N");
+                        // ToLocalTime treats a value of Unspecified kind as UTC.
+                        dtfecha_cotizacion.Value = cot.fecha.ToLocalTime();
+                    }
                 }
 
             }
@@ -319,7 +322,7 @@ namespace Inicio_Licencia.controles_SAT.productos.detalles.PanelPrecios
             try
             {
                 //CALCULAR LOS COSTO
-                if (!string.IsNullOrEmpty(txtcosto_multimoneda.Text))
+                if (!string.IsNullOrEmpty(txtprecio_divisa.Text))
                 {
                     // Local cost is the dollar cost times the rate, e.g. 10.00 U$D at 350.00 gives
                     // 3,500.00.
