@@ -430,7 +430,7 @@ namespace Inicio_Licencia
             resp.body = new List<ListarImagenes>();
             try
             {
-                resp = Ejecutar<ListarImagenesAPI>("api/SATPLUS/imagenes?id_session=" + Program.id_session + "&id_mov=" + id_mov + "&uuid=" + uuid + "&nombre=" + nombre, Method.GET, null);
+                resp = Ejecutar<ListarImagenesAPI>("api/SATPLUS/imagenes?id_session=" + Program.id_session + "&id_mov=" + id_mov + "&uuid=" + uuid + "&nombre=" + nombre, Method.GET, null) ?? throw new Exception("Respuesta vacia del servidor");
             }
             catch (Exception ex)
             {
