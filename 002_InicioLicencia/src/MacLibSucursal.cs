@@ -298,9 +298,9 @@ namespace Inicio_Licencia
                     // EJECUTAMOS LA PETICION
                     IRestResponse response_loc      = restClient_loc.Execute(request_loc);
                     string TextoRecibido            = response_loc.Content;
-                    // This replaces the default object, so an empty or non-JSON reply can leave
-                    // obt null and the catch then throws when it sets error.
-                    obt = JsonConvert.DeserializeObject<Inicio_Licencia.GuardarSucursal>(TextoRecibido);
+                    // This replaces the default object; an empty reply is raised, so the catch
+                    // sets error on it.
+                    obt = JsonConvert.DeserializeObject<Inicio_Licencia.GuardarSucursal>(TextoRecibido) ?? throw new Exception("Respuesta vacia del servidor " + response_loc.ErrorMessage);
                 }
 
             }
@@ -337,7 +337,7 @@ namespace Inicio_Licencia
                     // EJECUTAMOS LA PETICION
                     IRestResponse response_loc      = restClient_loc.Execute(request_loc);
                     string TextoRecibido            = response_loc.Content;
-                    obt = JsonConvert.DeserializeObject<Inicio_Licencia.GuardarSucursal>(TextoRecibido);
+                    obt = JsonConvert.DeserializeObject<Inicio_Licencia.GuardarSucursal>(TextoRecibido) ?? throw new Exception("Respuesta vacia del servidor " + response_loc.ErrorMessage);
                 }
             }
             catch (Exception ex)
@@ -370,7 +370,7 @@ namespace Inicio_Licencia
                     // EJECUTAMOS LA PETICION
                     IRestResponse response_loc      = restClient_loc.Execute(request_loc);
                     string TextoRecibido            = response_loc.Content;
-                    obt = JsonConvert.DeserializeObject<ObtenerDatosSucursal>(TextoRecibido);
+                    obt = JsonConvert.DeserializeObject<ObtenerDatosSucursal>(TextoRecibido) ?? throw new Exception("Respuesta vacia del servidor " + response_loc.ErrorMessage);
                 }
             }
             catch (Exception ex)
@@ -398,7 +398,7 @@ namespace Inicio_Licencia
                     // EJECUTAMOS LA PETICION
                     IRestResponse response_loc      = restClient_loc.Execute(request_loc);
                     string TextoRecibido            = response_loc.Content;
-                    obt = JsonConvert.DeserializeObject<ObtenerDatosSucursal>(TextoRecibido);
+                    obt = JsonConvert.DeserializeObject<ObtenerDatosSucursal>(TextoRecibido) ?? throw new Exception("Respuesta vacia del servidor " + response_loc.ErrorMessage);
                 }
             }
             catch (Exception ex)
@@ -513,7 +513,7 @@ namespace Inicio_Licencia
                     // EJECUTAMOS LA PETICION
                     IRestResponse response_loc      = restClient_loc.Execute(request_loc);
                     string TextoRecibido            = response_loc.Content;
-                    obt                             = JsonConvert.DeserializeObject<BuscarSucursales>(TextoRecibido);
+                    obt                             = JsonConvert.DeserializeObject<BuscarSucursales>(TextoRecibido) ?? throw new Exception("Respuesta vacia del servidor " + response_loc.ErrorMessage);
 
                 }
             }
@@ -545,7 +545,7 @@ namespace Inicio_Licencia
                     // EJECUTAMOS LA PETICION
                     IRestResponse response_loc      = restClient_loc.Execute(request_loc);
                     string TextoRecibido            = response_loc.Content;
-                    obt                             = JsonConvert.DeserializeObject<BuscarSucursales>(TextoRecibido);
+                    obt                             = JsonConvert.DeserializeObject<BuscarSucursales>(TextoRecibido) ?? throw new Exception("Respuesta vacia del servidor " + response_loc.ErrorMessage);
 
                 }
             }
@@ -580,7 +580,7 @@ namespace Inicio_Licencia
                     // EJECUTAMOS LA PETICION
                     IRestResponse response_loc      = restClient_loc.Execute(request_loc);
                     string TextoRecibido            = response_loc.Content;
-                    obt                             = JsonConvert.DeserializeObject<BuscarSucursales>(TextoRecibido);
+                    obt                             = JsonConvert.DeserializeObject<BuscarSucursales>(TextoRecibido) ?? throw new Exception("Respuesta vacia del servidor " + response_loc.ErrorMessage);
 
                 }
             }
@@ -614,7 +614,7 @@ namespace Inicio_Licencia
                     // EJECUTAMOS LA PETICION
                     IRestResponse response_loc      = restClient_loc.Execute(request_loc);
                     string TextoRecibido            = response_loc.Content;
-                    obt = JsonConvert.DeserializeObject<eliminar_Sucursal_API>(TextoRecibido);
+                    obt = JsonConvert.DeserializeObject<eliminar_Sucursal_API>(TextoRecibido) ?? throw new Exception("Respuesta vacia del servidor " + response_loc.ErrorMessage);
                 }
             }
             catch (Exception ex)
