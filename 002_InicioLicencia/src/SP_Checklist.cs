@@ -59,7 +59,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Guardar_Check_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Guardar_Check_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Obtener_Checklist_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Obtener_Checklist_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -103,7 +103,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Obtener_Checklist_Relleno_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Obtener_Checklist_Relleno_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -125,7 +125,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Obtener_Checklist_Relleno_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Obtener_Checklist_Relleno_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -146,7 +146,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Eliminar_Check_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Eliminar_Check_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
