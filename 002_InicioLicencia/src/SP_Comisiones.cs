@@ -65,7 +65,7 @@ namespace Inicio_Licencia
 
     /// <summary>
     /// Commission endpoints. Unlike SP_Capturador there is no try/catch here. Network or JSON
-    /// errors propagate to the caller, and a null deserialization returns null.
+    /// errors propagate to the caller, and an empty reply returns a result with error set.
     /// </summary>
     class SP_Comisiones
     {
@@ -78,9 +78,9 @@ namespace Inicio_Licencia
             var request = new RestRequest(Method.GET);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            // The prefilled body is discarded here. Callers see whatever the server sent,
-            // including a null body.
-            olist = JsonConvert.DeserializeObject<Cargar_Categorias_Comision_API>(json);
+            // The prefilled body is discarded here, unless the reply is empty. Callers see
+            // whatever the server sent, including a null body.
+            olist = JsonConvert.DeserializeObject<Cargar_Categorias_Comision_API>(json) ?? new Cargar_Categorias_Comision_API { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -97,7 +97,7 @@ namespace Inicio_Licencia
             request.AddJsonBody(data);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Guardar_Comision_body>(json);
+            olist = JsonConvert.DeserializeObject<Guardar_Comision_body>(json) ?? new Guardar_Comision_body { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -114,7 +114,7 @@ namespace Inicio_Licencia
             request.AddJsonBody(data);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Guardar_Comision_body>(json);
+            olist = JsonConvert.DeserializeObject<Guardar_Comision_body>(json) ?? new Guardar_Comision_body { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -128,7 +128,7 @@ namespace Inicio_Licencia
             var request = new RestRequest(Method.GET);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Obtener_comisiones_api>(json);
+            olist = JsonConvert.DeserializeObject<Obtener_comisiones_api>(json) ?? new Obtener_comisiones_api { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -144,7 +144,7 @@ namespace Inicio_Licencia
             var request = new RestRequest(Method.DELETE);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Eliminar_comisiones_api>(json);
+            olist = JsonConvert.DeserializeObject<Eliminar_comisiones_api>(json) ?? new Eliminar_comisiones_api { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
