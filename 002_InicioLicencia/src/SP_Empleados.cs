@@ -89,7 +89,7 @@ namespace Inicio_Licencia
 
     /// <summary>
     /// Employee bonus and deduction endpoints. Like SP_Comisiones, exceptions are not caught, and
-    /// null JSON yields a null result.
+    /// an empty reply yields a result with error set.
     /// </summary>
     class SP_Empleados
     {
@@ -107,7 +107,7 @@ namespace Inicio_Licencia
             var request = new RestRequest(Method.DELETE);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Eliminar_Premios_API>(json);
+            olist = JsonConvert.DeserializeObject<Eliminar_Premios_API>(json) ?? new Eliminar_Premios_API { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -121,7 +121,7 @@ namespace Inicio_Licencia
             var request = new RestRequest(Method.GET);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Obtener_Premios_API>(json);
+            olist = JsonConvert.DeserializeObject<Obtener_Premios_API>(json) ?? new Obtener_Premios_API { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -139,7 +139,7 @@ namespace Inicio_Licencia
             var request = new RestRequest(Method.GET);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Obtener_Premio_API>(json);
+            olist = JsonConvert.DeserializeObject<Obtener_Premio_API>(json) ?? new Obtener_Premio_API { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -156,7 +156,7 @@ namespace Inicio_Licencia
             var request = new RestRequest(Method.GET);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Obtener_Premios_API>(json);
+            olist = JsonConvert.DeserializeObject<Obtener_Premios_API>(json) ?? new Obtener_Premios_API { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -170,7 +170,7 @@ namespace Inicio_Licencia
             var request = new RestRequest(Method.GET);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Obtener_Empleados_Premios_API>(json);
+            olist = JsonConvert.DeserializeObject<Obtener_Empleados_Premios_API>(json) ?? new Obtener_Empleados_Premios_API { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -189,7 +189,7 @@ namespace Inicio_Licencia
             request.AddJsonBody(data);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Guardar_Empleados_Premios_API>(json);
+            olist = JsonConvert.DeserializeObject<Guardar_Empleados_Premios_API>(json) ?? new Guardar_Empleados_Premios_API { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
@@ -208,7 +208,7 @@ namespace Inicio_Licencia
             request.AddJsonBody(data);
             IRestResponse Respuesta = client.Execute(request);
             string json = Respuesta.Content;
-            olist = JsonConvert.DeserializeObject<Guardar_Empleados_Premios_API>(json);
+            olist = JsonConvert.DeserializeObject<Guardar_Empleados_Premios_API>(json) ?? new Guardar_Empleados_Premios_API { body = olist.body, error = "Respuesta vacia del servidor " + Respuesta.ErrorMessage };
             Program.msgsplash = "Listo...";
             return olist;
         }
