@@ -38,7 +38,7 @@ namespace Inicio_Licencia
                 IRestResponse response2 = client.Execute(request);
                 var Clien_Request_1 = response2.Content;
 
-                response = JsonConvert.DeserializeObject<Cancelar_Externo_API>(Clien_Request_1);
+                response = JsonConvert.DeserializeObject<Cancelar_Externo_API>(Clien_Request_1) ?? throw new Exception("Respuesta vacia del servidor " + response2.ErrorMessage);
             }
             catch (Exception d)
             {
@@ -159,7 +159,7 @@ namespace Inicio_Licencia
                 IRestResponse response2 = client.Execute(request);
                 var Clien_Request_1 = response2.Content;
 
-                response = JsonConvert.DeserializeObject<Eliminar_Taller_Externo_API>(Clien_Request_1, new Program.JsonBooleanConverter());
+                response = JsonConvert.DeserializeObject<Eliminar_Taller_Externo_API>(Clien_Request_1, new Program.JsonBooleanConverter()) ?? throw new Exception("Respuesta vacia del servidor " + response2.ErrorMessage);
             }
             catch (Exception d)
             {
@@ -427,7 +427,7 @@ namespace Inicio_Licencia
                 var Clien_Request_1 = response2.Content;
 
                 // Read without Program.JsonBooleanConverter, unlike the workshop calls.
-                response = JsonConvert.DeserializeObject<Enviar_ZendaTia_API>(Clien_Request_1);
+                response = JsonConvert.DeserializeObject<Enviar_ZendaTia_API>(Clien_Request_1) ?? throw new Exception("Respuesta vacia del servidor " + response2.ErrorMessage);
             }
             catch (Exception d)
             {
