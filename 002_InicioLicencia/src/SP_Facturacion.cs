@@ -22,7 +22,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Carga_Facturacion_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Carga_Facturacion_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -44,7 +44,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Factura_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Factura_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -66,7 +66,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Validar_devolucion_comprobante_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Validar_devolucion_comprobante_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -88,7 +88,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Obtener_FE_A13_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Obtener_FE_A13_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -109,7 +109,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Carga_Datos_FE_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Carga_Datos_FE_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -131,7 +131,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Carga_Datos_FE_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Carga_Datos_FE_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -152,7 +152,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Solicitar_CSR_FE_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Solicitar_CSR_FE_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -174,7 +174,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Cargar_CRT_FE_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Cargar_CRT_FE_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -195,7 +195,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Numero_Remito_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Numero_Remito_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -216,7 +216,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Cargar_Comprobante_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Cargar_Comprobante_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -243,7 +243,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Buscar_Comprobante_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Buscar_Comprobante_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
