@@ -46,7 +46,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Obtener_Formas_Pago_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Obtener_Formas_Pago_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -68,7 +68,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Obtener_Editar_Formas_Pago_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Obtener_Editar_Formas_Pago_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -90,7 +90,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Obtener_Editar_Formas_Pago_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Obtener_Editar_Formas_Pago_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -112,7 +112,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Obtener_Editar_Formas_Pago_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Obtener_Editar_Formas_Pago_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
