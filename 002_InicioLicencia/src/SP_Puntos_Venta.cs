@@ -23,7 +23,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Carga_Cajas_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Carga_Cajas_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -45,7 +45,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Cargar_Punto_Venta_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Cargar_Punto_Venta_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -67,7 +67,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Carga_Agregrar_Cajas_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Carga_Agregrar_Cajas_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -90,7 +90,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Guardar_Caja_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Guardar_Caja_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -111,7 +111,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Asignar_Caja_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Asignar_Caja_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Iniciando_Punto_Venta_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Iniciando_Punto_Venta_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -154,7 +154,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Reporte_Punto_Venta_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Reporte_Punto_Venta_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -175,7 +175,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Cerrar_Punto_Venta_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Cerrar_Punto_Venta_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -197,7 +197,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Gastos_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Gastos_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -218,7 +218,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Gastos_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Gastos_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
