@@ -52,7 +52,7 @@ namespace Inicio_Licencia
                 string content = response.Content;
                 // Deserialization replaces the preallocated result, body included, so the server's
                 // shape wins over these defaults.
-                result = JsonConvert.DeserializeObject<Body_Enviar_Orden>(content);
+                result = JsonConvert.DeserializeObject<Body_Enviar_Orden>(content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
             }
             catch (Exception ex)
@@ -140,7 +140,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string content = response.Content;
-                result = JsonConvert.DeserializeObject<Body_Ejecutivo>(content);
+                result = JsonConvert.DeserializeObject<Body_Ejecutivo>(content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
 
             }
             catch (Exception ex)
@@ -163,7 +163,7 @@ namespace Inicio_Licencia
             var request = new RestRequest(Method.GET);
             IRestResponse response = client.Execute(request);
             string content = response.Content;
-            result = JsonConvert.DeserializeObject<Body_Tipos_Reparaciones>(content);
+            result = JsonConvert.DeserializeObject<Body_Tipos_Reparaciones>(content) ?? new Body_Tipos_Reparaciones { body = result.body, error = "Respuesta vacia del servidor " + response.ErrorMessage };
             return result;
         }
         /// <summary>
@@ -403,7 +403,7 @@ namespace Inicio_Licencia
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = client.Execute(request);
                 string content = response.Content;
-                result = JsonConvert.DeserializeObject<Random_Serial_API>(content);
+                result = JsonConvert.DeserializeObject<Random_Serial_API>(content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
