@@ -23,7 +23,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Sueldos_Obtener_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Sueldos_Obtener_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -45,7 +45,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Sueldo_Obtener_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Sueldo_Obtener_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -67,7 +67,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Sueldo_Guardar_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Sueldo_Guardar_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -89,7 +89,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Sueldo_Guardar_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Sueldo_Guardar_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
@@ -110,7 +110,7 @@ namespace Inicio_Licencia
                 IRestResponse Respuesta = client.Execute(request);
                 if (Respuesta.ErrorException != null)
                     throw Respuesta.ErrorException;
-                resp = JsonConvert.DeserializeObject<Sueldo_empleado_asignar_API>(Respuesta.Content);
+                resp = JsonConvert.DeserializeObject<Sueldo_empleado_asignar_API>(Respuesta.Content) ?? throw new Exception("Respuesta vacia del servidor " + Respuesta.ErrorMessage);
             }
             catch (Exception ex)
             {
