@@ -24,7 +24,7 @@ namespace Inicio_Licencia
                 var client = new RestClient(Program.APIURL + "api/SATPLUS/aldera/subidos?id_session=" + Program.id_session);
                 IRestResponse response = client.Execute(new RestRequest(Method.GET));
                 if (response.ErrorException != null) throw response.ErrorException;
-                resp = JsonConvert.DeserializeObject<Alderas_Subidos_API>(response.Content);
+                resp = JsonConvert.DeserializeObject<Alderas_Subidos_API>(response.Content) ?? throw new Exception("Respuesta vacia del servidor " + response.ErrorMessage);
             }
             catch (Exception ex)
             {
