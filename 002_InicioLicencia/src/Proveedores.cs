@@ -112,7 +112,8 @@ namespace Inicio_Licencia
                         // The phone may be stored with its country code. The code is removed here
                         // so the box holds only the local number, since cmbpais shows the code on
                         // its own and saving writes the two back separately.
-                        this.txttelcel.Text = proveedor_data.telefono.Replace(proveedor_data.codigo_pais, "");
+                        int pos_codigo = proveedor_data.telefono.IndexOf(proveedor_data.codigo_pais, StringComparison.Ordinal);
+                        this.txttelcel.Text = (pos_codigo == 0 || (pos_codigo == 1 && proveedor_data.telefono[0] == '+')) ? proveedor_data.telefono.Remove(pos_codigo, proveedor_data.codigo_pais.Length) : proveedor_data.telefono;
                     }
                     else
                     {
