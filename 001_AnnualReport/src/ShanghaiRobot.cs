@@ -55,7 +55,10 @@ namespace AnnualReport
             {
                 isAutoFill = true;
                 var configData = GetConfigData();
-                RunProcessJS(configData.homepage_info);
+                if (configData != null)
+                {
+                    RunProcessJS(configData.homepage_info);
+                }
             }
         }
 
