@@ -95,7 +95,10 @@ namespace AnnualReport
             if (!hasReportSuccess && url.Contains("/select_qytbly"))
             {
                 var config = GetConfigData();
-                RunProcessJS(config.homepage_info);
+                if (config != null)
+                {
+                    RunProcessJS(config.homepage_info);
+                }
             }
             else if (url.Contains("/AnBaseinfo/query"))
             {
