@@ -68,7 +68,10 @@ namespace AnnualReport
                     hasReportHistory = true;
                     hasLicenseLogin = true;
                     var config = GetConfigData();
-                    RunProcessJS(config.homepage_info);
+                    if (config != null)
+                    {
+                        RunProcessJS(config.homepage_info);
+                    }
 
                     ExecLoginedTips();
                     await WaitElementByXpath("//table[@class=\"el-table__body\"]//tr");
