@@ -90,7 +90,10 @@ namespace AnnualReport
                     hasReportHistory = true;
                     hasLicenseLogin = true;
                     var config = GetConfigData();
-                    RunProcessJS(config.homepage_info);
+                    if (config != null)
+                    {
+                        RunProcessJS(config.homepage_info);
+                    }
 
                     ExecLoginedTips();
                     // 等待报表列表内容渲染出来
