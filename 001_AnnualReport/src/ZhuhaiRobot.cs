@@ -82,7 +82,10 @@ namespace AnnualReport
                     hasReportHistory = true;
                     hasLicenseLogin = true;
                     ConfigData c = GetConfigData();
-                    RunProcessJS(c.homepage_info);
+                    if (c != null)
+                    {
+                        RunProcessJS(c.homepage_info);
+                    }
                     ExecLoginedTips();
                     // Waits for table rows so the homepage snapshot holds the report list and not
                     // an empty table.
