@@ -338,6 +338,7 @@ namespace Inicio_Licencia
             {
                 pnlpuntoventa.Visible = true;
                 await cargarcajas();
+                if (IsDisposed || !IsHandleCreated) return;
             }
             if (mcbtipo.SelectedIndex == 1)
             {
