@@ -459,22 +459,22 @@ namespace Inicio_Licencia
                 case 102:
                     // Warranty orders ('G' condition with a linked Asociado) created in the
                     // period, whose linked order had a repair or no-repair movement by the
-                    // employee. If that earlier order had several such movements, the warranty
-                    // order appears once per movement. The date filter applies only to the
+                    // employee. Each warranty order appears once, even if that earlier order had
+                    // several such movements. The date filter applies only to the
                     // warranty order, not to the employee's movement.
-                    STReporte = "SELECT Sq1.Fecha as t1,Sq1.Orden as t2,Sq1.Asociado, Sq1.Nombre as t3, Sq1.Modelo as t4,Sq1.Estado as t5  FROM (SELECT Fecha,Orden,Asociado, Nombre, Modelo,Estado FROM Ordenes as o WHERE strftime('%Y-%m-%d', o.Fecha) = @desde and o.Condicion = 'G' and o.Asociado != '') as Sq1, (SELECT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @empleado and (m.Estado = 'Sin Reparacion' OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden";
+                    STReporte = "SELECT Sq1.Fecha as t1,Sq1.Orden as t2,Sq1.Asociado, Sq1.Nombre as t3, Sq1.Modelo as t4,Sq1.Estado as t5  FROM (SELECT Fecha,Orden,Asociado, Nombre, Modelo,Estado FROM Ordenes as o WHERE strftime('%Y-%m-%d', o.Fecha) = @desde and o.Condicion = 'G' and o.Asociado != '') as Sq1, (SELECT DISTINCT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @empleado and (m.Estado = 'Sin Reparacion' OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden";
                     break;
                 case 103:
                     // Warranty orders for a month, matched as in case 102.
-                    STReporte = "SELECT Sq1.Fecha as t1,Sq1.Orden as t2,Sq1.Asociado, Sq1.Nombre as t3, Sq1.Modelo as t4,Sq1.Estado as t5  FROM (SELECT Fecha,Orden,Asociado, Nombre, Modelo,Estado FROM Ordenes as o WHERE strftime('%Y-%m', o.Fecha) = @desde and o.Condicion = 'G' and o.Asociado != '') as Sq1, (SELECT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @empleado and (m.Estado = 'Sin Reparacion' OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden";
+                    STReporte = "SELECT Sq1.Fecha as t1,Sq1.Orden as t2,Sq1.Asociado, Sq1.Nombre as t3, Sq1.Modelo as t4,Sq1.Estado as t5  FROM (SELECT Fecha,Orden,Asociado, Nombre, Modelo,Estado FROM Ordenes as o WHERE strftime('%Y-%m', o.Fecha) = @desde and o.Condicion = 'G' and o.Asociado != '') as Sq1, (SELECT DISTINCT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @empleado and (m.Estado = 'Sin Reparacion' OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden";
                     break;
                 case 104:
                     // Warranty orders for a year, matched as in case 102.
-                    STReporte = "SELECT Sq1.Fecha as t1,Sq1.Orden as t2,Sq1.Asociado, Sq1.Nombre as t3, Sq1.Modelo as t4,Sq1.Estado as t5  FROM (SELECT Fecha,Orden,Asociado, Nombre, Modelo,Estado FROM Ordenes as o WHERE strftime('%Y', o.Fecha) = @desde and o.Condicion = 'G' and o.Asociado != '') as Sq1, (SELECT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @empleado and (m.Estado = 'Sin Reparacion' OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden";
+                    STReporte = "SELECT Sq1.Fecha as t1,Sq1.Orden as t2,Sq1.Asociado, Sq1.Nombre as t3, Sq1.Modelo as t4,Sq1.Estado as t5  FROM (SELECT Fecha,Orden,Asociado, Nombre, Modelo,Estado FROM Ordenes as o WHERE strftime('%Y', o.Fecha) = @desde and o.Condicion = 'G' and o.Asociado != '') as Sq1, (SELECT DISTINCT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @empleado and (m.Estado = 'Sin Reparacion' OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden";
                     break;
                 case 105:
                     // Warranty orders for a range, matched as in case 102.
-                    STReporte = "SELECT Sq1.Fecha as t1,Sq1.Orden as t2,Sq1.Asociado, Sq1.Nombre as t3, Sq1.Modelo as t4,Sq1.Estado as t5  FROM (SELECT Fecha,Orden,Asociado, Nombre, Modelo,Estado FROM Ordenes as o WHERE strftime('%Y-%m-%d', o.Fecha) BETWEEN @desde and @hasta and o.Condicion = 'G' and o.Asociado != '') as Sq1, (SELECT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @empleado and (m.Estado = 'Sin Reparacion' OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden";
+                    STReporte = "SELECT Sq1.Fecha as t1,Sq1.Orden as t2,Sq1.Asociado, Sq1.Nombre as t3, Sq1.Modelo as t4,Sq1.Estado as t5  FROM (SELECT Fecha,Orden,Asociado, Nombre, Modelo,Estado FROM Ordenes as o WHERE strftime('%Y-%m-%d', o.Fecha) BETWEEN @desde and @hasta and o.Condicion = 'G' and o.Asociado != '') as Sq1, (SELECT DISTINCT m.Orden as mOrden From Movimientos as m WHERE m.Ejecutivo = @empleado and (m.Estado = 'Sin Reparacion' OR m.Estado = 'Reparado')) as Sq2 WHERE Sq1.Asociado = Sq2.mOrden";
                     break;
 
                 case 106:
