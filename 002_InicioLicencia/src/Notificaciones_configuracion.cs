@@ -185,11 +185,11 @@ namespace Inicio_Licencia
             }
             if (cmbplantilla.Text == "Envio Externo")
             {
-                txtcontenido.Text = "Orden de Reparación desde {@empresa} \n\r" +
-                    "\n\r" + "Numero de Orden: {@orden}" + "\n\r" + "Equipo: {@modelo}" + "\n\r" + "Serial: {@serial} " + "\n\r" +
-                    "\n\r" + "Clave de Pantalla: {@clave} " + "\n\r" +
-                    "Cuenta: {@acccuenta} " + "\n\r" + "Clave Cuenta: {@accclave} " + "\n\r" +
-                    "\n\r" + "Informe Tecnico de Envio: {@reparacion} " + "\n\r" + "Chequeo de Salida: {@checklist} ";
+                txtcontenido.Text = "Orden de Reparación desde {@empresa} \r\n" +
+                    "\r\n" + "Numero de Orden: {@orden}" + "\r\n" + "Equipo: {@modelo}" + "\r\n" + "Serial: {@serial} " + "\r\n" +
+                    "\r\n" + "Clave de Pantalla: {@clave} " + "\r\n" +
+                    "Cuenta: {@acccuenta} " + "\r\n" + "Clave Cuenta: {@accclave} " + "\r\n" +
+                    "\r\n" + "Informe Tecnico de Envio: {@reparacion} " + "\r\n" + "Chequeo de Salida: {@checklist} ";
             }
         }
 
