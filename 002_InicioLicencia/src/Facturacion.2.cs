@@ -82,9 +82,9 @@ namespace Inicio_Licencia
                 data_factura.titulo = data_factura.tipo_titulo + " " + data_factura.letra;
 
                 data_factura.punto_venta = data_punto_venta.punto_venta;
-                // The company tax id is stored with its dashes stripped and must then be all
-                // digits, otherwise Convert.ToInt64 throws.
-                data_factura.cuit = Convert.ToInt64(Program.idempresa.Replace("-", "").Trim());
+                // The company tax id is stored with its dashes, dots and spaces stripped and must
+                // then be all digits, otherwise Convert.ToInt64 throws.
+                data_factura.cuit = Convert.ToInt64(Program.idempresa.Replace("-", "").Replace(".", "").Replace(" ", "").Trim());
 
                 data_factura.FchServDesde = dpdesde.Value;
                 data_factura.FchServHasta = dphasta.Value;
