@@ -62,8 +62,14 @@ FROM (SELECT COUNT(id) as i FROM Movimientos as m WHERE strftime('%Y-%m-%d', m.F
                 cmdlc.Parameters.AddWithValue("@desde", dtdesde.Value.ToString("yyyy-MM-dd"));
                 cmdlc.Parameters.AddWithValue("@tecnico", mcbtecnico.Text);
                 SQLiteDataAdapter sdalc = new SQLiteDataAdapter(cmdlc);
-                sdalc.Fill(dsl);
-                ConLOC.Close();
+                try
+                {
+                    sdalc.Fill(dsl);
+                }
+                finally
+                {
+                    ConLOC.Close();
+                }
             }
             // Month branch. The filter keeps only the year and month of each Fecha, so every day
             // of the chosen month matches.
@@ -99,8 +105,14 @@ FROM (SELECT COUNT(id) as i FROM Movimientos as m WHERE strftime('%Y-%m', m.Fech
                 cmdlc.Parameters.AddWithValue("@desde", dtdesde.Value.ToString("yyyy-MM"));
                 cmdlc.Parameters.AddWithValue("@tecnico", mcbtecnico.Text);
                 SQLiteDataAdapter sdalc = new SQLiteDataAdapter(cmdlc);
-                sdalc.Fill(dsl);
-                ConLOC.Close();
+                try
+                {
+                    sdalc.Fill(dsl);
+                }
+                finally
+                {
+                    ConLOC.Close();
+                }
             }
             if (mcblapso.Text == "Año")
             {
@@ -133,8 +145,14 @@ FROM (SELECT COUNT(id) as i FROM Movimientos as m WHERE strftime('%Y', m.Fecha) 
                 cmdlc.Parameters.AddWithValue("@desde", dtdesde.Value.ToString("yyyy"));
                 cmdlc.Parameters.AddWithValue("@tecnico", mcbtecnico.Text);
                 SQLiteDataAdapter sdalc = new SQLiteDataAdapter(cmdlc);
-                sdalc.Fill(dsl);
-                ConLOC.Close();
+                try
+                {
+                    sdalc.Fill(dsl);
+                }
+                finally
+                {
+                    ConLOC.Close();
+                }
             }
             // Only this branch reads dthasta. BETWEEN includes both ends, so movements on the
             // @desde and @hasta days both count. If @desde is later than @hasta, nothing matches:
@@ -180,8 +198,14 @@ FROM (SELECT COUNT(id) as i FROM Movimientos as m WHERE strftime('%Y-%m-%d', m.F
                 // must equal the stored value.
                 cmdlc.Parameters.AddWithValue("@tecnico", mcbtecnico.Text);
                 SQLiteDataAdapter sdalc = new SQLiteDataAdapter(cmdlc);
-                sdalc.Fill(dsl);
-                ConLOC.Close();
+                try
+                {
+                    sdalc.Fill(dsl);
+                }
+                finally
+                {
+                    ConLOC.Close();
+                }
             }
             // A table exists only when one branch ran, and then it always has one row, so Rows[0]
             // is present.
