@@ -321,9 +321,15 @@ namespace Inicio_Licencia
 
 
 
-                dbcmd.ExecuteNonQuery();
-                dbcmd.Dispose();
-                ConLOC.Close();
+                try
+                {
+                    dbcmd.ExecuteNonQuery();
+                    dbcmd.Dispose();
+                }
+                finally
+                {
+                    ConLOC.Close();
+                }
 
                 // The new id is read back by document, name and document type, not by last-insert
                 // id. If several rows match, ExecuteScalar returns the first one, which may be an
@@ -334,9 +340,15 @@ namespace Inicio_Licencia
                 cmd2.Parameters.AddWithValue("@Nombre", mtxtnombre.Text);
                 cmd2.Parameters.AddWithValue("@tipodoc", cmbID.Text);
 
-                idcli = Convert.ToInt32(cmd2.ExecuteScalar());
-                cmd2.Dispose();
-                ConLOC.Close();
+                try
+                {
+                    idcli = Convert.ToInt32(cmd2.ExecuteScalar());
+                    cmd2.Dispose();
+                }
+                finally
+                {
+                    ConLOC.Close();
+                }
             }
             else
             {
@@ -358,9 +370,15 @@ namespace Inicio_Licencia
 
                 dbcmd.Parameters.AddWithValue("@id", idcli);
 
-                dbcmd.ExecuteNonQuery();
-                dbcmd.Dispose();
-                ConLOC.Close();
+                try
+                {
+                    dbcmd.ExecuteNonQuery();
+                    dbcmd.Dispose();
+                }
+                finally
+                {
+                    ConLOC.Close();
+                }
             }
         }
 
