@@ -125,7 +125,8 @@ namespace Inicio_Licencia
         {
             string url = Program.Logo_url;
             pblogo.WaitOnLoad = false;
-            pblogo.LoadAsync(url);
+            if (!string.IsNullOrEmpty(url))
+                pblogo.LoadAsync(url);
 
         }
         /// <summary>
