@@ -213,7 +213,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             };
             // The image loads in the background, so a slow or broken URL does not hold up the
             // list.
-            pb_evento.LoadAsync(data_evento.image_url);
+            if (!String.IsNullOrEmpty(data_evento.image_url))
+                pb_evento.LoadAsync(data_evento.image_url);
             pnl_item_evento.Controls.Add(pb_evento);
             flpnl_receptor.Controls.Add(pnl_item_evento);
             Herramientas.AgregarToolTipEventos(pnl_item_evento, data_evento.descripcion, toolTip1);
