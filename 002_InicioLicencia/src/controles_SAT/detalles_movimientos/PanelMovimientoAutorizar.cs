@@ -208,7 +208,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
 
             PictureBox pb_evento = new PictureBox();
             // Loads the icon from the URL without blocking the UI thread.
-            pb_evento.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb_evento.LoadAsync(data_evento.image_url);
             pb_evento.Location = new Point(6, 14);
             pb_evento.Name = "pb_evento";
             pb_evento.Size = new Size(29, 29);
