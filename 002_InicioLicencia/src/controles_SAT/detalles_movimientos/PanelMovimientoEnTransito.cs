@@ -171,7 +171,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
 
             System.Windows.Forms.PictureBox pb_user = new System.Windows.Forms.PictureBox();
             // The image loads in the background, so the panel shows before the picture arrives.
-            pb_user.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb_user.LoadAsync(data_evento.image_url);
             pb_user.Location = new System.Drawing.Point(6, 14);
             pb_user.Name = "pb_evento";
             pb_user.Size = new System.Drawing.Size(29, 29);
