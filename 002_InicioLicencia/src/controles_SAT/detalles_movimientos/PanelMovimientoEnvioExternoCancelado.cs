@@ -246,7 +246,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             pnl_container_evento.Controls.Add(txt_evento_fecha);
 
             PictureBox pb_evento = new PictureBox();
-            pb_evento.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb_evento.LoadAsync(data_evento.image_url);
             pb_evento.Location = new System.Drawing.Point(6, 14);
             pb_evento.Name = "pb_evento";
             pb_evento.Size = new System.Drawing.Size(29, 29);
