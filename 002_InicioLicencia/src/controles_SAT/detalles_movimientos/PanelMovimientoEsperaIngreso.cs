@@ -287,7 +287,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             PictureBox pb_evento = new PictureBox();
             // LoadAsync fetches the icon without blocking the UI thread; the item is shown before
             // the image arrives.
-            pb_evento.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb_evento.LoadAsync(data_evento.image_url);
             pb_evento.Location = new Point(6, 14);
             pb_evento.Name = "pb_evento";
             pb_evento.Size = new Size(29, 29);
