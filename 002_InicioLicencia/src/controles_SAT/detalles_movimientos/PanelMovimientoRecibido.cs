@@ -287,7 +287,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
 
             PictureBox pictureBox1 = new System.Windows.Forms.PictureBox();
             // LoadAsync fetches the icon without blocking while the panel is being built.
-            pictureBox1.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pictureBox1.LoadAsync(data_evento.image_url);
             pictureBox1.Location = new System.Drawing.Point(6, 14);
             pictureBox1.Name = "pb_evento";
             pictureBox1.Size = new System.Drawing.Size(29, 29);
