@@ -237,7 +237,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             pnl_item_evento.Controls.Add(txt_dato);
             PictureBox pb = new PictureBox();
             // LoadAsync fetches the image in the background while the row is added.
-            pb.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb.LoadAsync(data_evento.image_url);
             pb.Location = new Point(6, 14);
             pb.Name = "pb_evento";
             pb.Size = new Size(29, 29);
