@@ -283,7 +283,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             PictureBox pb_evento = new PictureBox();
             // The icon downloads in the background and appears when ready, so adding the panel
             // does not wait for it.
-            pb_evento.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb_evento.LoadAsync(data_evento.image_url);
             pb_evento.Location = new Point(6, 14);
             pb_evento.Name = "pb_evento";
             pb_evento.Size = new Size(29, 29);
