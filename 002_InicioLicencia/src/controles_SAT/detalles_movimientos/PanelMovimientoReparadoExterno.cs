@@ -240,7 +240,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             panel.Controls.Add(obj2);
             PictureBox pictureBox = new PictureBox();
             // LoadAsync fetches the image without blocking the UI thread.
-            pictureBox.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pictureBox.LoadAsync(data_evento.image_url);
             pictureBox.Location = new Point(6, 14);
             pictureBox.Name = "pb_evento";
             pictureBox.Size = new Size(29, 29);
