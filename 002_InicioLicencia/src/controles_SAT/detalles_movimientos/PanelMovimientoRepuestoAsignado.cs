@@ -111,7 +111,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             PictureBox evento_image = new PictureBox();
             // LoadAsync fetches the image without blocking the UI thread, so the card appears
             // before its icon does.
-            evento_image.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                evento_image.LoadAsync(data_evento.image_url);
             evento_image.Location = new System.Drawing.Point(6, 14);
             evento_image.Name = "pb_evento";
             evento_image.Size = new System.Drawing.Size(29, 29);
