@@ -94,7 +94,8 @@ namespace Inicio_Licencia.controles_SAT.ordenes.tecnico
             PictureBox pb_evento = new PictureBox();
             // The image loads in the background, so a slow or missing URL does not hold up adding
             // the row.
-            pb_evento.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb_evento.LoadAsync(data_evento.image_url);
             pb_evento.Location = new System.Drawing.Point(6, 14);
             pb_evento.Name = "pb_evento";
             pb_evento.Size = new System.Drawing.Size(29, 29);
