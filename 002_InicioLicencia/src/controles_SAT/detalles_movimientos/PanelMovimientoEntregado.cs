@@ -90,7 +90,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos {
             PictureBox pb_evento = new PictureBox();
             // LoadAsync fetches the icon in the background, so the row appears before its image
             // arrives.
-            pb_evento.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb_evento.LoadAsync(data_evento.image_url);
             pb_evento.Location = new System.Drawing.Point(6, 14);
             pb_evento.Name = "pb_evento";
             pb_evento.Size = new System.Drawing.Size(29, 29);
