@@ -277,7 +277,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             panel.Controls.Add(txt_fecha);
             PictureBox pb_evento = new PictureBox();
             // LoadAsync fetches the icon without blocking the UI thread.
-            pb_evento.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb_evento.LoadAsync(data_evento.image_url);
             pb_evento.Location = new System.Drawing.Point(6, 14);
             pb_evento.Name = "pb_evento";
             pb_evento.Size = new System.Drawing.Size(29, 29);
