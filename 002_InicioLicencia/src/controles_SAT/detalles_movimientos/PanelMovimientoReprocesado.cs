@@ -93,7 +93,8 @@ namespace Inicio_Licencia.controles_SAT.detalles_movimientos
             pnl_item_evento.Controls.Add(txt_fecha);
 
             PictureBox pb_icono = new PictureBox();
-            pb_icono.LoadAsync(data_evento.image_url);
+            if (!string.IsNullOrEmpty(data_evento.image_url))
+                pb_icono.LoadAsync(data_evento.image_url);
             pb_icono.Location = new System.Drawing.Point(6, 14);
             pb_icono.Name = "pb_evento";
             pb_icono.Size = new System.Drawing.Size(29, 29);
