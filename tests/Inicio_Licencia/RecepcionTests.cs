@@ -225,9 +225,18 @@ namespace Tests.Inicio_Licencia
                 Assert.Null(new SP_Puntos_Venta().GuardarCaja("Caja Mostrador", 1, 0, 12).error);
                 new SP_Puntos_Venta().AsignarCaja((int)(long)servidor.Servidor.Almacen.BuscarUno("cajas")["id"]);
                 new SP_Formas_pago().GuardarFormaPago(new Formas_Pago_Typo { nombre = "Efectivo", habilitado = true });
+                var bateria = (JObject)servidor.Servidor.Almacen.BuscarUno("productos").DeepClone();
+                bateria.Remove("id");
+                bateria["codigo"] = "BAT1";
+                bateria["precio1"] = 30.0;
+                servidor.Servidor.Almacen.Insertar("productos", bateria);
                 var f = Abrir();
                 ClienteYEquipoNuevos(f);
                 CompletarOrden(f);
+                C<TextBox>(f, "txt_facturacion_buscador").Text = "BAT1";
+                C<ListBox>(f, "lb_buscador_productos").SelectedIndex = 1;
+                Evento(f, "lb_buscador_productos_MouseClick");
+                Esperar(() => C<DataGridView>(f, "dgv_facturacion").Rows.Count == 2, "bateria en la preventa");
                 Generar(f);
 
                 Assert.Contains("La Orden: 1, Tiene un adelanto asignado, se debe procesar", d.Mensajes);
@@ -250,6 +259,7 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal(1, (int)orden["id_empleado"]);
                 Assert.Equal("MOD1", (string)orden["preventa"][0]["codigo_producto"]);
                 Assert.Equal(2, (int)orden["preventa"][0]["cantidad"]);
+                Assert.Equal(260.0, (double)orden["precio_entrada"]);
                 Assert.Equal("Si", (string)orden["movimientos"][0]["checklist_recepcion"][0]["resp_seleccionada"]);
                 Assert.Equal("09:00", DateTime.Parse((string)orden["fecha_pactada"]).ToString("HH:mm"));
                 Assert.Equal(2, (int)servidor.Servidor.Almacen.BuscarUno("sucursales", "id_sucursal", "1-1")["siguiente_orden"]);
@@ -273,6 +283,13 @@ namespace Tests.Inicio_Licencia
                 Esperar(() => !C<bool>(f, "isCollapsed1"), "cliente elegido");
                 Pulsar(f, "btn_equipo_buscar");
                 Esperar(() => !C<bool>(f, "isCollapsed2") && C<TextBox>(f, "txt_equipo_serial").Text == "IMEI123", "equipo elegido");
+                string cargo = Program.Cargo;
+                Program.Cargo = "Personalizado";
+                Program.Permisos = new string[0];
+                C<CheckBox>(f, "chk_garantia").Checked = true;
+                Assert.Equal("Este usuario no tiene los permisos suficientes para Procesar Garantias", Assert.Single(d.Mensajes));
+                Assert.False(C<CheckBox>(f, "chk_garantia").Checked);
+                Program.Cargo = cargo;
                 C<CheckBox>(f, "chk_garantia").Checked = true;
                 Pulsar(f, "btn_garantia_buscar");
                 Assert.Equal("1", C<TextBox>(f, "txt_orden_garantia").Text);
@@ -297,8 +314,10 @@ namespace Tests.Inicio_Licencia
             using (var servidor = Iniciar())
             using (var d = new Tests.Dialogos { AlAbrir = Responder })
             {
+                Program.Pais = "UY";
                 var f = Abrir();
                 ClienteYEquipoNuevos(f);
+                Assert.Equal(new[] { "CI", "+598" }, new[] { C<ComboBox>(f, "cmb_cliente_tipo_documento").Text, C<ComboBox>(f, "cmb_cliente_telefono_pais").Text });
                 Pulsar(f, "btn_equipo_capturar_datos");
                 Assert.Equal("1234", C<TextBox>(f, "txt_equipo_clave").Text);
                 Pulsar(f, "btn_confimracion_cliente_firma");
@@ -312,6 +331,8 @@ namespace Tests.Inicio_Licencia
 
                 var orden = Assert.Single(servidor.Servidor.Almacen.Buscar("ordenes"));
                 Assert.StartsWith("SN", (string)orden["equipo"]["serial"]);
+                Assert.Equal(new[] { "CI", "+598" }, new[] { (string)orden["cliente"]["tipo_doc"], (string)orden["cliente"]["codigo_pais"] });
+                Program.Pais = "AR";
                 Assert.Equal("1234", (string)orden["equipo"]["clave"]);
                 Assert.Equal("http://127.0.0.1:9/firma-cliente.png", (string)orden["movimientos"][0]["firma_url"]);
                 Assert.Equal("RCEP-LIC-0001-1-1-1-" + (long)orden["movimientos"][0]["id"], (string)Assert.Single(servidor.Servidor.Almacen.Buscar("imagenes"))["id_mov"]);
