@@ -139,6 +139,10 @@ namespace Tests.Inicio_Licencia
                 Assert.Equal(6, Stock(servidor, id, "1-1"));
                 Assert.Equal(3, Stock(servidor, id, "1-2"));
                 Formularios.Esperar(() => (string)lista.C<DataGridView>("dgv_transferencias").Rows[0].Cells["estado"].Value == "Recibida", "recibida");
+                lista.C<TextBox>("txtbuscar").Text = localizador;
+                Assert.Equal(1, Filas(lista, "dgv_transferencias"));
+                Assert.DoesNotContain(new[] { "id", "empleado_generador", "motivo" }, c => lista.C<DataGridView>("dgv_transferencias").Columns[c].Visible);
+                Assert.Equal("Localizador", lista.C<DataGridView>("dgv_transferencias").Columns["localizador"].HeaderText);
 
                 ReportDataSourceNames impresion = null;
                 lista.C<DataGridView>("dgv_transferencias").CurrentCell = lista.C<DataGridView>("dgv_transferencias").Rows[0].Cells["localizador"];

@@ -69,6 +69,10 @@ namespace Tests.Inicio_Licencia
                     {
                         if (!(f is Producto_detalles det)) return;
                         Formularios.Esperar(() => det.C<TextBox>("txtdescripcion").Text == "Pantalla", "producto cargado");
+                        det.Clic("btnprecios");
+                        var precios = (PanelPrecios)det.C<Panel>("pnl_precios").Controls[0];
+                        Formularios.Esperar(() => precios.C<ComboBox>("txtiva").Items.Count == 1, "impuestos");
+                        Assert.True(precios.C<ComboBox>("txtiva").Enabled);
                         det.C<TextBox>("txtdescripcion").Text = "Pantalla 6 pulgadas";
                         det.Clic("btnguardar");
                         Formularios.Esperar(() => sp.CargarProductos(false, null, 0).body[0].descripcion == "Pantalla 6 pulgadas", "edicion");
