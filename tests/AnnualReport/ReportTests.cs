@@ -106,6 +106,7 @@ namespace Tests.AnnualReport
         {
             fx.Login();
             Assert.True(ReportSuccessHelper.reportEvent(Event.OPEN_REAL_PAGE).Result);
+            Assert.True(ReportSuccessHelper.reportEvent(Event.UPLOAD_PREVIEW_SNAPSHOT_SUCCESS).Result);
             Assert.Contains(fx.Records("events"), e => (string)e["event"] == "打开正式申报页面"
                 && (string)e["year"] == (DateTime.Now.Year - 1).ToString() && (string)e["company_id"] == "c2001");
         }

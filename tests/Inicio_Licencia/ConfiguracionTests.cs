@@ -144,6 +144,17 @@ namespace Tests.Inicio_Licencia
                 C<Button>(admin, "button3").PerformClick();
                 Esperar(() => filas == 1, "vista previa");
 
+                d.AlAbrir = f => Llenar<Agregar_Checklist>(f, "btnguardar", false, "txtpregunta", "¿Carga?", "txtrep1", "Si");
+                C<Button>(admin, "btnaddtiporep").PerformClick();
+                Esperar(() => grilla.Rows.Count == 2, "segunda pregunta");
+                grilla.CurrentCell = grilla.Rows[1].Cells["pregunta"];
+                d.AlAbrir = f => Llenar<Agregar_Checklist>(f, "btnguardar", false, "txtrep1", "Sí");
+                Evento(admin, "btnedittiporep_Click");
+                Esperar(() => (string)grilla.Rows[1].Cells["respuesta1"].Value == "Sí", "respuesta editada");
+                Evento(admin, "btndeltiporep_Click");
+                Esperar(() => grilla.Rows.Count == 1, "segunda eliminada");
+                Assert.Contains("Check: ¿Carga?, eliminado con exito...", d.Mensajes);
+
                 grilla.CurrentCell = grilla.Rows[0].Cells["pregunta"];
                 Evento(admin, "btndeltiporep_Click");
                 Esperar(() => grilla.Rows.Count == 0, "pregunta eliminada");

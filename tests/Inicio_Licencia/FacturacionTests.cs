@@ -229,10 +229,13 @@ namespace Tests.Inicio_Licencia
                 C<ComboBox>(fac, "cmbtipocomp").SelectedValue = "1003";
                 Esperar(() => C<TextBox>(fac, "txtultrec").Text == "00000001");
                 Linea(fac, 2);
+                Linea(fac, 1);
                 Facturar(fac, d);
             }
             var presupuesto = servidor.Servidor.Almacen.BuscarUno("facturas");
             Assert.Equal(1003, (int)presupuesto["tipo_comprobante"]);
+            Assert.Equal(750 - 750 / 1.21, (double)presupuesto["productos"][0]["iva"], 2);
+            Assert.Equal(300.0, (double)presupuesto["productos"][0]["costo"]);
             Assert.Equal(10, (int)presupuesto["presupuesto_dias_vencimiento"]);
             Assert.Equal(10, (int)servidor.Servidor.Almacen.Obtener("productos", id_producto)["stock"]["1-1"]);
         }
