@@ -49,7 +49,7 @@ namespace AnnualReport
 
                     UserInfoManager.GetInstance().SaveUserInfo(result.data);
 
-                    ReportSuccessHelper.reportEvent(101, "");
+                    ReportSuccessHelper.reportEvent(Event.ADMIN_LOGINED, "");
                     return result.data;
                 }
                 else

@@ -169,13 +169,13 @@ namespace AnnualReport
                 string fileName = ReportSuccessHelper.GetRandLogName();
                 await ReportSuccessHelper.UploadLog(fileName, "未知错误", true);
                 MessageBox.Show("发生未知错误，请联系自记账客服。\n错误日志: " + fileName, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                ReportSuccessHelper.reportEvent(-1, "");
+                ReportSuccessHelper.reportEvent(Event.UNKNOW, "");
             }
             finally
             {
                 form.Dispose();
                 this.Visible = true;
-                ReportSuccessHelper.reportEvent(-10000, "");
+                ReportSuccessHelper.reportEvent(Event.CLOSE_REAL_REPORT, "");
             }
         }
 
@@ -331,7 +331,7 @@ namespace AnnualReport
         {
             Assembly asm = Assembly.GetExecutingAssembly();
             AssemblyName asmName = asm.GetName();
-            ReportSuccessHelper.reportEvent(111, "版本号: " + asmName.Version.ToString());
+            ReportSuccessHelper.reportEvent(Event.CUSTOM_EVENT, "版本号: " + asmName.Version.ToString());
 
             var user_info = UserInfoManager.GetInstance().GetUserInfo();
             if (user_info == null)
@@ -502,7 +502,7 @@ namespace AnnualReport
                     }
 
                     UserInfoManager.GetInstance().SaveUserInfo(response.data);
-                    ReportSuccessHelper.reportEvent(100, "");
+                    ReportSuccessHelper.reportEvent(Event.LOGINED, "");
                     return response.data;
                 }
                 else

@@ -140,7 +140,7 @@ namespace AnnualReport
         protected virtual void OnRealReportUrlLoad(string url)
         {
             // 进入真实页面
-            ReportSuccessHelper.reportEvent(400);
+            ReportSuccessHelper.reportEvent(Event.OPEN_REAL_PAGE);
             ExecLoginJs();
         }
 
@@ -766,7 +766,7 @@ namespace AnnualReport
         protected void UploadSnapshotAndReport()
         {
             log.Debug("开始上传旧申报接口");
-            ReportSuccessHelper.reportEvent(40000);
+            ReportSuccessHelper.reportEvent(Event.OLD_REPORT_API_START);
             ReportSuccessHelper.UploadAndReport(GetWebSnapshotByWindowsForms());
         }
 
@@ -787,7 +787,7 @@ namespace AnnualReport
             try
             {
                 log.Debug("开始上传申报记录");
-                ReportSuccessHelper.reportEvent(50000);
+                ReportSuccessHelper.reportEvent(Event.NEW_REPORT_API_START);
                 code = await UploadReportRecord(sendNotice, screenshotMethod, scaleFactor);
             }
             catch (Exception e)
@@ -848,9 +848,9 @@ namespace AnnualReport
             if (result.data >= reportYear)
             {
                 // 公式环境: 800
-                ReportSuccessHelper.reportEvent(800);
+                ReportSuccessHelper.reportEvent(Event.REAL_REPORT_SUCCESS);
                 string content = $"查询{reportRecord.companyName}，{result.data}年工商年报已完成申报";
-                ReportSuccessHelper.reportEvent(50006);
+                ReportSuccessHelper.reportEvent(Event.NEW_REPORT_API_SUCCESS);
                 if (ConfirmMessageBox.Show("查询成功", content, "我知道了", "退出登录") == DialogResult.Cancel)
                 {
                     rootForm.SwitchToLogin();
@@ -1234,7 +1234,7 @@ namespace AnnualReport
             // The flag is set before the dialog, so it appears only once until ClearStatus.
             hasLogindTipsShown = true;
             // 公式环境: 500
-            ReportSuccessHelper.reportEvent(500);
+            ReportSuccessHelper.reportEvent(Event.REAL_LOGINED);
             MessageBox.Show(rootForm,
                 Resources.logined_tips,
                 Resources.dialog_title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1251,7 +1251,7 @@ namespace AnnualReport
                 return;
             }
             // 公式环境: 600 + tabType
-            ReportSuccessHelper.reportEvent(600 + tabType);
+            ReportSuccessHelper.reportEvent(Event.START_REAL_PAGE + tabType);
             // 不弹出重复弹窗
             if (HasFillInfoDialogShown(tabType))
             {
@@ -1818,7 +1818,7 @@ namespace AnnualReport
             try
             {
                 // 公式环境: 700
-                ReportSuccessHelper.reportEvent(700);
+                ReportSuccessHelper.reportEvent(Event.UPLOAD_PREVIEW_SNAPSHOT);
                 using (var bitmap = await GetWebSnapshot(screenshotMethod, scaleFactor))
                 {
                     int curYear = DateTime.Now.Year;
@@ -1828,7 +1828,7 @@ namespace AnnualReport
                     string? url = await ReportSuccessHelper.UploadSnapshot(bitmap);
                     // 上传
                     await RpaApiHelper.UploadPreviewSnapshot(new PreviewSnapshotBean(mUser.user_id, reportYear, url));
-                    ReportSuccessHelper.reportEvent(701);
+                    ReportSuccessHelper.reportEvent(Event.UPLOAD_PREVIEW_SNAPSHOT_SUCCESS);
                 }
             }
             catch (Exception e)

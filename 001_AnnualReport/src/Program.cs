@@ -65,7 +65,7 @@ namespace AnnualReport
                 var logName = ReportSuccessHelper.GetRandLogName();
                 var uploadSucc = ReportSuccessHelper.UploadLog(logName, "未知错误", true).GetAwaiter().GetResult();
                 System.Windows.Forms.MessageBox.Show($"发生未知错误，请联系自记账客服。\n错误日志: {logName}", "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                ReportSuccessHelper.reportEvent(-1, "");
+                ReportSuccessHelper.reportEvent(Event.UNKNOW, "");
             }
 
         }

@@ -227,7 +227,7 @@ namespace AnnualReport
                 return;
             }
             // Event codes are 600 plus the tab type, e.g. 603 for tab 3.
-            ReportSuccessHelper.reportEvent(600 + tabType, "");
+            ReportSuccessHelper.reportEvent(Event.START_REAL_PAGE + tabType, "");
 
             // The dialog is offered at most once per tab; it is marked shown before asking, so
             // Cancel does not bring it back.
