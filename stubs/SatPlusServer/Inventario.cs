@@ -1,4 +1,4 @@
-// SAT Plus API stand-in, stock (client: SP_Inventario.2.cs, compras.cs, SP_Proveedores.2.cs and the
+// SAT Plus API stand-in, stock (client: SP_Inventario.Servicio.cs, compras.cs, SP_Proveedores.Servicio.cs and the
 // print data of SP_Imprimir.cs; a purchase's payments and detail are served by CuentasCorrientes.cs): stock movements of a branch, transfers between the company's
 // branches, purchases from suppliers with their payments, and the suppliers. A movement changes the
 // branch's stock, a purchase raises it, a transfer moves it when the receiving branch confirms.

@@ -1,4 +1,4 @@
-// SAT Plus API stand-in, order intake (client: SP_RECEPCION.cs, SP_Clientes.cs, SP_Equipos(.2).cs,
+// SAT Plus API stand-in, order intake (client: SP_RECEPCION.cs, SP_Clientes.cs, SP_Equipos(.Servicio).cs,
 // SP_Preventa.BuscarProductoPreventaCodigo (the products themselves are Productos.cs's),
 // SP_Ordenes.BuscarOrdenes, SP_Admin_Recepcion.cs, SP_Externos localizer and send, SP_Capturador.cs,
 // SP_Imprimir.ObtenerDatosdeImpresion and the image calls of Herramientas). Clients, devices,
