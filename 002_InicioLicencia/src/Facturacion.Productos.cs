@@ -28,7 +28,7 @@ namespace Inicio_Licencia
                 tipoiva = 0.0;
                 // double.Parse throws FormatException on an empty or non-numeric quantity or
                 // price. Only the price and quantity are checked for emptiness above.
-                double num = double.Parse(txtcantsr.Text) * double.Parse(txtpreciosr.Text);
+                double importe = double.Parse(txtcantsr.Text) * double.Parse(txtpreciosr.Text);
                 iva = 0.0;
                 // The comparison is lower-cased, so the stored condition matches in any letter
                 // case.
@@ -40,7 +40,7 @@ namespace Inicio_Licencia
                     // the net is 121 / 1.21 = 100.00 and the VAT is 121 - 100 = 21.00. Only a
                     // "responsable inscripto" point of sale itemises VAT; any other kind keeps
                     // tipoiva and iva at 0.
-                    iva = num - num / ((Convert.ToDouble(txtivasr.Text) + 100.0) / 100.0);
+                    iva = importe - importe / ((Convert.ToDouble(txtivasr.Text) + 100.0) / 100.0);
                 }
                 if (!flag)
                 {
@@ -54,9 +54,9 @@ namespace Inicio_Licencia
                         MessageBox.Show("La descripción no puede estar vacia", "SAT - Recepción", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
-                    bool flag2 = false;
+                    bool codigo_repetido = false;
                     bool flag3 = false;
-                    int num2 = 0;
+                    int fila_repetida = 0;
                     if (con_fila == 0)
                     {
                         // The argument order must match the grid's column order: code,
@@ -64,13 +64,13 @@ namespace Inicio_Licencia
                         // VAT, product id, concept, discount and unit cost. The amount and cost
                         // are filled in below.
                         dgv_productos.Rows.Add(txtcodigosr.Text, txtdescripsr.Text, txtcolorsr.Text, txtcantsr.Text, Convert.ToDouble(txtpreciosr.Text), tipoiva, 0, iva, txtidProducto.Text, txtconceptosr.Text, 0, Convert.ToDouble(txtcostosr.Text));
-                        double num3 = Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Precio"].Value);
+                        double importe_fila = Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Precio"].Value);
                         // The "costo" cell first holds the unit cost and is then overwritten with
                         // quantity x unit cost. The same cell therefore means two things depending
                         // on when it is read.
-                        double num4 = Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["costo"].Value);
-                        dgv_productos.Rows[con_fila].Cells["Importe"].Value = num3;
-                        dgv_productos.Rows[con_fila].Cells["costo"].Value = num4;
+                        double costo_fila = Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["costo"].Value);
+                        dgv_productos.Rows[con_fila].Cells["Importe"].Value = importe_fila;
+                        dgv_productos.Rows[con_fila].Cells["costo"].Value = costo_fila;
                         con_fila++;
                     }
                     else
@@ -81,40 +81,40 @@ namespace Inicio_Licencia
                             // one merged into. Value.ToString() throws if a row has no code value.
                             if (item.Cells["Codigo"].Value.ToString() == txtcodigosr.Text)
                             {
-                                flag2 = true;
-                                num2 = item.Index;
+                                codigo_repetido = true;
+                                fila_repetida = item.Index;
                             }
                         }
                         if (flag3)
                         {
-                            double num5 = Convert.ToDouble(dgv_productos.Rows[num2].Cells["Importe"].Value) / Convert.ToDouble(dgv_productos.Rows[num2].Cells["Cant"].Value);
-                            double num6 = Convert.ToDouble(dgv_productos.Rows[num2].Cells["costo"].Value) / Convert.ToDouble(dgv_productos.Rows[num2].Cells["Cant"].Value);
-                            dgv_productos.Rows[num2].Cells["Precio"].Value = num5.ToString("N2");
-                            dgv_productos.Rows[num2].Cells["costo"].Value = num6.ToString("N2");
+                            double precio_unitario = Convert.ToDouble(dgv_productos.Rows[fila_repetida].Cells["Importe"].Value) / Convert.ToDouble(dgv_productos.Rows[fila_repetida].Cells["Cant"].Value);
+                            double costo_unitario = Convert.ToDouble(dgv_productos.Rows[fila_repetida].Cells["costo"].Value) / Convert.ToDouble(dgv_productos.Rows[fila_repetida].Cells["Cant"].Value);
+                            dgv_productos.Rows[fila_repetida].Cells["Precio"].Value = precio_unitario.ToString("N2");
+                            dgv_productos.Rows[fila_repetida].Cells["costo"].Value = costo_unitario.ToString("N2");
                         }
-                        if (flag2)
+                        if (codigo_repetido)
                         {
                             // A repeated code adds the new quantity to the existing row instead of
                             // adding a second line. The amount is then recomputed from the row's
                             // stored unit price, not from the price just typed, and the row's "iv"
                             // cell is recomputed from that amount and the row's VAT rate.
-                            dgv_productos.Rows[num2].Cells["Cant"].Value = (Convert.ToDouble(txtcantsr.Text) + Convert.ToDouble(dgv_productos.Rows[num2].Cells["Cant"].Value)).ToString();
-                            double num7 = Convert.ToDouble(dgv_productos.Rows[num2].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[num2].Cells["Precio"].Value);
-                            dgv_productos.Rows[num2].Cells["iv"].Value = num7 - num7 / ((Convert.ToDouble(dgv_productos.Rows[num2].Cells["tipoiv"].Value) + 100.0) / 100.0);
+                            dgv_productos.Rows[fila_repetida].Cells["Cant"].Value = (Convert.ToDouble(txtcantsr.Text) + Convert.ToDouble(dgv_productos.Rows[fila_repetida].Cells["Cant"].Value)).ToString();
+                            double importe_fila = Convert.ToDouble(dgv_productos.Rows[fila_repetida].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[fila_repetida].Cells["Precio"].Value);
+                            dgv_productos.Rows[fila_repetida].Cells["iv"].Value = importe_fila - importe_fila / ((Convert.ToDouble(dgv_productos.Rows[fila_repetida].Cells["tipoiv"].Value) + 100.0) / 100.0);
                             // After the first add, the row's "costo" cell already holds quantity x
                             // unit cost, so only the cost of the new quantity is added to it.
-                            double num8 = Convert.ToDouble(dgv_productos.Rows[num2].Cells["costo"].Value) + Convert.ToDouble(txtcantsr.Text) * Convert.ToDouble(txtcostosr.Text);
-                            dgv_productos.Rows[num2].Cells["Importe"].Value = num7.ToString("N2");
-                            dgv_productos.Rows[num2].Cells["costo"].Value = num8.ToString("N2");
+                            double costo_fila = Convert.ToDouble(dgv_productos.Rows[fila_repetida].Cells["costo"].Value) + Convert.ToDouble(txtcantsr.Text) * Convert.ToDouble(txtcostosr.Text);
+                            dgv_productos.Rows[fila_repetida].Cells["Importe"].Value = importe_fila.ToString("N2");
+                            dgv_productos.Rows[fila_repetida].Cells["costo"].Value = costo_fila.ToString("N2");
                             con_fila++;
                         }
                         else
                         {
                             dgv_productos.Rows.Add(txtcodigosr.Text, txtdescripsr.Text, txtcolorsr.Text, txtcantsr.Text, Convert.ToDouble(txtpreciosr.Text), tipoiva, 0, iva, txtidProducto.Text, txtconceptosr.Text, 0, Convert.ToDouble(txtcostosr.Text));
-                            double num9 = Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Precio"].Value);
-                            double num10 = Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["costo"].Value);
-                            dgv_productos.Rows[con_fila].Cells["Importe"].Value = num9.ToString("N2");
-                            dgv_productos.Rows[con_fila].Cells["costo"].Value = num10.ToString("N2");
+                            double importe_fila = Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Precio"].Value);
+                            double costo_fila = Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["Cant"].Value) * Convert.ToDouble(dgv_productos.Rows[con_fila].Cells["costo"].Value);
+                            dgv_productos.Rows[con_fila].Cells["Importe"].Value = importe_fila.ToString("N2");
+                            dgv_productos.Rows[con_fila].Cells["costo"].Value = costo_fila.ToString("N2");
                             con_fila++;
                         }
                     }
@@ -183,22 +183,22 @@ namespace Inicio_Licencia
         private void CalcularPorcentajes()
         {
             txtdescuentos.Text = 0.ToString("N");
-            double num = 0.0;
-            double num2 = 0.0;
+            double porcentaje_descuento = 0.0;
+            double monto_descuento = 0.0;
             foreach (DataGridViewRow item in (IEnumerable)dgv_descuentos.Rows)
             {
                 // The percentage cells hold text such as "10 %"; the suffix " %" is stripped
                 // before parsing.
-                num += Convert.ToDouble(item.Cells["porcentaje"].Value.ToString().Replace(" %", ""));
+                porcentaje_descuento += Convert.ToDouble(item.Cells["porcentaje"].Value.ToString().Replace(" %", ""));
             }
             foreach (DataGridViewRow item2 in (IEnumerable)dgv_productos.Rows)
             {
-                num2 += Convert.ToDouble(item2.Cells["Importe"].Value.ToString()) * num / 100.0;
+                monto_descuento += Convert.ToDouble(item2.Cells["Importe"].Value.ToString()) * porcentaje_descuento / 100.0;
                 // Each line records the combined percentage that applies to it, not its own share
                 // of the discount.
-                item2.Cells["descuento_aplicado"].Value = num;
+                item2.Cells["descuento_aplicado"].Value = porcentaje_descuento;
             }
-            txtdescuentos.Text = num2.ToString("N");
+            txtdescuentos.Text = monto_descuento.ToString("N");
             // The grand total is rebuilt from the displayed net and VAT boxes, so those boxes must
             // already be up to date when this runs.
             txttotalsr.Text = (Convert.ToDouble(txttotalneto.Text) + Convert.ToDouble(txtiva.Text) - Convert.ToDouble(txtdescuentos.Text)).ToString("N");
@@ -465,9 +465,9 @@ namespace Inicio_Licencia
         private void ReiniciarSelectorComprobante()
         {
             // SelectedValue must be numeric text, or Convert.ToInt32 throws.
-            int num = Convert.ToInt32(cmbtipocomp.SelectedValue.ToString());
+            int tipo_anterior = Convert.ToInt32(cmbtipocomp.SelectedValue.ToString());
             TiposComprobantes();
-            switch (num)
+            switch (tipo_anterior)
             {
                 case 1000:
                     cmbtipocomp.SelectedValue = "1000";
@@ -599,11 +599,11 @@ namespace Inicio_Licencia
             {
                 if (!string.IsNullOrEmpty(txtnumfacasoc.Text))
                 {
-                    int num = 0;
-                    num = Convert.ToInt32(txtnumfacasoc.Text);
+                    int numero = 0;
+                    numero = Convert.ToInt32(txtnumfacasoc.Text);
                     // The document number is zero-padded to eight digits. For example, 123 becomes
                     // "00000123".
-                    txtnumfacasoc.Text = num.ToString("D8");
+                    txtnumfacasoc.Text = numero.ToString("D8");
                 }
                 else
                 {
