@@ -581,12 +581,12 @@ namespace Inicio_Licencia
                         // queued order and then resets.
                         if (colaOrdenes.Respuesta == 0)
                         {
-                            string text2 = null;
+                            string ordenes = null;
                             foreach (int ordenMR in OrdenesMR)
                             {
-                                text2 = text2 + ordenMR + ", ";
+                                ordenes = ordenes + ordenMR + ", ";
                             }
-                            MessageBox.Show("No se imprimieron las ordenes: ( " + text2 + " ) \r\n\r\nPero fueron generadas con exito...", "Ordenes Generadas...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show("No se imprimieron las ordenes: ( " + ordenes + " ) \r\n\r\nPero fueron generadas con exito...", "Ordenes Generadas...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             ReiniciarRecepcion(true);
                         }
                         if (colaOrdenes.Respuesta == 1)
@@ -595,13 +595,13 @@ namespace Inicio_Licencia
                         }
                         if (colaOrdenes.Respuesta == 2)
                         {
-                            string text3 = null;
-                            foreach (int ordenMR2 in OrdenesMR)
+                            string ordenes = null;
+                            foreach (int ordenMR in OrdenesMR)
                             {
-                                text3 = text3 + ordenMR2 + ", ";
-                                Imprimir(ordenMR2, true);
+                                ordenes = ordenes + ordenMR + ", ";
+                                Imprimir(ordenMR, true);
                             }
-                            MessageBox.Show("Las ordenes: ( " + text3 + " ) fueron generadas con exito...", "Ordenes Generadas...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show("Las ordenes: ( " + ordenes + " ) fueron generadas con exito...", "Ordenes Generadas...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             ReiniciarRecepcion(true);
                         }
                     }
