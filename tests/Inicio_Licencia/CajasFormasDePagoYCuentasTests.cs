@@ -13,9 +13,9 @@ using static Tests.Inicio_Licencia.Formularios;
 namespace Tests.Inicio_Licencia
 {
     /// <summary>
-    /// Issue 11's jobs through the program's forms against the in-process server: payment methods,
-    /// a register's electronic-invoicing settings, current accounts with their balances, and purchase
-    /// payments. The dialogs they open are disposed at the end by PruebaDeVentanas.
+    /// Payment methods, a register's electronic-invoicing settings, current accounts with their
+    /// balances, and purchase payments, worked through the program's forms against the in-process
+    /// server. The dialogs they open are disposed at the end by PruebaDeVentanas.
     /// </summary>
     [Collection("Program")]
     public class CajasFormasDePagoYCuentasTests : PruebaDeVentanas

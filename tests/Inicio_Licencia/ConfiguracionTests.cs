@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.Inicio_Licencia
 {
     /// <summary>
-    /// The settings jobs (issue 15) through the program's own forms against the replacement server:
+    /// The program's settings, worked through its own forms against the replacement server:
     /// repair types and their checklists, time bands, external workshops, printers, test mail, branches,
     /// version and subscription details.
     /// </summary>
