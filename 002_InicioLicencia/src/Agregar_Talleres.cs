@@ -84,7 +84,7 @@ namespace Inicio_Licencia
                 // code "54" and phone "+541155" become "+1155" and then "1155".
                 if (taller_ext.codigo_pais.Length > 0)
                 {
-                    txttelcel.Text = QuitarCodigoPais(taller_ext.telefono, taller_ext.codigo_pais);
+                    txttelcel.Text = Herramientas.QuitarCodigoPais(taller_ext.telefono, taller_ext.codigo_pais).Replace("+", "");
                 }
                 else
                 {
@@ -353,18 +353,6 @@ namespace Inicio_Licencia
             }
         }       
 
-        /// <summary>
-        /// Removes the country code only where it leads the phone, after an optional '+', then
-        /// every '+'. Example: code "54" and phone "+541154" give "1154".
-        /// </summary>
-        private static string QuitarCodigoPais(string telefono, string codigo)
-        {
-            int i = codigo.Length > 0 ? telefono.IndexOf(codigo, StringComparison.Ordinal) : -1;
-            if (i == 0 || (i == 1 && telefono[0] == '+'))
-                telefono = telefono.Remove(i, codigo.Length);
-            return telefono.Replace("+", "");
-        }
-
         private Task BuscarTallerAPI()
         {
             string documento = txtcuitdni.Text;
@@ -404,7 +392,7 @@ namespace Inicio_Licencia
                         txtcuitdni.Text = TallerAPI_resp.body.idempresa;
                         // Only the country code currently shown in cmbpais is stripped, followed
                         // by every '+'. A code chosen after the lookup stays inside the number.
-                        txttelcel.Text = QuitarCodigoPais(TallerAPI_resp.body.telefono, cmbpais.Text);
+                        txttelcel.Text = Herramientas.QuitarCodigoPais(TallerAPI_resp.body.telefono, cmbpais.Text).Replace("+", "");
                         txtemailcli.Text = TallerAPI_resp.body.email;
                         txtdirecli.Text = TallerAPI_resp.body.direccion;
 

@@ -292,9 +292,8 @@ namespace Inicio_Licencia
       
                 // Only a leading code, after an optional '+', is removed. For example, code "+54"
                 // and stored phone "+541122334455" show as "1122334455".
-                int pos_codigo = cliente.codigo_pais.Length > 0 ? cliente.telefono.IndexOf(cliente.codigo_pais, StringComparison.Ordinal) : -1;
-                if (pos_codigo == 0 || (pos_codigo == 1 && cliente.telefono[0] == '+'))
-                    txttelcel.Text = cliente.telefono.Remove(pos_codigo, cliente.codigo_pais.Length);
+                if(cliente.codigo_pais.Length > 0)
+                    txttelcel.Text = Herramientas.QuitarCodigoPais(cliente.telefono, cliente.codigo_pais);
                 else
                     txttelcel.Text = cliente.telefono;
 

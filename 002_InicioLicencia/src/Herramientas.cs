@@ -28,6 +28,16 @@ namespace Inicio_Licencia
         /// <summary>The text a user typed, escaped for a DataView.RowFilter LIKE pattern.</summary>
         public static string TextoFiltro(string texto) => texto.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
 
+        /// <summary>
+        /// The phone without its country code where the code leads it, after an optional '+'.
+        /// Example: code "54" and phone "+541154" give "1154"; a code inside the number stays.
+        /// </summary>
+        public static string QuitarCodigoPais(string telefono, string codigo)
+        {
+            int i = telefono.IndexOf(codigo, StringComparison.Ordinal);
+            return i == 0 || (i == 1 && telefono[0] == '+') ? telefono.Remove(i, codigo.Length) : telefono;
+        }
+
         #region Pantalla de carga
         /// <summary>
         /// Shows texto over owner (or in a small window of its own when owner is null) until

@@ -112,8 +112,7 @@ namespace Inicio_Licencia
                         // The phone may be stored with its country code. The code is removed here
                         // so the box holds only the local number, since cmbpais shows the code on
                         // its own and saving writes the two back separately.
-                        int pos_codigo = proveedor_data.telefono.IndexOf(proveedor_data.codigo_pais, StringComparison.Ordinal);
-                        this.txttelcel.Text = (pos_codigo == 0 || (pos_codigo == 1 && proveedor_data.telefono[0] == '+')) ? proveedor_data.telefono.Remove(pos_codigo, proveedor_data.codigo_pais.Length) : proveedor_data.telefono;
+                        this.txttelcel.Text = Herramientas.QuitarCodigoPais(proveedor_data.telefono, proveedor_data.codigo_pais);
                     }
                     else
                     {

@@ -244,9 +244,7 @@ namespace Inicio_Licencia
                         // and Telefono "5491112345678" give "91112345678".
                         if(t.codigo_pais.Length > 0)
                         {
-                            string tel = dr["Telefono"].ToString();
-                            int pos_codigo = tel.IndexOf(t.codigo_pais, StringComparison.Ordinal);
-                            t.telefono = (pos_codigo == 0 || (pos_codigo == 1 && tel[0] == '+')) ? tel.Remove(pos_codigo, t.codigo_pais.Length) : tel;
+                            t.telefono = Herramientas.QuitarCodigoPais(dr["Telefono"].ToString(), t.codigo_pais);
                         }
                         else
                         {
